@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+using EvnoTec.ZaldeLix.GraphicsInterface;
+using EvnoTec.ZaldeLix.Geometry;
+using EvnoTec.ZaldeLix.Runtime;
+
+namespace EvnoTec.ZaldeLix.DatabaseServices
+{
+	/// <summary>
+	/// The Wrapper attribute names the image type, while the getter casts to the raster image
+	/// definition type.
+	/// </summary>
+	[Wrapper("ZcDbImage")]
+	public class RasterImageDef : DBObject
+	{
+		internal unsafe ZcDbRasterImageDef* GetUnmanagedObject()
+		{
+			if (null == this)
+			{
+				return null;
+			}
+			IntPtr unmanagedObject = UnmanagedObject;
+			return (ZcDbRasterImageDef*)(void*)unmanagedObject;
+		}
+
+		protected internal RasterImageDef(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+			: base(unmanagedPointer, autoDelete)
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace EvnoTec.ZaldeLix.GraphicsInterface
+{
+    /// <summary>
+    /// Zero selects one distant light.
+    /// </summary>
+    public enum DefaultLightingType
+    {
+        OneDistantLight = 0,
+        TwoDistantLights = 1
+    }
+}

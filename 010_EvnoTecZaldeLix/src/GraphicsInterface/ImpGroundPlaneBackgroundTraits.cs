@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.InteropServices;
+using EvnoTec.ZaldeLix.Colors;
+using EvnoTec.ZaldeLix.GraphicsInterface;
+
+namespace EvnoTec.ZaldeLix.GraphicsInterface
+{
+	/// <summary>
+	/// Concrete class that wraps a native pointer in the abstract GroundPlaneBackgroundTraits.
+	/// </summary>
+	internal sealed class ImpGroundPlaneBackgroundTraits : GroundPlaneBackgroundTraits
+	{
+		public ImpGroundPlaneBackgroundTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
+		{
+		}
+	}
+}

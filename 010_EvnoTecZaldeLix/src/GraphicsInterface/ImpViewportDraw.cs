@@ -1,0 +1,17 @@
+using System;
+using EvnoTec.ZaldeLix.DatabaseServices;
+using EvnoTec.ZaldeLix.Runtime;
+
+namespace EvnoTec.ZaldeLix.GraphicsInterface
+{
+    /// <summary>
+    /// Concrete viewport draw wrapper that adds no behavior of its own.
+    /// </summary>
+    internal sealed class ImpViewportDraw : ViewportDraw
+    {
+        public ImpViewportDraw(IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace EvnoTec.ZaldeLix.GraphicsInterface
+{
+    /// <summary>
+    /// Concrete world draw wrapper that only forwards the pointer and ownership flag.
+    /// </summary>
+    class ImpWorldDraw : WorldDraw
+    {
+        public ImpWorldDraw(IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+        }
+    }
+}

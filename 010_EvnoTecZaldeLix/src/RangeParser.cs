@@ -1,0 +1,8 @@
+using EvnoTec.ZaldeLix.Runtime;
+
+/// <summary>
+/// Holds no members.
+/// </summary>
+public class RangeParser
+{
+}

@@ -1,0 +1,10 @@
+using EvnoTec.ZaldeLix.Runtime;
+using System;
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 72)]
+[System.Runtime.CompilerServices.NativeCppClass()]
+internal struct ZcDbBlockPolarParameter
+{
+    private System.Int64 unmngPointer;
+}

@@ -1,0 +1,9 @@
+using EvnoTec.ZaldeLix.Runtime;
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 112)]
+[System.Runtime.CompilerServices.NativeCppClass()]
+internal struct ZcDbBlockTagPropertyDescriptor
+{
+    private System.Int64 unmngPointer;
+}
