@@ -5,7 +5,6 @@ namespace ZalraTiaWin
     using ZwBase.Metadata;
     using ZwWinBase.Utilities;
     using ZalraTia;
-    using ZalraTia.SecondParas;
 
     [ProgramInfo("JaneRoe", "0.1")]
     public class DefaultOutputTextFileFormatter : OutputTextFormatter

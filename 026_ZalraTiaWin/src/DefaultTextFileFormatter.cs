@@ -86,6 +86,7 @@ namespace ZalraTiaWin
             // Each section therefore yields exactly one record: everything up to the first empty
             // line or the end of input. After that, the container picks a formatter again.
             IsEOS = true; // in this default text formatter, simple treat the lines up to an empty line as a element
+            m_bFirstRead = true; // the container reuses this instance for the next section
             if (sb.Length > 0)
             {
                 cls = sFormatterItemName;

@@ -5,8 +5,8 @@ namespace ZalraTiaWin {
     
     using ZwBase;
     using ZwBase.Metadata;
-    using ZwBase.Types;
     using ZalraTia;
+    using Encoding = System.Text.Encoding;
     
     #region 序列化基类
     

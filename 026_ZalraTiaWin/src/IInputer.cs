@@ -4,6 +4,7 @@ using System.Text;
 using ZalraTia;
 using ZwBase.Metadata;
 using ZwBase;
+using Encoding = System.Text.Encoding;
 
 namespace ZalraTiaWin
 {

@@ -4,6 +4,7 @@ using System.Text;
 using ZwBase.Metadata;
 using ZwBase;
 using ZalraTia;
+using Encoding = System.Text.Encoding;
 
 
 namespace ZalraTiaWin

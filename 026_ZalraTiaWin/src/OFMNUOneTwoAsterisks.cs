@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ZwBase.Metadata;
 using ZwBase;
 using ZalraTia;
+using Encoding = System.Text.Encoding;
 
 namespace ZalraTiaWin
 {

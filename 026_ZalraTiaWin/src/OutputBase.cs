@@ -3,6 +3,7 @@ using System.Text;
 using ZwBase;
 using ZwBase.Metadata;
 using ZalraTia;
+using Encoding = System.Text.Encoding;
 
 namespace ZalraTiaWin
 {

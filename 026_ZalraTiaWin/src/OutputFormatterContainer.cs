@@ -7,6 +7,7 @@ using System.Threading;
 using ZwBase;
 using ZwBase.Metadata;
 using ZalraTia;
+using Encoding = System.Text.Encoding;
 
 namespace ZalraTiaWin
 {

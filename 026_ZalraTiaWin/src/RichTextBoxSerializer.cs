@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZalraTia;
 using ZwBase.Metadata;
 using ZwBase;
+using Encoding = System.Text.Encoding;
 
 namespace ZalraTiaWin
 {

@@ -5,8 +5,8 @@ using ZalraTia;
 using Microsoft.Win32;
 using ZwWinBase;
 using ZwBase;
-using ZwBase.Containers;
 using ZwBase.Metadata;
+using Encoding = System.Text.Encoding;
 
 namespace ZalraTiaWin
 {

@@ -6,6 +6,7 @@ using Microsoft.Win32;
 using ZwBase;
 using ZwBase.Metadata;
 using ZalraTia;
+using Encoding = System.Text.Encoding;
 
 namespace ZalraTiaWin
 {

@@ -4,7 +4,6 @@ using System.Text;
 
 using ZwBase;
 using ZwBase.Metadata;
-using ZwBase.Discriptor;
 
 using ZalraTia;
 

@@ -4,7 +4,6 @@ using System.Text;
 using System.IO;
 
 using ZwBase;
-using ZwBase.Discriptor;
 using ZwBase.Metadata;
 
 using ZalraTia;

@@ -6,7 +6,6 @@ namespace ZalraTiaWin
     using ZwBase.Metadata;
     using ZwWinBase.Utilities;
     using ZalraTia;
-    using ZalraTia.SecondParas;
 
     [ProgramInfo("JaneRoe", "0.1")]
     public abstract class XMLSerializerBase : SerializerBase
@@ -167,7 +166,7 @@ namespace ZalraTiaWin
             WriteLine(GetTableString(Level) + value);
         }
 
-        protected override void SubWriteElementLine(ZalraTia.SecondParas.tagContext ctx, string cls, string id, string name, string nssymble, string ns, Dictionary<string, string> atts, string value)
+        protected override void SubWriteElementLine(tagContext ctx, string cls, string id, string name, string nssymble, string ns, Dictionary<string, string> atts, string value)
         {
             string strEleLine = GetTableString(Level) + MakeElementHeadString(cls, id,
                 name, nssymble, ns, atts);

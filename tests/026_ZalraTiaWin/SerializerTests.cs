@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Microsoft.Win32;
+using Xunit;
+using ZalraTia;
+using ZalraTiaWin;
+using ZwBase;
+using Encoding = System.Text.Encoding;
+
+namespace Tests.ZalraTiaWinLib
+{
+    public class SerializerTests : IDisposable
+    {
+        const string RegPath = @"Software\ZaldeLixTests\Serializers";
+        const string HkcuPath = @"HKEY_CURRENT_USER\" + RegPath;
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "ZalraTiaWinTests");
+
+        public SerializerTests()
+        {
+            Directory.CreateDirectory(m_dir);
+        }
+
+        public void Dispose()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(RegPath, false);
+            Directory.Delete(m_dir, true);
+        }
+
+        string TempFile(string name, string text = null)
+        {
+            string path = Path.Combine(m_dir, name);
+            if (text != null)
+                File.WriteAllText(path, text);
+            return path;
+        }
+
+        static Document Read(IDeserializer deser, IValidatorFactory vf)
+        {
+            var doc = new Document(vf);
+            using ((IDisposable)deser)
+                doc.Deserialize(deser);
+            return doc;
+        }
+
+        static void Write(Document doc, ISerializer ser)
+        {
+            using (ser)
+                doc.Serialize(ser);
+        }
+
+        [Fact]
+        public void XmlFileRoundTripKeepsTheTree()
+        {
+            // as ZwMigrateReporter writes its log
+            var log = new Document(new ValidatorFactory());
+            log.AddElement("MigLog", log.GenerateReasonableId(), null, null, null);
+            log.AddElement("Event", log.GenerateReasonableId(), null, "Profiles copied", log.Root);
+            Element dir = log.AddElement("Folder", null, "Support Files", new Dictionary<string, string> { { "Method", "Copy" } }, null, log.Root);
+            log.AddElement("File", null, null, @"C:\a &amp; b.lin", dir);
+            string path = TempFile("log.xml");
+            Write(log, new XMLFileSerializer(Encoding.Unicode, path));
+
+            string text = File.ReadAllText(path);
+            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"unicode\"?>", text);
+            Assert.Contains("<Folder name=\"Support Files\" Method=\"Copy\">", text);
+            Document back = Read(new XMLFileDeserializer(path), new ValidatorFactory());
+            Assert.True(back.ContentEqualTo(log, false));
+            back.Root.SubElements.Values.First().Value = "changed";
+            Assert.False(back.ContentEqualTo(log, false));
+        }
+
+        [Fact]
+        public void RegistryRoundTripThroughAnXmlFile()
+        {
+            // export as SilentOperation does, import by writing the document back to the registry
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegPath + @"\Profiles"))
+            {
+                key.SetValue("", "Default");
+                key.CreateSubKey("Empty").Close();
+                using (RegistryKey cfg = key.CreateSubKey(@"Default\Config"))
+                {
+                    cfg.SetValue("Template", @"C:\tpl/x<y>");
+                    cfg.SetValue("Count", -1, RegistryValueKind.DWord);
+                    cfg.SetValue("Big", -2L, RegistryValueKind.QWord);
+                    cfg.SetValue("Menus", new[] { "a.mnu", "b c.mnu" }, RegistryValueKind.MultiString);
+                    cfg.SetValue("Bin", new byte[] { 0, 10, 255 }, RegistryValueKind.Binary);
+                }
+            }
+            Document exported = Read(new SystemRegisterDeserializer(HkcuPath + @"\Profiles"), new SystemRegistryValidatorFactory());
+            string path = TempFile("Registry.xml");
+            Write(exported, new XMLFileSerializer(Encoding.Unicode, path));
+            Assert.Contains("ValueType=\"Binary\" ValueCount=\"3\">00 0A FF<", File.ReadAllText(path));
+
+            Registry.CurrentUser.DeleteSubKeyTree(RegPath);
+            Document imported = Read(new XMLFileDeserializer(path), new SystemRegistryValidatorFactory());
+            Assert.True(imported.ContentEqualTo(exported, false));
+            Write(imported, new SystemRegisterSerializer());
+
+            using (RegistryKey cfg = Registry.CurrentUser.OpenSubKey(RegPath + @"\Profiles\Default\Config"))
+            {
+                Assert.Equal(@"C:\tpl/x<y>", cfg.GetValue("Template"));
+                Assert.Equal(-1, cfg.GetValue("Count"));
+                Assert.Equal(-2L, cfg.GetValue("Big"));
+                Assert.Equal(new[] { "a.mnu", "b c.mnu" }, cfg.GetValue("Menus"));
+                Assert.Equal(new byte[] { 0, 10, 255 }, cfg.GetValue("Bin"));
+            }
+            Document again = Read(new SystemRegisterDeserializer(HkcuPath + @"\Profiles"), new SystemRegistryValidatorFactory());
+            Assert.True(again.ContentEqualTo(exported, false));
+        }
+
+        [Fact]
+        public void ReadersRefuseMalformedFilesAndMissingSources()
+        {
+            string bad = TempFile("bad.xml", "<?xml version=\"1.0\"?>\n<Root>\n\t<A>x</B>\n</Root>\n");
+            Assert.Throws<InputStreamException>(() => Read(new XMLFileDeserializer(bad), new ValidatorFactory()));
+            string dupe = TempFile("dupe.xml", "<Root>\n\t<A k=\"1\" k=\"2\">x</A>\n</Root>\n");
+            Assert.Throws<InputStreamException>(() => Read(new XMLFileDeserializer(dupe), new ValidatorFactory()));
+            Assert.Throws<FileNotExistsException>(() => new XMLFileDeserializer(TempFile("none.xml")));
+            Assert.Throws<LogicalException>(() => Read(new SystemRegisterDeserializer(HkcuPath + @"\Missing"), new SystemRegistryValidatorFactory()));
+        }
+
+        [Fact]
+        public void RegistryWriterRefusesBadElements()
+        {
+            var doc = new Document(new SystemRegistryValidatorFactory());
+            doc.AddElement(SystemRegisterDeserializer.s_strRootCls, null, "Profiles", null, null);
+            doc.AddElement(SystemRegisterDeserializer.s_strItem, null, "X", null, doc.Root);
+            Assert.Throws<LogicalException>(() => Write(doc, new SystemRegisterSerializer()));
+
+            doc = new Document(new SystemRegistryValidatorFactory());
+            doc.AddElement(SystemRegisterDeserializer.s_strRootCls, null, "Profiles",
+                new Dictionary<string, string> { { SystemRegisterDeserializer.s_strAttPath, HkcuPath } }, null, null);
+            doc.AddElement(SystemRegisterDeserializer.s_strItem, null, "Bin",
+                new Dictionary<string, string> { { "ValueType", "Binary" }, { "ValueCount", "3" } }, "0A FF", doc.Root);
+            Assert.Throws<LogicalException>(() => Write(doc, new SystemRegisterSerializer()));
+        }
+
+        [Fact]
+        public void MnuFileIsReadIntoSections()
+        {
+            string mnu = TempFile("acad.mnu", "// menu of tests\n// second line\n***MENUGROUP=ACAD\n\n***POP1\n**FILE\n"
+                + "ID_MnFile [&File]\nID_New [&New...]^C^C_new\nID_Recent [->Recent]\nID_R1 [<-One]^C^Cone\n***POP2\nID_Edit [&Edit]\n");
+            var formatters = new[] {
+                new InputFormatterContainer.Regular2Type(@"^//", typeof(IFMNUComment)),
+                new InputFormatterContainer.Regular2Type(@"^\*\*\*POP", typeof(MNUPOPFormatter)),
+            };
+            Document doc = Read(new InputTextFileFormatterContainer(formatters, typeof(MNUButtonsAndAUXFormatter), null, mnu,
+                "ZwMNU", "acad.mnu", null, null, null, TerminalType.TextFile), new MNUValidatorFactory());
+
+            Assert.Equal(new[] { "MNUComment", "ZwMNUButtonsAndAUX", "ZwMNUPOP", "ZwMNUPOP" }, doc.Root.SubElements.Values.Select(e => e.Class));
+            Assert.Equal("// menu of tests\r\n// second line", doc.Root.SubElements.Values.First().Value);
+            Element recent = doc.SearchByPath(new XMLPath(@"acad.mnu\***POP1\**FILE\ID_Recent"));
+            Assert.Equal("-&gt;Recent", recent.Attributs["Info"]);
+            Element r1 = recent.SubElements.Values.Single();
+            Assert.Equal("^C^Cone", r1.Value);
+            Assert.Equal("E", doc.GetElementByName("ID_Edit", true, "SubNode").Attributs["HotKey"]);
+        }
+
+        [Fact]
+        public void TextFileIsReadAsOneSectionPerRecord()
+        {
+            string txt = TempFile("notes.txt", "first\nline one\nline two\n\nsecond\nline three\n");
+            Document doc = Read(new InputTextFileFormatterContainer(null, typeof(DefaultTextFileFormatter), null, txt,
+                "TextFile", "notes.txt", null, null, null, TerminalType.TextFile), new ValidatorFactory());
+
+            Assert.Equal(new[] { "first", "second" }, doc.Root.SubElements.Values.Select(e => e.Name));
+            Assert.Equal("line one\nline two\n\n", doc.SearchByPath(new XMLPath(@"notes.txt\first")).SubElements.Values.Single().Value);
+            Assert.Equal("line three\n\n", doc.SearchByPath(new XMLPath(@"notes.txt\second")).SubElements.Values.Single().Value);
+        }
+    }
+}
