@@ -135,9 +135,9 @@ namespace ZwRibbonControls
             // removal.
             if (WSTrMenus.Items.Count > 0)
             {
-                foreach (ZwTreeViewItem item in WSTrMenus.Items)
+                foreach (ZwTreeViewItem oldItem in WSTrMenus.Items)
                 {
-                    item.UnInit();
+                    oldItem.UnInit();
                 }
             }
 
