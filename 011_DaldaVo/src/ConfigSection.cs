@@ -74,7 +74,7 @@ namespace DaldaVo
             {
                 // A null or empty key reads as null and is ignored on write, so a ContainsKey call
                 // never receives a null key.
-                if (string.IsNullOrEmpty(name))
+                if (string.IsNullOrEmpty(name) || m_data.Attributs == null)
                 {
                     return null;
                 }
@@ -489,7 +489,8 @@ namespace DaldaVo
         /// <returns></returns>
         public IConfigSectionProtocol AddNewSection(string sectionName)
         {
-            return AddNewSection(sectionName, null, null);
+            // An element made without attributes can never take one, so a section gets an empty set.
+            return AddNewSection(sectionName, null, new Dictionary<string, string>());
         }
 
         /// <summary>
@@ -609,7 +610,7 @@ namespace DaldaVo
                 return;
             }
 
-            m_data.RemoveElementById(s.m_data.Id);
+            m_data.Doc.RemoveElement(s.m_data);
         }
 
         /// <summary>
@@ -646,7 +647,7 @@ namespace DaldaVo
                 return;
             }
 
-            m_data.RemoveElementById(ci.InternalElement.Id);
+            m_data.Doc.RemoveElement(ci.InternalElement);
         }
 
         /// <summary>

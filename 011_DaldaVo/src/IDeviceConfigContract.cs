@@ -3,7 +3,6 @@ using System.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using CyneTia.Lanugages;
 using ZalvaVia;
 
 

@@ -142,13 +142,12 @@ namespace ZalvaVia
 			}
 
 			/// <summary>
-			/// The hash comes from KeyString as is, while Equals ignores case. Keys that differ
-			/// only in case therefore compare equal but can land in different buckets.
+			/// The hash ignores case like Equals, so keys that differ only in case land in one bucket.
 			/// </summary>
 			public int GetHashCode(DeviceKey key)
 			{
 				if (key == null) throw new Exception("null DeviceKey object");
-				return key.KeyString.GetHashCode();
+				return StringComparer.CurrentCultureIgnoreCase.GetHashCode(key.KeyString);
 			}
 
 			#endregion

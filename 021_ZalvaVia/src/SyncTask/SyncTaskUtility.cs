@@ -3,14 +3,8 @@ using ZalvaVia.Device;
 using ZalvaVia.SybleException;
 using ZalvaVia.FailTask;
 using ZalvaVia.File;
-using ZalvaVia.Config;
-using ZalvaVia.Log;
-using ZalvaVia.FileCompare;
-using ZalvaVia.Duplicates.Setting;
-using ZalvaVia.MessageHandle;
 using System.Reflection;
 using Common.Logging;
-using ZalvaVia.ContentSecurity;
 
 namespace ZalvaVia.SyncTask {
 	public static class SyncTaskUtility {
