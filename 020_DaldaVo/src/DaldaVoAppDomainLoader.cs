@@ -37,8 +37,7 @@ namespace DaldaVo
                         return null;
                     }
                     // DaldaVo.dll must sit in the same folder as this library.
-                    dllFilePath = Path.GetDirectoryName(dllFilePath).Trim(new char[] { '\\' });
-                    dllFilePath += @"\DaldaVo.dll";
+                    dllFilePath = Path.Combine(Path.GetDirectoryName(dllFilePath), "DaldaVo.dll");
 
                     if (!File.Exists(dllFilePath))
                     {
