@@ -23,11 +23,11 @@ namespace DaldaVo
     /// </summary>
     public class ConfigManager : MarshalByRefObject, IConfigManager
     {
-        public static readonly string sDeviceSection = "Device";
+        private static readonly string sDeviceSection = "Device";
         /// <summary>
         /// Type each driver assembly implements IDeviceConfigContract with
         /// </summary>
-        public static readonly string sContractType = "TelneTo.DeviceConfigContract";
+        private static readonly string sContractType = "TelneTo.DeviceConfigContract";
 
         private static ConfigManager sConfigManager = null;
 
