@@ -2,7 +2,6 @@ using System;
 using EvnoTec.ZaldeLix.Runtime;
 using System.Security.Permissions;
 using EvnoTec.ZaldeLix.DatabaseServices;
-using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.Geometry;
 
 #pragma warning disable 1591

@@ -27,7 +27,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             return
                 (EvnoTec.ZaldeLix.DatabaseServices.ExplicitConstraint)
                 EvnoTec.ZaldeLix.Runtime.RXObject.Create(
-                    new System.IntPtr(module.rlt(GetUnmanagedObject())), false);
+                    new System.IntPtr(Module1.rlt(GetUnmanagedObject())), false);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public unsafe void DeactivateConstraint()
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rls(GetUnmanagedObject()));
+                Module1.rls(GetUnmanagedObject()));
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         /// </summary>
         public unsafe void DragStatus(EvnoTec.ZaldeLix.DatabaseServices.DragStatus status)
         {
-            module.rlr(GetUnmanagedObject(), ((EvnoTec.ZaldeLix.ZcDb.DragStat)(status)));
+            Module1.rlr(GetUnmanagedObject(), ((EvnoTec.ZaldeLix.ZcDb.DragStat)(status)));
         }
 
         /// <summary>
@@ -78,13 +78,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static unsafe bool GetEraseDimensionIfDependencyIsErased()
         {
-            return module.rln();
+            return Module1.rln();
         }
 
         public unsafe void ReactivateConstraint()
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rlj(GetUnmanagedObject()));
+                Module1.rlj(GetUnmanagedObject()));
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static unsafe bool SetEraseDimensionIfDependencyIsErased([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool yesNo)
         {
-            return module.rlh(yesNo);
+            return Module1.rlh(yesNo);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public unsafe void SetVariableValueToMeasuredValue()
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rle(GetUnmanagedObject()));
+                Module1.rle(GetUnmanagedObject()));
         }
 
         public abstract bool IsEntityAttachmentChangedOverride
@@ -119,7 +119,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-                return module.rlc(GetUnmanagedObject());
+                return Module1.rlc(GetUnmanagedObject());
             }
         }
 
@@ -143,7 +143,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             set
             {
                 EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                    module.rlb(
+                    Module1.rlb(
                         GetUnmanagedObject(), value));
             }
         }
@@ -153,12 +153,12 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                return module.rkz(GetUnmanagedObject());
+                return Module1.rkz(GetUnmanagedObject());
             }
         }
 
         /// <summary>
-        /// Allocates a native ignorer through module.@new(1) and keeps its pointer.
+        /// Allocates a native ignorer through Module1.@new(1) and keeps its pointer.
         /// </summary>
         public class NotificationIgnorerDotNet
         {
@@ -172,7 +172,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             public unsafe NotificationIgnorerDotNet()
             {
                 EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* pZoCadValNotifyIgnore =
-                    (EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer*)module.@new(1);
+                    (EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer*)Module1.@new(1);
                 // mustDelete guards the raw allocation so that an exception thrown during native
                 // construction frees it in the finally block.
                 bool mustDelete = true;
@@ -183,7 +183,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
                     // instead of throwing.
                     if (pZoCadValNotifyIgnore != null)
                     {
-                        mpImpObj = module.rlw(pZoCadValNotifyIgnore);
+                        mpImpObj = Module1.rlw(pZoCadValNotifyIgnore);
                         mustDelete = false;
                     }
                     else
@@ -195,7 +195,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
                 finally
                 {
                     if (mustDelete)
-                        module.delete(pZoCadValNotifyIgnore, 1);
+                        Module1.delete(pZoCadValNotifyIgnore, 1);
                 }
 
                 // Assigned only after the try block, so the field never holds a half-built object.
@@ -208,7 +208,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             public static unsafe bool IsIgnoringNotifications()
             {
-                return module.rlv();
+                return Module1.rlv();
             }
         }
     }

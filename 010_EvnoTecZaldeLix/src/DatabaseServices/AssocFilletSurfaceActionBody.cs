@@ -24,13 +24,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             get
             {
                 return (EvnoTec.ZaldeLix.DatabaseServices.FilletTrimMode)
-                    module.rnq(GetUnmanagedObject());
+                    Module1.rnq(GetUnmanagedObject());
             }
             set
             {
                 // A rejected trim mode raises an exception through Interop.Check.
                 EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                    module.rnp(
+                    Module1.rnp(
                         GetUnmanagedObject(),
                         ((EvnoTec.ZaldeLix.ZcDb.FilletTrimMode)(value))));
             }
@@ -43,7 +43,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-                return module.rnt(GetUnmanagedObject(), module.dummyString(), module.dummyString());
+                return Module1.rnt(GetUnmanagedObject(), Module1.dummyString(), Module1.dummyString());
             }
         }
     }

@@ -16,7 +16,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static unsafe EvnoTec.ZaldeLix.DatabaseServices.AssocEvaluationCallback GlobalEvaluationMultiCallback()
         {
             EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* pMultiCallback =
-                module.rpo();
+                Module1.rpo();
             return
                 new EvnoTec.ZaldeLix.DatabaseServices.ImpAssocEvaluationCallback(pMultiCallback, false);
         }
@@ -27,7 +27,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static unsafe void Initialize()
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rpm());
+                Module1.rpm());
         }
 
         protected internal AssocManager(System.IntPtr unmanagedObjPtr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool autoDelete)

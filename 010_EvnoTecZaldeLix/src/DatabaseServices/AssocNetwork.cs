@@ -25,7 +25,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public unsafe void AddActions(EvnoTec.ZaldeLix.DatabaseServices.ObjectIdCollection actionIds, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool alsoSetAsDatabaseOwner)
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rqa(GetUnmanagedObject(), actionIds.GetUnmanagedObject(), alsoSetAsDatabaseOwner));
+                Module1.rqa(GetUnmanagedObject(), actionIds.GetUnmanagedObject(), alsoSetAsDatabaseOwner));
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public unsafe void OwnedActionStatusChanged(EvnoTec.ZaldeLix.DatabaseServices.AssocAction ownedAction, EvnoTec.ZaldeLix.DatabaseServices.AssocStatus previousStatus)
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rpx(GetUnmanagedObject(),
+                Module1.rpx(GetUnmanagedObject(),
                     ownedAction.GetUnmanagedObject(), ((EvnoTec.ZaldeLix.ZcDbAssocStatus)(previousStatus))));
         }
 
@@ -45,7 +45,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public unsafe void RemoveAllActions([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool alsoEraseThem)
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rpv(GetUnmanagedObject(), alsoEraseThem));
+                Module1.rpv(GetUnmanagedObject(), alsoEraseThem));
         }
     }
 }

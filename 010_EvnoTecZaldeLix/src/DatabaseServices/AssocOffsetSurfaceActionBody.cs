@@ -23,7 +23,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-                return module.rqn(GetUnmanagedObject(), module.dummyString(), module.dummyString());
+                return Module1.rqn(GetUnmanagedObject(), Module1.dummyString(), Module1.dummyString());
             }
         }
     }

@@ -24,7 +24,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-                return module.rrs(GetUnmanagedObject(), module.dummyString(), module.dummyString());
+                return Module1.rrs(GetUnmanagedObject(), Module1.dummyString(), Module1.dummyString());
             }
         }
     }

@@ -24,7 +24,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-                return module.rse(GetUnmanagedObject(), module.dummyString(), module.dummyString());
+                return Module1.rse(GetUnmanagedObject(), Module1.dummyString(), Module1.dummyString());
             }
         }
 
@@ -32,7 +32,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-                return module.rsg(GetUnmanagedObject(), module.dummyString(), module.dummyString());
+                return Module1.rsg(GetUnmanagedObject(), Module1.dummyString(), Module1.dummyString());
             }
         }
 
@@ -40,7 +40,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-                return module.rsf(GetUnmanagedObject(), module.dummyString(), module.dummyString());
+                return Module1.rsf(GetUnmanagedObject(), Module1.dummyString(), Module1.dummyString());
             }
         }
     }

@@ -22,13 +22,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public unsafe void MakeTrimPermanent()
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rsn(GetUnmanagedObject()));
+                Module1.rsn(GetUnmanagedObject()));
         }
 
         public unsafe void Untrim()
         {
             EvnoTec.ZaldeLix.Runtime.Interop.Check(
-                module.rsl(GetUnmanagedObject()));
+                Module1.rsl(GetUnmanagedObject()));
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-                return module.rsk(GetUnmanagedObject());
+                return Module1.rsk(GetUnmanagedObject());
             }
         }
     }

@@ -25,8 +25,8 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             get
             {
                 return new string(
-                    module.rdp(
-                        module.rss(GetUnmanagedObject())));
+                    Module1.rdp(
+                        Module1.rss(GetUnmanagedObject())));
             }
         }
     }

@@ -9,6 +9,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     using EvnoTec.ZaldeLix.Geometry;
     using EvnoTec.ZaldeLix.Runtime;
     using EvnoTec.ZaldeLix.DatabaseServices.Filters;
+    using static global::Module1;
 
     [Wrapper("ZcDbDatabase")]
     public sealed unsafe partial class Database : RXObject

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Runtime;
-using EvnoTec.ZaldeLix.Runtime.Filters;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

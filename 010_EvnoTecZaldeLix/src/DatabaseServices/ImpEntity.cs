@@ -4,7 +4,6 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
   using EvnoTec.ZaldeLix.Geometry;
   using EvnoTec.ZaldeLix.Runtime;
   using System.ComponentModel.Design.Serialization;
-  using EvnoTec.ZaldeLix.DatabaseServices.Collections;
 
   /// <summary>
   /// Concrete wrapper used when an entity has no more specific managed type.

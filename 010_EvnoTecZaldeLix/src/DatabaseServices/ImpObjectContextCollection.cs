@@ -1,6 +1,5 @@
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-    using EvnoTec.ZaldeLix.ApplicationServices;
     using EvnoTec.ZaldeLix.Geometry;
     using System;
     using System.Runtime.InteropServices;

@@ -1,5 +1,4 @@
 using System;
-using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.Runtime;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices

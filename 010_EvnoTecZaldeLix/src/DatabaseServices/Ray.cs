@@ -5,7 +5,6 @@ using EvnoTec.ZaldeLix.GraphicsInterface;
 using EvnoTec.ZaldeLix.ComponentModel;
 using Zcad;
 using EvnoTec.ZaldeLix.Colors;
-using EvnoTec.ZaldeLix.EditorInput;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

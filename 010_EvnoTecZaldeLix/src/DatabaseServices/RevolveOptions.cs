@@ -2,7 +2,6 @@ namespace EvnoTec.ZaldeLix.DatabaseServices {
     using System;
     using System.Runtime.InteropServices;
     using System.Windows;
-    using EvnoTec.ZaldeLix.ApplicationServices;
     using EvnoTec.ZaldeLix.DatabaseServices;
     using EvnoTec.ZaldeLix.Runtime;
     using EvnoTec.ZaldeLix.Geometry;

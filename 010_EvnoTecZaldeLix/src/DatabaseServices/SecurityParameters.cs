@@ -1,6 +1,5 @@
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-    using EvnoTec.ZaldeLix.ApplicationServices;
     using EvnoTec.ZaldeLix.Geometry;
     using EvnoTec.ZaldeLix.Runtime;
     using System;

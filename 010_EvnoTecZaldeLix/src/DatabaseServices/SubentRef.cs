@@ -1,7 +1,6 @@
 using System;
 using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.ZaldeLix.Runtime;
-using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.Geometry;
 using System.ComponentModel;
 namespace EvnoTec.ZaldeLix.DatabaseServices

@@ -5,7 +5,6 @@ using System.Security.Permissions;
 using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Runtime;
-using EvnoTec.ZaldeLix.Runtime.Filters;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

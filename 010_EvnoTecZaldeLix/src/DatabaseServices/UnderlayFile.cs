@@ -2,7 +2,6 @@ using System;
 using System.Security.Permissions;
 using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Runtime;
-using EvnoTec.ZaldeLix.Runtime.Filters;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

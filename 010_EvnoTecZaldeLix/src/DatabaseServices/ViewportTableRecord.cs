@@ -5,7 +5,6 @@ using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.GraphicsInterface;
 using EvnoTec.ZaldeLix.Runtime;
-using EvnoTec.ZaldeLix.Runtime.Filters;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

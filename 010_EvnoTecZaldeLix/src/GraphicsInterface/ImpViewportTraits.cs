@@ -1,5 +1,4 @@
 using System;
-using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Runtime;
 using EvnoTec.ZaldeLix.Colors;

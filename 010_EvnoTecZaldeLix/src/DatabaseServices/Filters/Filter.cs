@@ -3,7 +3,6 @@ namespace EvnoTec.ZaldeLix.DatabaseServices.Filters
     using System;
     using EvnoTec.ZaldeLix.Geometry;
     using EvnoTec.ZaldeLix.Runtime;
-  using EvnoTec.ZaldeLix.DatabaseServices.Collections;
 
   /// <summary>
   /// Base wrapper for drawing filters.

@@ -1,0 +1,455 @@
+// Stand-in for the CAD product's native engine (the host, not part of this project): plain
+// declarations of what the managed API calls, each doing nothing and returning the zero value (eOk).
+// Generated from the compiler's errors.
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+internal unsafe partial class Module1
+{
+    internal static int _atexit_m(delegate*<void> a0) => default;
+    internal static int* _errno() => default;
+    internal static void _invalid_parameter_noinfo() { }
+    internal static bool c5ObjIdIsEqualTo(global::ZcDbStub* a0, global::ZcDbStub* a1) => default;
+    internal static int DbObjectCancel(global::ZcDbObject* a0) => default;
+    internal static int DbObjectClose(global::ZcDbObject* a0) => default;
+    internal static int DbObjectCloseAndPage(global::ZcDbObject* a0, bool a1) => default;
+    internal static int DbObjectDowngradeToNotify(global::ZcDbObject* a0, bool a1) => default;
+    internal static bool DbObjectIsCancelling(global::ZcDbObject* a0) => default;
+    internal static bool DbObjectIsTransactionResident(global::ZcDbObject* a0) => default;
+    internal static void delete(long a0, ulong a1) { }
+    internal static void delete(void* a0, int a1) { }
+    internal static void delete(void* a0, ulong a1) { }
+    internal static int dummyString() => default;
+    internal static string ExtensionLoaderCheckFilePath(string a0) => default;
+    internal static string FindFullPathName(string a0) => default;
+    internal static global::HRSRC__* FindResourceW(global::HINSTANCE__* a0, ulong a1, long a2) => default;
+    internal static void* getAppId(bool a0, global::System.Reflection.Assembly a1) => default;
+    internal static void hqb(global::br* a0, int a1) { }
+    internal static void hqh(global::bo* a0, int a1) { }
+    internal static int hqw(global::br* a0, void** a1, int a2) => default;
+    internal static global::br* hqx(global::br* a0, int a1, void** a2) => default;
+    internal static int hra(global::bo* a0, global::ZcDbObjectId* a1, int a2) => default;
+    internal static global::bo* hrb(global::bo* a0, int a1, global::ZcDbObjectId* a2) => default;
+    internal static int hrd(global::bp* a0, global::ZcGePoint3d* a1, int a2) => default;
+    internal static int hrg(global::bs* a0, global::ZcGePoint2d* a1, int a2) => default;
+    internal static void hru(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void htg(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void htp(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void* hvj(ulong a0) => default;
+    internal static void hvl(global::std.fq* a0, long a1) { }
+    internal static void hxo(int a0) { }
+    internal static global::ATL.ATLSTRINGRESOURCEIMAGE* hxq(global::HINSTANCE__* a0, global::HRSRC__* a1, uint a2) => default;
+    internal static void hzc() { }
+    internal static void ibd(global::ATL.fy* a0) { }
+    internal static global::Zcad.ErrorStatus ics(global::ZcDbDatabase* a0, char* a1, bool a2, global::ZcDb.ZcDbDwgVersion a3, global::SecurityParams* a4) => default;
+    internal static void idg(global::ip* a0, int a1) { }
+    internal static int idh(global::ip* a0, global::ZcDbDataCell* a1, int a2) => default;
+    internal static void ied(global::ix* a0) { }
+    internal static void ier(global::iz* a0) { }
+    internal static void ijj(object a0, long a1) { }
+    internal static void ijx(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void iky(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void ilx(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void imi(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void imt(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void imw(global::ZcDbMPolygonCrossingArray* a0) { }
+    internal static void ind(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void iof(global::kb* a0) { }
+    internal static int iqo(global::dq* a0, global::ZcDbGripData** a1, int a2) => default;
+    internal static void iqp(global::dq* a0, int a1) { }
+    internal static void iqx(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void iqy(global::ZcDbMultiModesGripPE.GripMode* a0) { }
+    internal static void irb(global::kk* a0, int a1) { }
+    internal static void irs(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void iry(bool a0, global::ZcGeCurve2d** a1, int a2, global::ZcGeCurve2d** a3, int a4) { }
+    internal static void irz(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void isa(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static global::ma* jdm(global::ma* a0, int a1, global::ZcDbSubentId** a2) => default;
+    internal static void jdt(global::ZcDb3dSolid** a0, ulong a1, global::ZcDb3dSolid** a2, ulong a3) { }
+    internal static void jei(global::ZcCmEntityColor* a0, ulong a1, global::ZcCmEntityColor* a2, ulong a3) { }
+    internal static void jez(global::ZcDbNurbSurface** a0, ulong a1, global::ZcDbNurbSurface** a2, ulong a3) { }
+    internal static void jfm(global::ZcDbTextEditorParagraph** a0, ulong a1, global::ZcDbTextEditorParagraph** a2, ulong a3) { }
+    internal static void jge(global::mk* a0) { }
+    internal static void jhe(global::ZcGeVector2d* a0, ulong a1, global::ZcGeVector2d* a2, ulong a3) { }
+    internal static void jhm(global::km* a0, int a1) { }
+    internal static int jhn(global::km* a0, global::ZcGeCurve2d** a1, int a2) => default;
+    internal static global::km* jho(global::km* a0, int a1, global::ZcGeCurve2d** a2) => default;
+    internal static void jhy(global::dp* a0, int a1) { }
+    internal static int jia(global::dp* a0, global::ZcGeCurve3d** a1, int a2) => default;
+    internal static global::dp* jib(global::dp* a0, int a1, global::ZcGeCurve3d** a2) => default;
+    internal static void jih(global::ZcGeCurve3d** a0, ulong a1, global::ZcGeCurve3d** a2, ulong a3) { }
+    internal static void jis(global::ZcGeEntity3d** a0, ulong a1, global::ZcGeEntity3d** a2, ulong a3) { }
+    internal static void jlw(global::nr* a0) { }
+    internal static void jnb(global::nx* a0) { }
+    internal static void joc(global::pm* a0, int a1) { }
+    internal static int jof(global::pm* a0, global::ZcGiLineType* a1, int a2) => default;
+    internal static global::pm* jog(global::pm* a0, int a1, global::ZcGiLineType* a2) => default;
+    internal static void jol(global::ZcGiLineType* a0, ulong a1, global::ZcGiLineType* a2, ulong a3) { }
+    internal static void jqk(global::ot* a0) { }
+    internal static void jsy(global::oz* a0) { }
+    internal static void jub(global::pd* a0) { }
+    internal static void jun(global::qb* a0) { }
+    internal static void jva(global::qe* a0) { }
+    internal static void kbx(ushort* a0, ulong a1, ushort* a2, ulong a3) { }
+    internal static void kjl(global::ZcGsColor* a0, ulong a1, global::ZcGsColor* a2, ulong a3) { }
+    internal static void kju(global::ZcUniqueString** a0, ulong a1, global::ZcUniqueString** a2, ulong a3) { }
+    internal static void kjy(global::si* a0) { }
+    internal static void kkc(global::ZcGsModel** a0, ulong a1, global::ZcGsModel** a2, ulong a3) { }
+    internal static int kke(global::sj* a0, global::ZcLyLayerFilter** a1, int a2) => default;
+    internal static object kli(global::ZcValue* a0) => default;
+    internal static object klj(global::ZcValue* a0) => default;
+    internal static object klk(global::ZcValue* a0) => default;
+    internal static object kll(global::ZcValue* a0) => default;
+    internal static object klm(global::ZcValue* a0) => default;
+    internal static bool kph(global::ZcDbAssocDependency* a0) => default;
+    internal static object LwConvertToString(int a0) => default;
+    internal static void memmove(void* a0, void* a1, ulong a2) { }
+    internal static void mfh(global::std.FactoryPointerVector* a0) { }
+    internal static void mgi(global::ZcMgObjectFactoryBase** a0, global::ZcMgObjectFactoryBase** a1, global::ZcMgObjectFactoryBase** a2, global::std.FactoryPointerAllocator* a3) { }
+    internal static void mhl(void* a0, ulong a1, void* a2, ulong a3) { }
+    internal static void mjv(global::NativeGeometryOverrule* a0) { }
+    internal static void mkz(global::NativeGripOverrule* a0) { }
+    internal static void mlu(global::NativeHighlightOverrule* a0) { }
+    internal static void mmx(global::NativeObjectOverrule* a0) { }
+    internal static void mnv(global::NativeOsnapOverrule* a0) { }
+    internal static uint mxg(global::ZcCmColor* a0) => default;
+    internal static int mxh(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
+    internal static void mxl(global::ZcCmTransparency* a0, uint a1) { }
+    internal static int mxp(global::ZcCmColor* a0, global::ZcDbDxfFiler* a1, int a2) => default;
+    internal static int mxq(global::ZcCmColor* a0, global::ZcDbDxfFiler* a1, int a2) => default;
+    internal static int mxr(global::ZcCmColor* a0, global::ZcDbDwgFiler* a1) => default;
+    internal static int mxs(global::ZcCmColor* a0, global::ZcDbDwgFiler* a1) => default;
+    internal static int mxt(global::ZcCmColor* a0, global::ZcDbAuditInfo* a1) => default;
+    internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
+    internal static int ndv(global::ZcDbDatabase* a0) => default;
+    internal static int ndx(global::ZcDbDatabase* a0) => default;
+    internal static int @new(int a0) => default;
+    internal static void* @new(ulong a0) => default;
+    internal static int ngl(global::ZcDbDatabase* a0) => default;
+    internal static bool nhq(global::ZcDbDatabase* a0) => default;
+    internal static int nqa(global::ZcCmColor* a0) => default;
+    internal static bool nqc(global::ZcCmColor* a0) => default;
+    internal static global::ZcCmColor* nqf(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
+    internal static void nqg(global::ZcCmColor* a0, global::ZcCmColor* a1) { }
+    internal static bool nqi(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
+    internal static void nrx(global::ZcString* a0) { }
+    internal static char* nry(global::ZcString* a0) => default;
+    internal static void nsa(global::ZcDbSymbolTableIterator* a0, bool a1, bool a2) { }
+    internal static bool nsb(global::ZcDbSymbolTableIterator* a0) => default;
+    internal static void nsc(global::ZcDbSymbolTableIterator* a0, bool a1, bool a2) { }
+    internal static int nsd(global::ZcDbAbstractViewTableRecord* a0, global::ZcGiToneOperatorParameters* a1) => default;
+    internal static long nse(global::ZcDbAbstractViewTableRecord* a0, global::ZcGiToneOperatorParameters* a1) => default;
+    internal static void nso(long a0) { }
+    internal static void nso(sbyte* a0) { }
+    internal static void nsy(global::ZcDbDimension* a0, double a1, double a2) { }
+    internal static int nta(global::ZcDbDimension* a0, global::ZcDbDimStyleTableRecord* a1) => default;
+    internal static bool nuc(global::ZcDbDimStyleTableRecord* a0) => default;
+    internal static void oan(global::ZcDbAuditInfo* a0) { }
+    internal static void oeb(global::ZcValue* a0) { }
+    internal static void ohx(global::ZcDbCompoundObjectId* a0) { }
+    internal static bool ohz(global::ZcDbCompoundObjectId* a0, global::ZcDbIdMapping* a1) => default;
+    internal static int oia() => default;
+    internal static bool oib(global::ZcDbCompoundObjectId* a0, int a1) => default;
+    internal static global::ZcDbCompoundObjectId* oig(global::ZcDbCompoundObjectId* a0, global::ZcDbCompoundObjectId* a1) => default;
+    internal static global::ZcDbCompoundObjectId* oig(global::ZcDbCompoundObjectId* a0, int a1) => default;
+    internal static bool oin(global::ZcDbCompoundObjectId* a0, global::ZcDbCompoundObjectId* a1) => default;
+    internal static global::ZcString* ojx(global::ZcString* a0, char* a1) => default;
+    internal static int ojy(global::ZcDbDataAdapterManager* a0) => default;
+    internal static int ojz(global::ZcDbDataAdapterManager* a0, global::ZcDbDataAdapterProvider* a1) => default;
+    internal static int oka(global::ZcDbDataAdapterManager* a0, global::ZcDbDataAdapterProvider* a1) => default;
+    internal static int oke(global::ZcDbDatabase* a0, byte a1) => default;
+    internal static int okf(global::ZcDbDatabase* a0) => default;
+    internal static int okg(global::ZcDbDatabase* a0, byte a1) => default;
+    internal static int okh(global::ZcDbDatabase* a0) => default;
+    internal static int okl(global::ZcDbDatabase* a0) => default;
+    internal static bool okm(global::ZcDbDatabase* a0) => default;
+    internal static int okn(global::ZcDbDatabase* a0, bool a1) => default;
+    internal static bool oko(global::ZcDbDatabase* a0) => default;
+    internal static int okp(global::ZcDbDatabase* a0, double a1) => default;
+    internal static double okq(global::ZcDbDatabase* a0) => default;
+    internal static bool ola(global::ZcDbDatabase* a0) => default;
+    internal static int olb(global::ZcDbDatabase* a0, short a1) => default;
+    internal static int olc(global::ZcDbDatabase* a0) => default;
+    internal static int old(global::ZcDbDatabase* a0, sbyte a1) => default;
+    internal static int ole(global::ZcDbDatabase* a0) => default;
+    internal static int olf(global::ZcDbDatabase* a0, byte a1) => default;
+    internal static int olg(global::ZcDbDatabase* a0) => default;
+    internal static int olh(global::ZcDbDatabase* a0, byte a1) => default;
+    internal static int oli(global::ZcDbDatabase* a0) => default;
+    internal static int olj(global::ZcDbDatabase* a0, short a1) => default;
+    internal static int olk(global::ZcDbDatabase* a0) => default;
+    internal static int oll(global::ZcDbDatabase* a0, double a1) => default;
+    internal static double olm(global::ZcDbDatabase* a0) => default;
+    internal static int olo(global::ZcDbDatabase* a0, byte a1) => default;
+    internal static int olp(global::ZcDbDatabase* a0) => default;
+    internal static int omh(global::ZcDbDatabase* a0, global::ZcDbDimStyleTableRecord* a1) => default;
+    internal static int omk(global::ZcDbDatabase* a0) => default;
+    internal static bool omn(int a0) => default;
+    internal static int omz(global::ZcDbDatabase* a0, uint a1) => default;
+    internal static void ona(global::ZcDbDatabase* a0, bool a1) { }
+    internal static int ond(global::ZcDbDatabase* a0, uint a1) => default;
+    internal static int onk(global::ZcDbDatabase* a0) => default;
+    internal static int onl(global::ZcDbDatabase* a0, void* a1) => default;
+    internal static int ono(global::ZcDbDatabase* a0) => default;
+    internal static int onp(global::ZcDbDatabase* a0, global::ZcDbAnnotationScale* a1) => default;
+    internal static int onq(global::ZcDbDatabase* a0) => default;
+    internal static global::ZcDbXrefGraph* onr(global::ZcDbXrefGraph* a0, global::System.IntPtr a1) => default;
+    internal static int ons(global::ZcDbDatabase* a0) => default;
+    internal static global::ZcDbHomeView* oog(global::ZcDbHomeView* a0) => default;
+    internal static global::Zcad.ErrorStatus ool(global::ZcDbSymbolTable* a0, char* a1, global::ZcDbObjectId* a2, bool a3) => default;
+    internal static global::Zcad.ErrorStatus ooo(global::ZcDbDatabase* a0, global::ZcDbBlockTable** a1, global::ZcDb.OpenMode a2) => default;
+    internal static int opc(global::ZcDbDataLinkManager* a0) => default;
+    internal static void opw(global::ZcDbHomeView* a0) { }
+    internal static bool opx(global::ZcDbHomeView* a0, global::ZcDbHomeView* a1) => default;
+    internal static void opy(global::ZcDbHomeView* a0, global::ZcDbHomeView* a1) { }
+    internal static int orl(global::ZcDbViewport* a0, global::ZcGiToneOperatorParameters* a1) => default;
+    internal static int orm(global::ZcDbViewport* a0, global::ZcGiToneOperatorParameters* a1) => default;
+    internal static global::ZcGiPhotographicExposureParameters* orn(global::ZcGiPhotographicExposureParameters* a0) => default;
+    internal static void oxd(global::ZcDbPoint* a0, double a1) { }
+    internal static double oxe(global::ZcDbPoint* a0) => default;
+    internal static void oxj(global::ZcDbPoint* a0, double a1) { }
+    internal static double oxk(global::ZcDbPoint* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VisualStyleType oyc(global::ZcDbVisualStyle* a0) => default;
+    internal static int oyh(global::ZcDbVisualStyle* a0, global::ZcGiVisualStyleProperties.Property a1, long a2) => default;
+    internal static void paf(global::ZcDbDimension* a0) { }
+    internal static void pan(global::ZcRxOverrule* a0) { }
+    internal static global::Zcad.ErrorStatus pao(global::ZcDbDimensionStyleOverrule* a0, global::ZcDbDimension* a1, global::ZcDbDimStyleTableRecord* a2) => default;
+    internal static global::Zcad.ErrorStatus pao(global::ZcDbDimensionStyleOverrule* a0, global::ZcDbDimension* a1, global::ZcDbObjectId a2) => default;
+    internal static global::Zcad.ErrorStatus pap(global::ZcDbDimensionStyleOverrule* a0, global::ZcDbDimension* a1, global::ZcDbDimStyleTableRecord** a2) => default;
+    internal static global::Zcad.ErrorStatus paq(global::ZcDbDimensionStyleOverrule* a0, global::ZcDbDimension* a1, global::ZcDbObjectId a2) => default;
+    internal static void par(global::ZcDbDimensionStyleOverrule* a0, global::ZcDbObjectId* a1, global::ZcDbDimension* a2) { }
+    internal static bool pbm(long a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.DynamicBlockReferencePropertyUnitsType pbn(long a0) => default;
+    internal static bool pbo(long a0) => default;
+    internal static bool pbp(long a0) => default;
+    internal static short pbq(long a0) => default;
+    internal static int pce(global::ZcDbEllipse* a0, double a1) => default;
+    internal static void pcf(global::ZcDbEllipse* a0, double a1) { }
+    internal static double pcg(global::ZcDbEllipse* a0) => default;
+    internal static void pch(global::ZcDbEllipse* a0, double a1) { }
+    internal static double pci(global::ZcDbEllipse* a0) => default;
+    internal static int pcm(global::ZcDbEllipse* a0, double a1) => default;
+    internal static void pcn(global::ZcDbEllipse* a0, double a1) { }
+    internal static double pco(global::ZcDbEllipse* a0) => default;
+    internal static void* pen(global::ZcDbExtrudedSurface* a0) => default;
+    internal static void pes(global::ZcDbSweepOptions* a0) { }
+    internal static global::ZcDbSweepOptions* pfl(global::ZcDbSweepOptions* a0, global::ZcDbSweepOptions* a1) => default;
+    internal static int pga(global::ZcDbFcf* a0, global::ZcDbDimStyleTableRecord* a1) => default;
+    internal static int pgp(global::ZcFdFieldEngine* a0, int a1) => default;
+    internal static char* phd(global::ZcValue* a0) => default;
+    internal static object phe(global::ZcValue* a0) => default;
+    internal static object phf(global::ZcValue* a0) => default;
+    internal static global::ZcValue.DataType phg(global::ZcValue* a0) => default;
+    internal static void plx(global::ZcDbMPolygonCrossing* a0) { }
+    internal static bool pmk(global::ZcGiDrawStream* a0) => default;
+    internal static void pml(global::ZcGiDrawStream* a0, global::ZcRxObject* a1) { }
+    internal static void* pmm(global::ZcGiDrawStream* a0) => default;
+    internal static bool pmn(global::ZcGiDrawable* a0, global::ZcGiWorldDraw* a1) => default;
+    internal static int pmo(global::ZcGiDrawable* a0, global::ZcGiViewportDraw* a1) => default;
+    internal static void pmp(global::ZcGiDrawable* a0, global::ZcGiViewportDraw* a1) { }
+    internal static int pmq(global::ZcGiDrawable* a0, global::ZcGiDrawableTraits* a1) => default;
+    internal static void pmv(global::ZcGiGenericTexture* a0, global::ZcGiGenericTexture* a1) { }
+    internal static void pnc(global::ZcGiDrawable* a0) { }
+    internal static void png(global::ZcDbGeoPositionMarker* a0, double a1) { }
+    internal static double pnh(global::ZcDbGeoPositionMarker* a0) => default;
+    internal static void pni(global::ZcDbGeoPositionMarker* a0, double a1) { }
+    internal static double pnj(global::ZcDbGeoPositionMarker* a0) => default;
+    internal static void pnm(global::ZcDbGeoPositionMarker* a0, global::ZcDbMText* a1) { }
+    internal static void* pnn(global::ZcDbGeoPositionMarker* a0) => default;
+    internal static void pno(global::ZcDbGeoPositionMarker* a0, bool a1) { }
+    internal static bool pnp(global::ZcDbGeoPositionMarker* a0) => default;
+    internal static void pnq(global::ZcDbGeoPositionMarker* a0, bool a1) { }
+    internal static bool pnr(global::ZcDbGeoPositionMarker* a0) => default;
+    internal static void pns(global::ZcDbGeoPositionMarker* a0, global::ZcDbGeoPositionMarker.TextAlignmentType a1) { }
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextAlignment pnu(global::ZcDbGeoPositionMarker* a0) => default;
+    internal static int pre(global::ZcDbHatch* a0) => default;
+    internal static global::ZcGe.EntityId ptk(global::ZcGeEntity2d* a0) => default;
+    internal static void ptv(global::System.IntPtr a0, global::ZcDbDatabase* a1) { }
+    internal static void qof(global::ZcGeLineSeg2d* a0, global::ZcGeLineSeg2d* a1) { }
+    internal static char* qpu() => default;
+    internal static char* qpv() => default;
+    internal static void qpw(global::ZcDbMText* a0, global::ZcDbMText.ColumnType a1) { }
+    internal static int qsr(global::ZcDbObjectIdGraph* a0, global::ZcDbObjectIdGraphNode* a1) => default;
+    internal static int qss(global::ZcDbObjectIdGraph* a0, global::ZcDbObjectIdGraphNode* a1) => default;
+    internal static void qww(global::ZcGeEntity3d* a0) { }
+    internal static char* rdp(int a0) => default;
+    internal static void rdr(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGePlane* a1) { }
+    internal static int rdu(global::ZcDbAssoc2dConstraintGroup* a0) => default;
+    internal static void reb(global::ZcDbAssoc2dConstraintCallback* a0) { }
+    internal static void rec(global::ZcDbAssoc2dConstraintGroup* a0) { }
+    internal static int ree() => default;
+    internal static int reg(global::ZcDbAssoc2dConstraintGroup* a0, uint a1) => default;
+    internal static int rej(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcDbAssocGeomDependency* a1) => default;
+    internal static int rek(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGeomConstraint* a1) => default;
+    internal static global::ZcDbCompoundObjectId* rim(global::ZcDbCompoundObjectId* a0) => default;
+    internal static bool rkz(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
+    internal static int rlb(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0, bool a1) => default;
+    internal static int rlc(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
+    internal static int rle(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
+    internal static bool rlh(bool a0) => default;
+    internal static int rlj(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
+    internal static bool rln() => default;
+    internal static void rlr(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0, global::EvnoTec.ZaldeLix.ZcDb.DragStat a1) { }
+    internal static int rls(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
+    internal static int rlt(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
+    internal static bool rlv() => default;
+    internal static global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* rlw(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus rnc(global::ZcDbSpline* a0, int a1) => default;
+    internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus rnd(global::ZcDbSpline* a0, int a1, int a2) => default;
+    internal static double rni(global::EvnoTec.ZaldeLix.ZcDbAssocEdgeFilletActionBody* a0, int a1, int a2) => default;
+    internal static int rnp(global::EvnoTec.ZaldeLix.ZcDbAssocFilletSurfaceActionBody* a0, global::EvnoTec.ZaldeLix.ZcDb.FilletTrimMode a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.FilletTrimMode rnq(global::EvnoTec.ZaldeLix.ZcDbAssocFilletSurfaceActionBody* a0) => default;
+    internal static double rnt(global::EvnoTec.ZaldeLix.ZcDbAssocFilletSurfaceActionBody* a0, int a1, int a2) => default;
+    internal static int rpm() => default;
+    internal static global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* rpo() => default;
+    internal static int rpv(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, bool a1) => default;
+    internal static void rpw(global::ZcDbSun* a0, global::ZcGiSkyParameters* a1) { }
+    internal static int rpx(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, global::ZcDbAssocAction* a1, global::EvnoTec.ZaldeLix.ZcDbAssocStatus a2) => default;
+    internal static int rqe(global::ZcDbSurface* a0, global::ZcDbSurface.WireframeType a1) => default;
+    internal static double rqn(global::EvnoTec.ZaldeLix.ZcDbAssocOffsetSurfaceActionBody* a0, int a1, int a2) => default;
+    internal static double rrs(global::EvnoTec.ZaldeLix.ZcDbAssocRevolvedSurfaceActionBody* a0, int a1, int a2) => default;
+    internal static double rse(global::EvnoTec.ZaldeLix.ZcDbAssocSweptSurfaceActionBody* a0, int a1, int a2) => default;
+    internal static double rsf(global::EvnoTec.ZaldeLix.ZcDbAssocSweptSurfaceActionBody* a0, int a1, int a2) => default;
+    internal static double rsg(global::EvnoTec.ZaldeLix.ZcDbAssocSweptSurfaceActionBody* a0, int a1, int a2) => default;
+    internal static global::Zcad.ErrorStatus rsi(global::ZcDbSweepOptions* a0, global::ZcDbEntity* a1, bool a2) => default;
+    internal static double rsk(global::EvnoTec.ZaldeLix.ZcDbAssocTrimSurfaceActionBody* a0) => default;
+    internal static int rsl(global::EvnoTec.ZaldeLix.ZcDbAssocTrimSurfaceActionBody* a0) => default;
+    internal static int rsn(global::EvnoTec.ZaldeLix.ZcDbAssocTrimSurfaceActionBody* a0) => default;
+    internal static int rss(global::EvnoTec.ZaldeLix.ZcDbAssocValueDependency* a0) => default;
+    internal static void rxx(double a0) { }
+    internal static double rxy() => default;
+    internal static bool rzm(global::ZcDbAssocAction* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.AssocStatus rzn(global::ZcDbAssocAction* a0) => default;
+    internal static bool rzp(global::ZcDbAssocAction* a0) => default;
+    internal static int rzr(global::ZcDbAssocAction* a0, global::EvnoTec.ZaldeLix.ZcDbAssocStatus a1, bool a2, bool a3) => default;
+    internal static int rzu(global::ZcDbAssocAction* a0, bool a1) => default;
+    internal static int rzv(global::ZcDbAssocAction* a0, global::ZcDbIdMapping* a1) => default;
+    internal static int rzw(global::ZcDbAssocAction* a0, global::ZcDbIdMapping* a1) => default;
+    internal static int rzx(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1, global::EvnoTec.ZaldeLix.ZcDbAssocStatus a2) => default;
+    internal static bool rzz(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) => default;
+    internal static bool saa(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) => default;
+    internal static bool sab(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) => default;
+    internal static bool sac(global::ZcDbAssocAction* a0, global::ZcDbAssocAction* a1) => default;
+    internal static bool sad(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) => default;
+    internal static void saf(global::ZcDbAssocAction* a0, global::ZcDbActionsToEvaluateCallback* a1) { }
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.AssocEvaluationPriority sai(global::ZcDbAssocAction* a0) => default;
+    internal static void saj(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) { }
+    internal static int sak(global::ZcDbAssocAction* a0) => default;
+    internal static void sal(global::ZcDbAssocAction* a0, global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a1) { }
+    internal static void sam(global::ZcDbAssocAction* a0, global::EvnoTec.ZaldeLix.ZcDb.DragStat a1) { }
+    internal static void san(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1, global::ZcDbObject* a2, global::ZcDbObject* a3) { }
+    internal static bool sao(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1, global::ZcDbAssocDependency* a2) => default;
+    internal static bool sap(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1, global::ZcDbAssocDependency* a2) => default;
+    internal static void sbq(global::ZcDbTextStyleTableRecord* a0, byte a1) { }
+    internal static byte sbr(global::ZcDbTextStyleTableRecord* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.AssocStatus sbz(global::ZcDbAssocDependency* a0) => default;
+    internal static void sca(global::ZcDbAssocDependency* a0, bool a1) { }
+    internal static bool scb(global::ZcDbAssocDependency* a0) => default;
+    internal static void scc(global::ZcDbAssocDependency* a0, bool a1) { }
+    internal static bool scd(global::ZcDbAssocDependency* a0) => default;
+    internal static void sce(global::ZcDbAssocDependency* a0, bool a1) { }
+    internal static bool scf(global::ZcDbAssocDependency* a0) => default;
+    internal static void scg(global::ZcDbAssocDependency* a0, int a1) { }
+    internal static int sch(global::ZcDbAssocDependency* a0) => default;
+    internal static void scj(global::ZcDbAssocDependency* a0, global::ZcDbCompoundObjectId* a1) { }
+    internal static bool sck(global::ZcDbAssocDependency* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus sco(global::ZcDbAssocDependency* a0) => default;
+    internal static void scp(global::ZcDbAssocDependency* a0, bool a1) { }
+    internal static bool scq(global::ZcDbAssocDependency* a0) => default;
+    internal static bool scr(global::ZcDbAssocDependency* a0) => default;
+    internal static bool scs(global::ZcDbAssocDependency* a0) => default;
+    internal static bool sct(global::ZcDbAssocDependency* a0) => default;
+    internal static bool scu(global::ZcDbAssocDependency* a0) => default;
+    internal static void scx(global::ZcDbAssocDependency* a0, global::EvnoTec.ZaldeLix.ZcDbAssocStatus a1, bool a2) { }
+    internal static bool sda(global::ZcDbAssocDependency* a0, global::ZcDbAssocDependency* a1) => default;
+    internal static bool sdb(global::ZcDbAssocDependency* a0, global::ZcDbAssocDependency* a1) => default;
+    internal static void sde(global::ZcDbAssocDependency* a0) { }
+    internal static void sdt(global::ZcUnderlayLayer* a0) { }
+    internal static global::ZcUnderlayLayer* sdu(global::ZcUnderlayLayer* a0, global::ZcUnderlayLayer* a1) => default;
+    internal static int sfr(global::ZcDbViewportTableRecord* a0) => default;
+    internal static global::Zcad.ErrorStatus shz(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1, global::ZcDb.Visibility a2, bool a3) => default;
+    internal static global::ZcDb.Visibility sia(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1) => default;
+    internal static void soj(global::ZcGeInterval* a0, double a1) { }
+    internal static void som(global::ZcGeEntity2d* a0) { }
+    internal static void srn(global::ZcGeCurveBoundary* a0) { }
+    internal static void ssg(global::ZcGeInterval* a0) { }
+    internal static bool tbe(global::ZcGeNurbCurve2d* a0) => default;
+    internal static bool tcl(global::ZcGeNurbCurve3d* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VariantType tna(global::ZcGiVisualStyleProperties.Property a0) => default;
+    internal static void tnb(global::ZcGiVisualStyle* a0, global::ZcGiVisualStyle.Type a1) { }
+    internal static void tnd(void* a0, void* a1) { }
+    internal static int tzh() => default;
+    internal static int tzl(global::ZcRxVariable* a0, bool a1, void* a2, int a3) => default;
+    internal static bool tzm(global::ZcRxVariable* a0, int a1) => default;
+    internal static bool tzn(global::ZcRxVariable* a0) => default;
+    internal static char* tzo(global::ZcRxVariable* a0) => default;
+    internal static short tzp(global::ZcRxVariable* a0) => default;
+    internal static int tzq(global::ZcRxVariable* a0) => default;
+    internal static global::ZcRxVariable.StorageType tzr(global::ZcRxVariable* a0) => default;
+    internal static short tzs(global::ZcRxVariable* a0) => default;
+    internal static int tzu(global::ZcRxVariable* a0) => default;
+    internal static int tzx(global::ZcRxVariableChangedEventArgs* a0) => default;
+    internal static int tzy(global::ZcRxVariableChangedEventArgs* a0) => default;
+    internal static bool uaa(global::ZcRxVariableChangingEventArgs* a0) => default;
+    internal static int uad(global::ZcRxVariablesDictionary* a0, global::ZcRxVariable.StorageType a1) => default;
+    internal static global::Zcad.ErrorStatus uaj(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbExtents* a2) => default;
+    internal static global::Zcad.ErrorStatus uak(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbEntity* a2, global::ZcDb.Intersect a3, global::ZcGePlane* a4, global::ZcGePoint3dArray* a5, long a6, long a7) => default;
+    internal static global::Zcad.ErrorStatus uak(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbEntity* a2, global::ZcDb.Intersect a3, global::ZcGePoint3dArray* a4, long a5, long a6) => default;
+    internal static void uam(global::ZcDbGripOverrule* a0, global::ZcDbEntity* a1, global::ZcDb.GripStat a2) { }
+    internal static global::Zcad.ErrorStatus uan(global::ZcDbGripOverrule* a0, global::ZcDbEntity* a1, global::ZcDbIntArray* a2, global::ZcGeVector3d* a3) => default;
+    internal static global::Zcad.ErrorStatus uao(global::ZcDbGripOverrule* a0, global::ZcDbEntity* a1, global::ZcGePoint3dArray* a2) => default;
+    internal static global::Zcad.ErrorStatus uap(global::ZcDbGripOverrule* a0, global::ZcDbEntity* a1, global::DbGripDataArray* a2, global::ZcGeVector3d* a3, int a4) => default;
+    internal static global::Zcad.ErrorStatus uap(global::ZcDbGripOverrule* a0, global::ZcDbEntity* a1, global::ZcDbIntArray* a2, global::ZcGeVector3d* a3) => default;
+    internal static global::Zcad.ErrorStatus uaq(global::ZcDbGripOverrule* a0, global::ZcDbEntity* a1, global::Grips* a2, double a3, int a4, global::ZcGeVector3d* a5, int a6) => default;
+    internal static global::Zcad.ErrorStatus uaq(global::ZcDbGripOverrule* a0, global::ZcDbEntity* a1, global::ZcGePoint3dArray* a2, global::ZcDbIntArray* a3, global::ZcDbIntArray* a4) => default;
+    internal static global::Zcad.ErrorStatus uat(global::ZcDbHighlightOverrule* a0, global::ZcDbEntity* a1, global::ZcDbFullSubentPath* a2, bool a3) => default;
+    internal static global::Zcad.ErrorStatus uau(global::ZcDbHighlightOverrule* a0, global::ZcDbEntity* a1, global::ZcDbFullSubentPath* a2, bool a3) => default;
+    internal static global::Zcad.ErrorStatus ubz(global::ZcDbObjectOverrule* a0, global::ZcDbObject* a1, global::ZcRxObject* a2, global::ZcDbObject** a3, global::ZcDbIdMapping* a4, bool a5) => default;
+    internal static global::Zcad.ErrorStatus uca(global::ZcDbObjectOverrule* a0, global::ZcDbObject* a1, global::ZcDbObject* a2, global::ZcDbObject** a3, global::ZcDbIdMapping* a4, bool a5) => default;
+    internal static global::Zcad.ErrorStatus ucb(global::ZcDbObjectOverrule* a0, global::ZcDbObject* a1, bool a2) => default;
+    internal static int ucc(global::ZcDbObjectOverrule* a0, global::ZcDbObject* a1) => default;
+    internal static global::Zcad.ErrorStatus ucd(global::ZcDbObjectOverrule* a0, global::ZcDbObject* a1) => default;
+    internal static global::Zcad.ErrorStatus uce(global::ZcDbObjectOverrule* a0, global::ZcDbObject* a1, global::ZcDb.OpenMode a2) => default;
+    internal static bool ucg(global::ZcDbOsnapOverrule* a0, global::ZcDbEntity* a1) => default;
+    internal static global::Zcad.ErrorStatus uch(global::ZcDbOsnapOverrule* a0, global::ZcDbEntity* a1, global::ZcDb.OsnapMode a2, long a3, global::ZcGePoint3d* a4, global::ZcGePoint3d* a5, global::ZcGeMatrix3d* a6, global::ZcGePoint3dArray* a7, global::ZcDbIntArray* a8, global::ZcGeMatrix3d* a9) => default;
+    internal static global::Zcad.ErrorStatus uch(global::ZcDbOsnapOverrule* a0, global::ZcDbEntity* a1, global::ZcDb.OsnapMode a2, long a3, global::ZcGePoint3d* a4, global::ZcGePoint3d* a5, global::ZcGeMatrix3d* a6, global::ZcGePoint3dArray* a7, global::ZcDbIntArray* a8) => default;
+    internal static void uee(bool a0) { }
+    internal static bool uef() => default;
+    internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus ueg(global::ZcRxClass* a0, global::ZcRxOverrule* a1) => default;
+    internal static bool ueh(global::ZcRxObject* a0, global::ZcRxClass* a1) => default;
+    internal static void uei(global::ZcRxClass* a0, global::ZcRxOverrule* a1, bool a2) { }
+    internal static char* zcadErrorStatusText(global::Zcad.ErrorStatus a0) => default;
+    internal static char* zcdbAlloc(ulong a0) => default;
+    internal static void ZcDbBlkParamPropertyDescriptorArray_Destruct(global::ZcDbBlkParamPropertyDescriptorArray* a0, int a1) { }
+    internal static int ZcDbBlockLookupAction_NumberOfInputColumns(global::ZcDbBlockLookupAction* a0) => default;
+    internal static int ZcDbBlockLookupAction_NumberOfOutputColumns(global::ZcDbBlockLookupAction* a0) => default;
+    internal static int ZcDbBlockLookupAction_NumberOfRows(global::ZcDbBlockLookupAction* a0) => default;
+    internal static void ZcDbBlockTagPropertyDescriptorArray_Destruct(global::ZcDbBlockTagPropertyDescriptorArray* a0, int a1) { }
+    internal static void zcdbCleanUp() { }
+    internal static void zcdbFree(char* a0) { }
+    internal static int zcdbGetDataAdapterManager() => default;
+    internal static void* zcdbGetFieldEngine() => default;
+    internal static int zcdbGetHomeView(global::ZcDbDatabase* a0, global::ZcDbHomeView* a1) => default;
+    internal static int zcdbGetHostDwgXrefGraph(global::ZcDbDatabase* a0, global::ZcDbXrefGraph* a1, bool a2) => default;
+    internal static short zcdbGroupCodeToType(short a0) => default;
+    internal static global::System.IntPtr zcdbHostApplicationServices() => default;
+    internal static bool zcdbIsModelerStarted() => default;
+    internal static uint ZcDbLookupColumnDesc_GetConnectableId(global::ZcDbLookupColumnDesc* a0) => default;
+    internal static bool ZcDbLookupColumnDesc_GetIsInvertible(global::ZcDbLookupColumnDesc* a0) => default;
+    internal static bool ZcDbLookupColumnDesc_GetIsOutputColumn(global::ZcDbLookupColumnDesc* a0) => default;
+    internal static short ZcDbLookupColumnDesc_GetPropertyType(global::ZcDbLookupColumnDesc* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.Internal.DatabaseServices.UnitsType ZcDbLookupColumnDesc_GetPropertyUnits(global::ZcDbLookupColumnDesc* a0) => default;
+    internal static void ZcDbLookupColumnDesc_SetConnectableId(global::ZcDbLookupColumnDesc* a0, uint a1) { }
+    internal static void ZcDbLookupColumnDesc_SetIsInvertible(global::ZcDbLookupColumnDesc* a0, bool a1) { }
+    internal static void ZcDbLookupColumnDesc_SetIsOutputColumn(global::ZcDbLookupColumnDesc* a0, bool a1) { }
+    internal static void ZcDbLookupColumnDesc_SetPropertyType(global::ZcDbLookupColumnDesc* a0, short a1) { }
+    internal static void zcdbModelerEnd() { }
+    internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::ZcDb.OpenMode a2, bool a3, void* a4) => default;
+    internal static int zcdbResolveCurrentXRefs(global::ZcDbDatabase* a0, bool a1, bool a2) => default;
+    internal static void ZcDbVoidPtrArray_Destruct(global::ZcDbVoidPtrArray* a0, int a1) { }
+    internal static int zcHeapAlloc(global::System.IntPtr a0, int a1) => default;
+    internal static void* zcHeapAlloc(long a0, ulong a1) => default;
+    internal static void zcHeapFree(long a0, void* a1) { }
+    internal static char* ZcString_kwszPtr(long a0) => default;
+    internal static void zcutDelBuffer(void** a0) { }
+}
