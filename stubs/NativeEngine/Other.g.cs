@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct CUnMgdDatabaseEventImpl { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct DbGripDataArray { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct DisposableWrapperRoot { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct EmpBrepSelectionSet { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct FactoryRoot { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct GeometryOverruleRoot { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct GripOverruleRoot { }
@@ -23,7 +22,6 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeDynamicBlockPropertyArray { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeEntry { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeGeometryOverrule { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeGraphNodeArray { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeGripOverrule { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeHighlightOverrule { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeItem { }
@@ -36,11 +34,6 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ObjectSnapContext_Params { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ObjectSnapInfo_Params { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct OdMgObjectReactor { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct OdRxArray { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct OdRxDynBlockReferencePropertyArray
-{
-    public static void Dispose(global::ZcDbDynBlockReferencePropertyArray* a0) { }
-}
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct OsnapOverruleRoot { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct Point3d_Params { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ProfileCurve2d { }

@@ -6,15 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 namespace EvnoTec.ZaldeLix
 {
-    [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDb
-    {
-        internal enum CellMargin {  }
-        internal enum DragStat {  }
-        internal enum FilletTrimMode {  }
-        internal enum LineWeight {  }
-        internal enum MaintenanceReleaseVersion {  }
-        internal enum UnitsValue {  }
-    }
     [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbAssocDimDependencyBody { }
     [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbAssocDimDependencyBodyBase
     {

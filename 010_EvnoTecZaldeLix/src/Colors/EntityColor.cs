@@ -1,10 +1,11 @@
 namespace EvnoTec.ZaldeLix.Colors
 {
     /// <summary>
-    /// The color of an entity as the native engine stores it (ZcCmEntityColor): one packed value.
+    /// The color of an entity as the native engine stores it (ZcCmEntityColor): one packed value,
+    /// which is also what two colors are compared by.
     /// </summary>
     public struct EntityColor
     {
-        private int m_value;
+        internal int m_whole;
     }
 }

@@ -7,18 +7,11 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// </summary>
     public struct Handle
     {
-        private long m_value;
-
-        public Handle(long value)
-        {
-            m_value = value;
-        }
+        internal long m_Value;
 
         public Handle(IntPtr value)
         {
-            m_value = value.ToInt64();
+            m_Value = value.ToInt64();
         }
-
-        public long Value => m_value;
     }
 }
