@@ -1,6 +1,13 @@
 namespace EvnoTec.ZaldeLix.Runtime
 {
     /// <summary>
+    /// The arguments of the file operation events below.
+    /// </summary>
+    public class FileOperationsEventArgs : System.EventArgs
+    {
+    }
+
+    /// <summary>
     /// A delegate declaring the signature of the event handler for
     /// File Open Aborted event.
     /// </summary>
