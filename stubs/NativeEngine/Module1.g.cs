@@ -294,6 +294,7 @@ internal unsafe partial class Module1
     internal static int rlt(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
     internal static bool rlv() => default;
     internal static global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* rlw(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* a0) => default;
+    internal static void rmp(global::ZcDbSpline* a0, global::SplineType a1) { }
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus rnc(global::ZcDbSpline* a0, int a1) => default;
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus rnd(global::ZcDbSpline* a0, int a1, int a2) => default;
     internal static double rni(global::EvnoTec.ZaldeLix.ZcDbAssocEdgeFilletActionBody* a0, int a1, int a2) => default;

@@ -188,8 +188,14 @@ static class G
         var msg = d.GetMessage();
         switch (d.Id)
         {
+            case "CS0400": // a type the code names in the global namespace: the engine's
+                {
+                    string gname = node is IdentifierNameSyntax gi ? gi.Identifier.Text : null;
+                    if (gname == null) { Report.Add(Fmt(d)); return; }
+                    GetOrAdd("", gname, PtrNames.Contains(gname) || !(node.Parent is AliasQualifiedNameSyntax aq && aq.Parent is CastExpressionSyntax) ? "struct" : "enum");
+                    return;
+                }
             case "CS0246": // type or namespace not found
-            case "CS0400":
                 {
                     string name = node is GenericNameSyntax g0 ? g0.Identifier.Text : node is IdentifierNameSyntax i0 ? i0.Identifier.Text : null;
                     if (name == null) { Report.Add(Fmt(d)); return; }

@@ -5,6 +5,12 @@ root,work=sys.argv[1],sys.argv[2]
 rows=[l.rstrip('\n').split('\t') for l in open(work+'/closure.txt') if l.strip()]
 manual=[l.rstrip('\n').split('\t') for l in open(work+'/exclude.txt') if l.strip() and not l.startswith('#')]
 groups=collections.OrderedDict()
+PHRASES={'CS1061':'calls members nobody writes yet','CS0117':'calls members nobody writes yet','CS0103':'calls members nobody writes yet',
+ 'CS1501':'calls overloads or constructors nobody writes yet','CS7036':'calls overloads or constructors nobody writes yet','CS1729':'calls overloads or constructors nobody writes yet',
+ 'CS0104':'a name made ambiguous by two imported namespaces','CS0400':'names a global type nobody declares','CS0426':'names a nested type nobody declares',
+ 'CS0509':'derives from a sealed class','CS0266':'types that do not match what it calls','CS1503':'types that do not match what it calls','CS0029':'types that do not match what it calls',
+ 'CS0021':'indexes a class that has no indexer','CS0216':'an operator without its pair','CS0540':'implements an interface member the interface does not have',
+ 'CS0122':'uses members it cannot reach (protection level)','CS0138':'imports a class as a namespace','CS0121':'ambiguous calls'}
 def add(reason,f): groups.setdefault(reason,[]).append(f)
 for f,r in manual:
     add(r.split(';')[0].startswith('repeat of class') and 'repeat of a class standing in several files; the most complete copy is the one built' or r, f)
@@ -14,9 +20,11 @@ for f,why in rows:
     if rnd>0: add('uses classes of files left out',f); continue
     t=re.search(r"name '([^']+)' (could not be found|does not exist in the namespace)",msg)
     if code in('CS0579','CS8646','CS0111','CS0101','CS0102','CS0260') : add('a class standing in several files: repeats clash (duplicate members, attributes or missing partial)',f)
+    elif code in('CS0246','CS0234') and t and t.group(1)=='Interop': add('calls native entry points through DatabaseServices.Interop, left undeclared: declaring it makes Interop ambiguous in files that import both namespaces',f)
     elif code in('CS0246','CS0234') and t: add('needs %s, which nobody writes yet'%t.group(1),f)
+    elif 'NativeMethods' in msg or 'UnsafeNativeMethods' in msg: add('needs the glue class NativeMethods, which nobody writes yet',f)
     elif code in('CS0534','CS0535','CS0115'): add('abstract or interface members the class does not implement',f)
-    else: add('calls members or overloads nobody writes yet (%s)'%code,f)
+    else: add(PHRASES.get(code, 'does not compile (%s)'%code),f)
 # merge small "needs X" groups
 final=collections.OrderedDict()
 small=[]
