@@ -85,6 +85,28 @@ namespace EvnoTec.ZaldeLix.Runtime
        
        string LocalizedNameId { get; }   
     }
+#if PUBLISHING_LISPDATATYPE // repeat of Runtime.LispDataType, built from 010_EvnoTecZaldeLix/src/Runtime/LispDataType.cs
+    public enum LispDataType
+    {
+        T_atom = 5021,
+        Nil = 5019,
+        DottedPair = 5018,
+        ListEnd = 5017,
+        ListBegin = 5016,
+        Void = 5014,
+        Int32 = 5010,
+        Orientation = 5008,
+        SelectionSet = 5007,
+        Int16 = 5003,
+        Double = 5001,
+        None = 5000,
+        Text = 5005,
+        Angle = 5004,
+        Point3d = 5009,
+        ObjectId = 5006,
+        Point2d = 5002,
+    }
+#endif
    
     /// <summary>
     /// Like CommandInvokeHandler, this must stay reachable while native code holds the pointer.
