@@ -31,6 +31,10 @@ namespace Ralbezo.DeviceUtility
         }
 
         protected override FileTree Tree { get { return m_tree; } }
+        /// <summary>
+        /// The tree, for the device's files.
+        /// </summary>
+        public FileTree CommonTree { get { return Tree; } }
         public override FileSystemEventQueue EventQueue { get { return m_eventQueue; } }
         public override FileSystemEvent FileEventHandler { get; set; }
 

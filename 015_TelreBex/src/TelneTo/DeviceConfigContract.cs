@@ -262,6 +262,16 @@ namespace TelneTo
             return true;
         }
 
+        public System.Threading.Tasks.Task<Dictionary<string, string>> GetAuthorizedUserInfoSync()
+        {
+            return System.Threading.Tasks.Task.Factory.StartNew(() =>
+            {
+                Dictionary<string, string> info = new Dictionary<string, string>();
+                GetAuthorizedUserInfo(info);
+                return info;
+            });
+        }
+
         #region ISerializable Members
 
         public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)

@@ -33,6 +33,12 @@ namespace TelreBex
             if (entry == null) {
                 return null; 
             }
+            // Entry paths start at the server root, tree paths at the device path.
+            var root = Path.Trim(PathSeparator);
+            if (root.Length > 0 && entry.RelativePath.StartsWith(root + PathSeparator))
+            {
+                return entry.RelativePath.Substring(root.Length + 1);
+            }
             return entry.RelativePath; 
         }
         private void ScanDelete(Entry entry)

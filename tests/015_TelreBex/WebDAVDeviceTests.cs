@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Ralbezo.DeviceUtility;
+using Tests.DeviceUtility;
+using Xunit;
+using ZalvaVia.File;
+
+namespace Tests.TelreBexDriver
+{
+    public class WebDAVDeviceTests : IDisposable
+    {
+        // A WebDAV folder tree under /dav, reached as me:secret with Basic authentication.
+        readonly Dictionary<string, byte[]> m_files = new Dictionary<string, byte[]> { { "/dav/sync/a.txt", Encoding.UTF8.GetBytes("hello") } };
+        readonly HashSet<string> m_dirs = new HashSet<string> { "/dav", "/dav/sync" };
+        readonly LocalServer m_server;
+        readonly string m_token = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "WebDAV.enc");
+
+        public WebDAVDeviceTests()
+        {
+            m_server = new LocalServer(Serve);
+        }
+
+        public void Dispose()
+        {
+            m_server.Dispose();
+            Directory.Delete(Path.GetDirectoryName(m_token), true);
+        }
+
+        void Serve(HttpListenerContext ctx, byte[] body)
+        {
+            string auth = ctx.Request.Headers["Authorization"];
+            if (auth != "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("me:secret")))
+            {
+                ctx.Response.StatusCode = 401;
+                ctx.Response.AddHeader("WWW-Authenticate", "Basic realm=\"dav\"");
+                return;
+            }
+            string path = Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath).TrimEnd('/');
+            switch (ctx.Request.HttpMethod)
+            {
+                case "PROPFIND":
+                    if (!m_dirs.Contains(path) && !m_files.ContainsKey(path)) { ctx.Response.StatusCode = 404; return; }
+                    var items = new[] { path }.Concat(ctx.Request.Headers["Depth"] == "1"
+                        ? m_dirs.Concat(m_files.Keys).Where(p => p.StartsWith(path + "/") && p.LastIndexOf('/') == path.Length) : new string[0]);
+                    var xml = new StringBuilder("<d:multistatus xmlns:d=\"DAV:\">");
+                    foreach (string p in items)
+                        xml.Append("<d:response><d:href>" + p + "</d:href><d:propstat><d:prop><d:resourcetype>" + (m_dirs.Contains(p) ? "<d:collection/>" : "")
+                            + "</d:resourcetype>" + (m_files.ContainsKey(p) ? "<d:getcontentlength>" + m_files[p].Length + "</d:getcontentlength>" : "")
+                            + "</d:prop></d:propstat></d:response>");
+                    ctx.Response.StatusCode = 207;
+                    LocalServer.Reply(ctx, xml.Append("</d:multistatus>").ToString(), "text/xml");
+                    return;
+                case "GET": ctx.Response.OutputStream.Write(m_files[path], 0, m_files[path].Length); return;
+                case "PUT": m_files[path] = body; ctx.Response.StatusCode = 201; return;
+                case "MKCOL": m_dirs.Add(path); ctx.Response.StatusCode = 201; return;
+                case "DELETE": m_files.Remove(path); ctx.Response.StatusCode = 204; return;
+            }
+        }
+
+        ZalvaVia.Device.IStorageDevice Device(string password)
+        {
+            var token = new AuthorizeTokenFile(m_token);
+            token.TokenValue = "Server\nUser\nPassword";
+            token.TokenSecret = m_server.Url + "dav\nme\n" + password;
+            token.WriteTokenFile();
+            return new Section("WebDAV", "ID", "WebDAV", "Path", "sync", "ReverseSync", "True", "AuthorizeFile", m_token)
+                .CreateDevice(typeof(TelreBex.WebDAVDevice));
+        }
+
+        [Fact]
+        public void ConnectMirrorsTheFolderThenFilesDownloadAndUpload()
+        {
+            var dev = Device("secret");
+            Assert.True(dev.Connect());
+            Assert.True(dev.HasFile("a.txt"));
+            var events = new List<FileSystemEventArg>();
+            dev.FileEventHandler = (s, e) => events.Add(e);
+            dev.Pulse();
+            Assert.Contains(events, e => e.EventType == FileSystemEventType.Create && e.File.RelativePathWithName == "a.txt");
+
+            IFile a = dev.GetFile("a.txt");
+            using (var reader = new StreamReader(a.OpenForRead())) Assert.Equal("hello", reader.ReadToEnd());
+            a.Close();
+
+            IFile b = dev.CreateFile("b.txt");
+            var w = b.OpenForWrite();
+            w.Write(Encoding.UTF8.GetBytes("new"), 0, 3);
+            b.Close();
+            Assert.Equal("new", Encoding.UTF8.GetString(m_files["/dav/sync/b.txt"]));
+            Assert.True(b.Exists);
+
+            dev.DeleteFile("a.txt");
+            Assert.False(m_files.ContainsKey("/dav/sync/a.txt"));
+            Assert.False(dev.HasFile("a.txt"));
+        }
+
+        [Fact]
+        public void WrongPasswordLeavesTheDeviceDisconnected()
+        {
+            var dev = Device("wrong");
+            Assert.False(dev.Connect());
+            Assert.False(dev.IsConnected);
+            Assert.True(m_server.Saw("PROPFIND /dav"));
+        }
+    }
+}
