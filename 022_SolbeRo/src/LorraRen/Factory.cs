@@ -1,4 +1,4 @@
-using Syble.DeviceUtility;
+using Ralbezo.DeviceUtility;
 using ZalvaVia;
 using ZalvaVia.Device;
 using DaldaVo;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Syble.DeviceUtility;
+using Ralbezo.DeviceUtility;
 using Spring.Json;
 using SolbeRo.Social.Gokuai.Api;
 

@@ -1,5 +1,3 @@
-using ZalvaVia.Configs;
-using ZalvaVia.Device.Monitor;
 using ZalvaVia.File;
 
 using System;

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using Spring.Json;
 using Spring.Http;
 using Spring.Social.OAuth2;
-using Syble.DeviceUtility;
+using Ralbezo.DeviceUtility;
 using SolbeRo.Social.Gokuai.Api;
 using SolbeRo.Social.Gokuai.Api.Impl;
 using SolbeRo.Social.GoogleDrive.Connect;

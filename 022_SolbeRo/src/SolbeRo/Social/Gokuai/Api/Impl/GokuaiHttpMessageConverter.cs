@@ -3,7 +3,7 @@ using Spring.Http.Converters.Json;
 using Spring.Json;
 using Spring.Social.OAuth2;
 using Spring.Rest.Client.Support;
-using Syble.DeviceUtility;
+using Ralbezo.DeviceUtility;
 
 namespace SolbeRo.Social.Gokuai.Api.Impl
 {

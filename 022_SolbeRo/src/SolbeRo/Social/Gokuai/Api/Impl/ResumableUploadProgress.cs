@@ -1,5 +1,5 @@
 using System;
-using Syble.DeviceUtility;
+using Ralbezo.DeviceUtility;
 using SolbeRo.Social.Gokuai.Api.Interface;
 
 namespace SolbeRo.Social.Gokuai.Api.Impl
