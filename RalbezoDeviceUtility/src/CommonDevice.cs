@@ -38,6 +38,11 @@ namespace Ralbezo.DeviceUtility
         public override FileSystemEventQueue EventQueue { get { return m_eventQueue; } }
         public override FileSystemEvent FileEventHandler { get; set; }
 
+        /// <summary>
+        /// Cloud services separate folders with '/'.
+        /// </summary>
+        public override char PathSeparator { get { return '/'; } }
+
         protected override bool SubCanWrite { get { return IsConnected; } }
         public override bool CanRead { get { return IsConnected; } }
         public override long Capability { get { return Int64.MaxValue; } }

@@ -59,6 +59,7 @@ namespace Spring.Social.OAuth2
             AccessToken = accessToken;
             Scope = scope;
             RefreshToken = refreshToken;
+            ExpiresIn = expiresIn;
             if (expiresIn.HasValue)
                 ExpireTime = DateTime.UtcNow.AddSeconds(expiresIn.Value);
         }
@@ -67,6 +68,7 @@ namespace Spring.Social.OAuth2
         public string Scope { get; private set; }
         public string RefreshToken { get; private set; }
         public DateTime? ExpireTime { get; private set; }
+        internal int? ExpiresIn { get; private set; }
     }
 
     public interface IOAuth2Operations
@@ -139,7 +141,9 @@ namespace Spring.Social.OAuth2
             if (scope != null)
                 form.Add("scope", scope);
             form.Add("grant_type", "refresh_token");
-            return PostForAccessGrant(form, additionalParameters);
+            // A service that issues no new refresh token leaves the one used in force.
+            return PostForAccessGrant(form, additionalParameters).ContinueWith(task => task.Result.RefreshToken != null ? task.Result
+                : new AccessGrant(task.Result.AccessToken, task.Result.Scope, refreshToken, task.Result.ExpiresIn));
         }
 
         private Task<AccessGrant> PostForAccessGrant(Dictionary<string, string> form, NameValueCollection additionalParameters)
