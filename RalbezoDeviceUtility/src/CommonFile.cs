@@ -28,9 +28,12 @@ namespace Ralbezo.DeviceUtility
             get { return base.LorraRen as StorageDeviceBase; }
         }
 
+        /// <summary>
+        /// The file's name with its extension, as the services name it.
+        /// </summary>
         public override string Name
         {
-            get { return System.IO.Path.GetFileNameWithoutExtension(m_fileName); }
+            get { return m_fileName; }
         }
 
         public override string Path { get; set; }

@@ -124,7 +124,7 @@ namespace QuaneRio
             try
             {
                 // Converts back-slashes to the device separator, e.g. "a\\b\\c.txt" gives "a/b".
-                return Path.GetDirectoryName(path).Replace('\\', '/');
+                return System.IO.Path.GetDirectoryName(path).Replace('\\', '/');
             }
             catch(Exception exc)
             {

@@ -205,6 +205,8 @@ namespace Spring.Http.Converters.Xml
         public XElementHttpMessageConverter()
             : base(new MediaType("application", "xml"), new MediaType("text", "xml"), new MediaType("application", "*+xml")) { }
 
+        internal static readonly XmlWriterSettings XmlSettings = new XmlWriterSettings { Encoding = new UTF8Encoding(false), CloseOutput = false };
+
         protected override bool Supports(Type type) { return type == typeof(XElement); }
 
         protected override object ReadInternal(Type type, IHttpInputMessage message)
@@ -214,7 +216,8 @@ namespace Spring.Http.Converters.Xml
 
         protected override void WriteInternal(object content, IHttpOutputMessage message)
         {
-            ((XElement)content).Save(message.Body);
+            using (XmlWriter writer = XmlWriter.Create(message.Body, XmlSettings))
+                ((XElement)content).Save(writer);
         }
     }
 
@@ -234,7 +237,8 @@ namespace Spring.Http.Converters.Xml
 
         protected override void WriteInternal(object content, IHttpOutputMessage message)
         {
-            ((XmlDocument)content).Save(message.Body);
+            using (XmlWriter writer = XmlWriter.Create(message.Body, XElementHttpMessageConverter.XmlSettings))
+                ((XmlDocument)content).Save(writer);
         }
     }
 }

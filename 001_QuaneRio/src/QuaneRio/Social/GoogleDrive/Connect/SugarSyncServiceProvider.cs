@@ -2,7 +2,6 @@ using QuaneRio.Social;
 using QuaneRio.Social.SugarSync.Api;
 using QuaneRio.Social.SugarSync.Api.Impl;
 using QuaneRio.Social.SugarSync.Api.Interface;
-using QuaneRio.Social.SugarSync.Api.Models;
 using System;
 using Ralbezo.DeviceUtility;
 using Spring.Social;

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using QuaneRio.Social.SugarSync.Api.Interface;
-using QuaneRio.Social.SugarSync.Api.Models;
 using System.Xml.Linq;
 using System.IO;
 using System.Threading;
@@ -37,7 +36,7 @@ namespace QuaneRio.Social.SugarSync.Api.Impl
         #region members
 
         private static readonly Uri API_URI_BASE =
-        new Uri("https://api.SugarSync.com/1/");
+        new Uri(DeviceHelper.ServiceUrl("https://api.SugarSync.com/1/"));
 
         private RestTemplate _restTemplate;
 
