@@ -371,6 +371,8 @@ namespace DropClient
             }
             catch (System.Exception)
             {
+                // A rejected token leaves the proxy unauthorized.
+                m_dropbox = null;
                 return false;
             }
 

@@ -18,6 +18,10 @@ namespace ZalvaVia
         IConfigSectionProtocol GetSectionByName(string name);
         IConfigItemProtocol GetItemByName(string name);
         string GetItemValue(string itemName);
+        /// <summary>
+        /// The item's value as a bool; defWhenFault when there is no such item.
+        /// </summary>
+        bool GetItemValue(string itemName, bool defWhenFault);
         IConfigSectionProtocol AddNewSection(string sectionName);
         IConfigItemProtocol AddNewItem(string itemName);
         void RemoveSection(IConfigSectionProtocol cs);

@@ -87,6 +87,7 @@ namespace Tests.DeviceUtility
         public IConfigSectionProtocol GetSectionByName(string name) { return null; }
         public IConfigItemProtocol GetItemByName(string name) { return null; }
         public string GetItemValue(string itemName) { string v; return m_items.TryGetValue(itemName, out v) ? v : null; }
+        public bool GetItemValue(string itemName, bool defWhenFault) { bool b; return bool.TryParse(GetItemValue(itemName), out b) ? b : defWhenFault; }
         public IConfigSectionProtocol AddNewSection(string sectionName) { throw new NotSupportedException(); }
         public IConfigItemProtocol AddNewItem(string itemName) { throw new NotSupportedException(); }
         public void RemoveSection(IConfigSectionProtocol cs) { }

@@ -164,6 +164,16 @@ namespace TelneTo
                 return false;
             }
         }
+        public System.Threading.Tasks.Task<Dictionary<string, string>> GetAuthorizedUserInfoSync()
+        {
+            return System.Threading.Tasks.Task.Factory.StartNew(() =>
+            {
+                Dictionary<string, string> info = new Dictionary<string, string>();
+                GetAuthorizedUserInfo(info);
+                return info;
+            });
+        }
+
         #region ISerializable Members
         [SecurityPermission(SecurityAction.LinkDemand, Flags = SecurityPermissionFlag.SerializationFormatter)]
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)

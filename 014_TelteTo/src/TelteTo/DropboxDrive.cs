@@ -213,7 +213,7 @@ namespace TelteTo
                                             var eventType = default(FileSystemEventType);
                                             NodeType existOriginNode = TreeGetNodeType(origionPath);
                                             TreeRemovePath(origionPath);
-                                            eventType = existOriginNode == NodeType.Directory ? FileSystemEventType.Modified : default(FileSystemEventType);
+                                            eventType = existOriginNode == NodeType.Directory ? FileSystemEventType.Modify : default(FileSystemEventType);
                                            
                                             
 
@@ -221,12 +221,12 @@ namespace TelteTo
                                             if (null != dir)
                                                 dir.DirectoryObject = entry.Metadata;
                                             
-                                            if (FileSystemEventType.Modified == eventType)
-                                                eventType = FileSystemEventType.RenameOrMove;
+                                            if (FileSystemEventType.Modify == eventType)
+                                                eventType = FileSystemEventType.Move;
                                             else
-                                                eventType = FileSystemEventType.Created;
-                                            if(FileSystemEventType.Modified == eventType 
-                                                || FileSystemEventType.RenameOrMove == eventType)
+                                                eventType = FileSystemEventType.Create;
+                                            if(FileSystemEventType.Modify == eventType 
+                                                || FileSystemEventType.Move == eventType)
                                                    m_eventBuf.RecordEventDirMove(origionPath, newPath);
 
                                         }
@@ -341,10 +341,8 @@ namespace TelteTo
                     }
                     catch (Exception except)
                     {
-                        Debug.Print("Dropbox file event handler exception, variation = {0}, " +
-                            "report reason: {1},1st path = {2}", args.EventEnvelop.VariationString,
-                            (FileSystemEventType.IgnoreFile != args.EventEnvelop.EventReason) ? "exception" : "intented to ignore",
-                            args.EventEnvelop.FirstFilePath);
+                        Debug.Print("Dropbox file event handler exception, event = {0} {1}, " +
+                            "report reason: {2}", args.EventType, args.ItemType, except.Message);
                     }
                 }
             }
@@ -383,7 +381,7 @@ namespace TelteTo
                 ZalvaVia.File.IFile file = TreeRemoveFile(path);
                 if (null == file)
                     return;
-                m_proxy.DeleteFileAsync(file.FullName, null, null);
+                m_proxy.DeleteFileAsync(((DropboxFile)file).FullName, null, null);
             }
         }
         /// <summary>

@@ -243,9 +243,3 @@ namespace Spring.Social.OAuth2
         }
     }
 }
-
-namespace Spring.Social.OAuth1
-{
-    // The Google Drive driver imports this namespace; it uses nothing from it.
-    internal static class NamespacePlaceholder { }
-}
