@@ -160,7 +160,7 @@ namespace WelroVex
                 return;
             }
             /// If failed, display infomation
-            if (MigResult.Success != mResult && !string.IsNullOrEmpty(msg))
+            if (MigResult.Succeed != mResult && !string.IsNullOrEmpty(msg))
             {
                 labInformation.Text = msg;
                 labInformation.Text += "\n";
@@ -290,7 +290,7 @@ namespace WelroVex
             // 1. 检查源版本
             ZaldeLixVer fromVer = WelroVexApp.GetMigApp().FromVersion;
             // Only versions strictly between Unkown and Latest are accepted.
-            if (fromVer <= ZaldeLixVer.Unkown || ZaldeLixVer.Latest <= fromVer)
+            if (fromVer <= ZaldeLixVer.Unkown || ZaldeLixVer.Later <= fromVer)
             {
                 // Exception
                 throw new LogicalException("", "", "unrecognized zaldelix version");

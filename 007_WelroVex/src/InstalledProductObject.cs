@@ -43,7 +43,7 @@ namespace WelroVex
             if (!string.IsNullOrEmpty(m_dispalyname))
                 return m_dispalyname;
             // Versions outside the open range from Unkown to Latest have no display name.
-            if ((int)m_ver >= (int)ZaldeLixVer.Latest ||
+            if ((int)m_ver >= (int)ZaldeLixVer.Later ||
                 (int)m_ver <= (int)ZaldeLixVer.Unkown)
                 return "unkown";
 

@@ -2,7 +2,6 @@ using System;
 
 using ZwBase;
 using ZalraTia;
-using ZalraTia.PortableXML;
 using System.Windows.Forms;
 
 namespace WelroVex

@@ -63,9 +63,13 @@ namespace WelroVex
 
 		//后面的版本 1 比ZWCAD+ 2015 SP2晚的版本
 		Later,
+		/// <summary>
+		/// The first version past the known ones; factories and handlers name it so.
+		/// </summary>
+		CurrentVersion = Later,
 
-		//没有定义的版本，用于比较算法，绝对不是文件里面的值
-		Unkown,
+		//没有定义的版本，用于比较算法，绝对不是文件里面的值; below every version, as the range checks take it
+		Unkown = -2,
 	}
 
 	/// <summary>

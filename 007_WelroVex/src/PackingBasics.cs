@@ -106,7 +106,7 @@ namespace WelroVex
                 // Falls back to the built-in display table when the product is not found
                 // installed; the range check keeps the array index within the table.
                 if(CurrentVersion>ZaldeLixVer.Unkown
-                    && CurrentVersion < ZaldeLixVer.SIZE_OF_ZCVER
+                    && CurrentVersion < ZaldeLixVer.Later
                     && CurrentLanguage != AppLanguage.unkown)
                 {
                     return MigrateVersioning.sVersionDispNames[(int)CurrentVersion]
@@ -227,9 +227,9 @@ namespace WelroVex
                 case ZaldeLixVer.ZALDELIX_PLUS_2012:
                 case ZaldeLixVer.ZALDELIX_PLUS_2012_SP1:
                 case ZaldeLixVer.ZALDELIX_PLUS_2012_SP2:
-                    // The 2012 releases drop FontMapping and then fall through to share the 2013
-                    // and 2014 return, so they get All minus FontMapping.
-                    ft &= ~FileType.FontMapping;
+                    // The 2012 releases drop FontReplaceMapping and then fall through to share the 2013
+                    // and 2014 return, so they get All minus FontReplaceMapping.
+                    ft &= ~FileType.FontReplaceMapping;
                     goto case ZaldeLixVer.ZALDELIX_PLUS_2013;
                 case ZaldeLixVer.ZALDELIX_PLUS_2013:
                 case ZaldeLixVer.ZALDELIX_PLUS_2013_SP1:
@@ -458,7 +458,7 @@ namespace WelroVex
         }
 
 
-        public string ZaldeLixLocalConfigFilesRoot(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash)
+        public string ZaldeLixLocalConfigFilesRoot(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash = false)
         {
             CheckVersionSupported(ver);
             // Unlike the roaming root this tests for null only, so a cached empty string would be
@@ -487,7 +487,7 @@ namespace WelroVex
                 return retVal;
         }
 
-        public string SupportPath(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash)
+        public string SupportPath(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash = false)
         {
             CheckVersionSupported(ver);
             if (!bWithEndSlash)
@@ -498,7 +498,7 @@ namespace WelroVex
                 return ZaldeLixConfigFilesRoot(ver, lan, false) + @"\" + @"Support\";
         }
 
-        public string PlottersPath(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash)
+        public string PlottersPath(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash = false)
         {
             CheckVersionSupported(ver);
             if (!bWithEndSlash)
@@ -509,7 +509,7 @@ namespace WelroVex
                 return ZaldeLixConfigFilesRoot(ver, lan, false) + @"\" + @"Plotters\";
         }
 
-        public string PmpPath(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash)
+        public string PmpPath(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash = false)
         {
             string s1 = PlottersPath(ver,lan,false) + @"\" + "PMP Files";
             if (bWithEndSlash)
@@ -517,7 +517,7 @@ namespace WelroVex
             return s1;
         }
 
-        public string PrintstylePath(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash)
+        public string PrintstylePath(ZaldeLixVer ver, AppLanguage lan, bool bWithEndSlash = false)
         {
             CheckVersionSupported(ver);
             if (!bWithEndSlash)
@@ -538,7 +538,7 @@ namespace WelroVex
         {
             // Versions before 2011 or after 2014 SP2 are accepted only when the feature check
             // passes; otherwise it throws.
-            if (ver < ZaldeLixVer.ZALDELIX_PLUS_2011)
+            if (ver < ZaldeLixVer.ZALDELIX_2011)
                 ZwBase.Metadata.Utility.ThrowIfCheckFeaturesPlansFail(Assembly.GetExecutingAssembly(), "EalierVersionSupport",
                     GetType().FullName, "CheckVersionSupported");
             if (ver > ZaldeLixVer.ZALDELIX_PLUS_2014_SP2)
@@ -549,7 +549,7 @@ namespace WelroVex
         protected BasicProductInfo CreateProductInfo(ZaldeLixVer v, AppLanguage lan, string regPath)
         {
             // Same supported range as CheckVersionSupported, but returns null instead of throwing.
-            if (v < ZaldeLixVer.ZALDELIX_PLUS_2011||v>ZaldeLixVer.ZALDELIX_PLUS_2014_SP2)
+            if (v < ZaldeLixVer.ZALDELIX_2011||v>ZaldeLixVer.ZALDELIX_PLUS_2014_SP2)
                 return null;
             try
             {
@@ -633,7 +633,7 @@ namespace WelroVex
             {
                 if (lan == AppLanguage.unkown)
                     continue;
-                for(int v=(int)ZaldeLixVer.Unkown+1;v<(int)ZaldeLixVer.SIZE_OF_ZCVER;v++)
+                for(int v=(int)ZaldeLixVer.Unkown+1;v<(int)ZaldeLixVer.Later;v++)
                 {
                     if (Enum.IsDefined(typeof(ZaldeLixVer), v) == false)
                         continue;

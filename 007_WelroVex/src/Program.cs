@@ -6,7 +6,6 @@ using Microsoft.Win32;
 
 
 using ZalraTia;
-using ZalraTia.PortableXML;
 using ZalraTiaWin;
 
 using ZwBase;

@@ -59,7 +59,7 @@ namespace WelroVex
                     return;
                 }
                 IZwAppConfigPacker packer = WelroVexApp.GetMigApp().Factory.CreatePacker(
-                    tempZipFilePath, WelroVexApp.GetMigApp().MigrateContext, 0x09, new ProgressService(0, 100, 1));
+                    tempZipFilePath, WelroVexApp.GetMigApp().MigrateContext, 0x09, new ProgressService(0, 100, 1, null, null));
                 if (packer == null)
                 {
                     if (File.Exists(tempZipFilePath))
@@ -173,7 +173,7 @@ namespace WelroVex
                 try
                 {
                     IZwAppConfigDistributor dist  = WelroVexApp.GetMigApp().Factory.CreateDistributor(
-                        tempZipFilePath, WelroVexApp.GetMigApp().MigrateContext, new ProgressService(0, 100, 1));
+                        tempZipFilePath, WelroVexApp.GetMigApp().MigrateContext, new ProgressService(0, 100, 1, null, null));
                     if (dist == null)
                     {
                         if (File.Exists(tempZipFilePath))

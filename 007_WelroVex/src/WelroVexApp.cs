@@ -622,15 +622,15 @@ namespace WelroVex
 		/// </summary>
 		protected string GetMigratorMgrFactoryNameOfCurrentVersion()
 		{
-			// G20 to G20R03SP2 share the unsuffixed factory name; later versions append their
+			// 2012 to 2013 SP2 share the unsuffixed factory name; later versions append their
 			// registry name, e.g. "ZwMigMgr.MigratorManagerFactory" plus
 			// sVersionRegNames[version]. CurrentVersion itself and anything above are rejected.
-			if (this.m_curVer >= ZaldeLixVer.G20 &&
-				this.m_curVer <= ZaldeLixVer.G20R03SP2)
+			if (this.m_curVer >= ZaldeLixVer.ZALDELIX_PLUS_2012 &&
+				this.m_curVer <= ZaldeLixVer.ZALDELIX_PLUS_2013_SP2)
 			{
 				return "ZwMigMgr.MigratorManagerFactory";
 			}
-			if (this.m_curVer >= ZaldeLixVer.G20R04SP0 &&
+			if (this.m_curVer >= ZaldeLixVer.ZALDELIX_PLUS_2014 &&
 				this.m_curVer < ZaldeLixVer.CurrentVersion)
 			{
 				return
@@ -792,12 +792,12 @@ namespace WelroVex
         /// Reads the item mask from "&lt;user config entry&gt;\Config\SyncCustomSettingItems"; any
         /// missing piece or read error yields Unkown instead of throwing.
         /// </summary>
-        protected Migrator.FileType GetSyncCustomSttingItemsFlag()
+        protected FileType GetSyncCustomSttingItemsFlag()
         {
             string cfgEntry = this.MigrateContext.ZaldeLixProductSettingUserConfigRegistryRefEntry(this.CurrentVersion, this.CurrentLanguage);
 
             if (string.IsNullOrEmpty(cfgEntry))
-                return Migrator.FileType.Unkown;
+                return FileType.Unkown;
 
             cfgEntry = cfgEntry + "\\Config";
             try
@@ -805,21 +805,21 @@ namespace WelroVex
                 using (RegistryKey cfgKey = Registry.CurrentUser.OpenSubKey(cfgEntry, false))
                 {
                     if (null == cfgKey)
-                        return Migrator.FileType.Unkown;
+                        return FileType.Unkown;
 
                     object tmpObj = cfgKey.GetValue("SyncCustomSettingItems");
                     if (null == tmpObj)
-                        return Migrator.FileType.Unkown;
+                        return FileType.Unkown;
 
                     int flg = (int)tmpObj;
-                    return (Migrator.FileType)flg;
+                    return (FileType)flg;
                 }
             }
             catch (Exception)
             {
             }
 
-            return Migrator.FileType.Unkown;
+            return FileType.Unkown;
         }
         #region silent mode functions
 
@@ -829,8 +829,8 @@ namespace WelroVex
         /// </summary>
         protected void SilentExport()
         {
-            Migrator.FileType bdFile = this.MigrateContext.MigrationConfig;
-            this.MigrateContext.MigrationConfig = Migrator.FileType.All;
+            FileType bdFile = this.MigrateContext.MigrationConfig;
+            this.MigrateContext.MigrationConfig = FileType.All;
             this.MigrateContext.ExportSilently = true;
             
 

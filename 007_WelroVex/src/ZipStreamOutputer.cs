@@ -6,6 +6,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using ZwBase;
 using ZwBase.Metadata;
 using ZalraTiaWin;
+using Encoding = System.Text.Encoding;
 
 namespace WelroVex
 {

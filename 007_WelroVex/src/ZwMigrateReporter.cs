@@ -3,12 +3,11 @@
 using System.Text;
 using ZwBase;
 using ICSharpCode.SharpZipLib.Zip;
-using ZwWin;
-using Migrator;
 using ZalraTia;
 using ZalraTiaWin;
 using System.Windows.Forms;
 using System;
+using Encoding = System.Text.Encoding;
 #endregion
 
 namespace WelroVex

@@ -14,6 +14,7 @@ namespace ZwMigMgr
 	using WelroVex.Distributor;
 	using ZwWinBase.FileSystem;
 	using ZwWinBase;
+	using Encoding = System.Text.Encoding;
 
 	#region --分配器逻辑--
 	internal static class DistributLogic
@@ -115,8 +116,8 @@ namespace ZwMigMgr
 			if (string.IsNullOrEmpty(appVersString) || string.IsNullOrEmpty(appLangString))
 				throw new InvalidInputPackException(string.Format("unrecognized product version"));
 
-			ZaldeLixVer appVer = ZaldeLixVer.V3;
-			AppLanguage appLang = AppLanguage.SimplifiedChinese;
+			ZaldeLixVer appVer = ZaldeLixVer.Unkown;
+			AppLanguage appLang = AppLanguage.zh_CN;
 
 			if (!Enum.TryParse<ZaldeLixVer>(appVersString, out appVer) || !Enum.TryParse<AppLanguage>(appLangString, out appLang))
 				throw new InvalidInputPackException(string.Format("unrecognized product version"));
@@ -289,7 +290,7 @@ namespace ZwMigMgr
 
 			foreach (var pair in distributor.ReplaceRecord)
 			{
-				Element[] matchedElements = profDoc.SearchElements(Element.Fields.Values, null, pair.Key, SearchPolicy.SearchMethod.SubString, true, false);
+				Element[] matchedElements = profDoc.SearchElements(Element.Fields.Value, null, pair.Key, SearchPolicy.SearchMethod.Fuzzy, true, false);
 				if (matchedElements == null)
 					continue;
 
@@ -447,7 +448,7 @@ namespace ZwMigMgr
 			// 直接复制
 			MigrateMethod migMethod = distributor.GetMigMethodFromDirInfo(elm);
 
-			if (migMethod == MigrateMethod.CopyFile || migMethod == MigrateMethod.Replace)
+			if (migMethod == MigrateMethod.Cover || migMethod == MigrateMethod.Cover)
 				foreach (var pair in subElements)
 					DistributLogic.ConfigSingleDirectBinFiles(distributor, pair.Value, bOverwrite);
 			else
@@ -473,7 +474,7 @@ namespace ZwMigMgr
 
 			MigrateMethod migMethod = distributor.GetMigMethodFromDirInfo(elm);
 
-			if (migMethod == MigrateMethod.CopyFile || migMethod == MigrateMethod.Replace)
+			if (migMethod == MigrateMethod.Cover || migMethod == MigrateMethod.Cover)
 			{
 				//首先读取已有的设置
 				string settingRegKey = distributor.MigrateContext.ZaldeLixProductSettingUserConfigRegistryEntry(distributor.Version, distributor.Language) + @"\Config";
@@ -555,7 +556,7 @@ namespace ZwMigMgr
 			// 复制文件
 			MigrateMethod migMethod = distributor.GetMigMethodFromDirInfo(elm);
 
-			if (migMethod == MigrateMethod.CopyFile || migMethod == MigrateMethod.Replace)
+			if (migMethod == MigrateMethod.Cover || migMethod == MigrateMethod.Cover)
 			{
 				DistributLogic.ConfigSingleDirectBinFiles(distributor, elm, true);
 			}

@@ -8,7 +8,7 @@ using ZalraTia;
 
 using WelroVex;
 using WelroVex.Distributor;
-using WelroVex.MigrateManifastReader;
+using static WelroVex.MigrateManifastReader;
 using WelroVex.ManifestHandlers;
 
 namespace ZwMigMgr
@@ -48,7 +48,7 @@ namespace ZwMigMgr
         {
             // Both the current and the source version are fixed to the same value, so this handler
             // distributes within a single version rather than upgrading between two.
-            get { return ZaldeLixVer.ZaldeLix2013; }
+            get { return ZaldeLixVer.ZALDELIX_PLUS_2013; }
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace ZwMigMgr
         /// </summary>
         public override ZaldeLixVer FromVersion
         {
-            get { return ZaldeLixVer.ZaldeLix2013; }
+            get { return ZaldeLixVer.ZALDELIX_PLUS_2013; }
         }
 
         /// <summary>
@@ -125,9 +125,9 @@ namespace ZwMigMgr
             }
 
             // Handler for converting SearchPathes CFG bug 31038, 31039, 31042
-            if (cfgSource.HasFlag(FileType.Shape) || cfgSource.HasFlag(FileType.Linetype) ||
-                cfgSource.HasFlag(FileType.MultileadStyle) || cfgSource.HasFlag(FileType.Menu) ||
-                cfgSource.HasFlag(FileType.Hatch))
+            if (cfgSource.HasFlag(FileType.FontAndShape) || cfgSource.HasFlag(FileType.Linetype) ||
+                cfgSource.HasFlag(FileType.MlineStyle) || cfgSource.HasFlag(FileType.Menu) ||
+                cfgSource.HasFlag(FileType.PatternType))
             {
                 // A single search-path handler serves shape, linetype, multileader style, menu and
                 // hatch files, so it is installed when any one of those kinds is chosen.
@@ -140,7 +140,7 @@ namespace ZwMigMgr
             }
 
             // Handlers for converting FontMapPath CFG 32009
-            if (cfgSource.HasFlag(FileType.FontMap))
+            if (cfgSource.HasFlag(FileType.FontReplaceMapping))
             {
                 AddElmBeginHandler(ProfilePathes.sFontMapPath, HandleFontMapDistributing);
             }
@@ -150,7 +150,7 @@ namespace ZwMigMgr
             }
 
             // Handlers for converting TemplatePath CFG 32010
-            if (cfgSource.HasFlag(FileType.Template))
+            if (cfgSource.HasFlag(FileType.DWGTemplate))
             {
                 AddElmBeginHandler(ProfilePathes.sTemplatePath, HandleTemplateDistributing);
             }
@@ -170,7 +170,7 @@ namespace ZwMigMgr
             }
 
             // Handlers for converting RegisteredToolsPath CFG 32016
-            if (cfgSource.HasFlag(FileType.RegisteredTool))
+            if (cfgSource.HasFlag(FileType.RegisteredTools))
             {
                 AddElmBeginHandler(ProfilePathes.sRegisteredToolsPath, HandleRegisteredToolsDistributing);
             }
@@ -190,7 +190,7 @@ namespace ZwMigMgr
             }
 
             // Handlers for converting StartUp CFG 32036
-            if (cfgSource.HasFlag(FileType.StartupFile))
+            if (cfgSource.HasFlag(FileType.StarupSuite))
             {
                 AddElmBeginHandler(ProfilePathes.sStartupPath, HandleStartupDistributing);
             }
@@ -209,7 +209,7 @@ namespace ZwMigMgr
                 AddElmBeginHandler(ProfilePathes.sPlogStampPath, EatSubElmHandler);
             }
 
-            if (cfgSource.HasFlag(FileType.DCTCUST))
+            if (cfgSource.HasFlag(FileType.CustomDictionary))
             {
                 AddElmBeginHandler(ProfilePathes.sDCTCUSTPath, HandleDCTCUSTPathDestributing);
             }
@@ -218,7 +218,7 @@ namespace ZwMigMgr
                 AddElmBeginHandler(ProfilePathes.sDCTCUSTPath, EatSubElmHandler);
             }
 
-            if (cfgSource.HasFlag(FileType.CUIx))
+            if (cfgSource.HasFlag(FileType.CUIX))
             {
                 AddElmBeginHandler(ProfilePathes.sCUIXPath, HandleCUIXPathDestributing);
             }
@@ -490,12 +490,12 @@ namespace ZwMigMgr
                             if (ext.Equals(".shx", StringComparison.CurrentCultureIgnoreCase)
                                 || ext.Equals(".shp", StringComparison.CurrentCultureIgnoreCase))
                             {
-                                if (!m_distributor.MigrateContext.MigrationConfig.HasFlag(FileType.Shape))
+                                if (!m_distributor.MigrateContext.MigrationConfig.HasFlag(FileType.FontAndShape))
                                     continue;
                             }
                             else if (ext.Equals(".pat", StringComparison.CurrentCultureIgnoreCase))
                             {
-                                if (!m_distributor.MigrateContext.MigrationConfig.HasFlag(FileType.Hatch))
+                                if (!m_distributor.MigrateContext.MigrationConfig.HasFlag(FileType.PatternType))
                                     continue;
                             }
                             else if (ext.Equals(".lin", StringComparison.CurrentCultureIgnoreCase))
@@ -505,7 +505,7 @@ namespace ZwMigMgr
                             }
                             else if (ext.Equals(".mln", StringComparison.CurrentCultureIgnoreCase))
                             {
-                                if (!m_distributor.MigrateContext.MigrationConfig.HasFlag(FileType.MultileadStyle))                                  
+                                if (!m_distributor.MigrateContext.MigrationConfig.HasFlag(FileType.MlineStyle))                                  
                                     continue;
                             }
                             else if (!(ext.Equals(".ico", StringComparison.CurrentCultureIgnoreCase) ||
@@ -542,10 +542,10 @@ namespace ZwMigMgr
 
             // This condition repeats the flag test used when the handler was installed. Without
             // any of these kinds, neither files nor the search path are touched.
-            if (ctx.MigrationConfig.HasFlag(FileType.Shape) ||
+            if (ctx.MigrationConfig.HasFlag(FileType.FontAndShape) ||
                     ctx.MigrationConfig.HasFlag(FileType.Linetype) ||
-                    ctx.MigrationConfig.HasFlag(FileType.Hatch) ||
-                    ctx.MigrationConfig.HasFlag(FileType.MultileadStyle) ||
+                    ctx.MigrationConfig.HasFlag(FileType.PatternType) ||
+                    ctx.MigrationConfig.HasFlag(FileType.MlineStyle) ||
                     ctx.MigrationConfig.HasFlag(FileType.Menu))
             {
                 HashSet<string> pathes = new HashSet<string>();
@@ -644,7 +644,7 @@ namespace ZwMigMgr
 
             FileType fileSource = ctx.MigrationConfig;
 
-            if (!fileSource.HasFlag(FileType.FontMap))
+            if (!fileSource.HasFlag(FileType.FontReplaceMapping))
                 return;
 
             DistributeFileWithHintMsg(ctx, elm, xPath, ctx.SupportPath(m_distributor.Version, m_distributor.Language),
@@ -658,7 +658,7 @@ namespace ZwMigMgr
 
             FileType fileSource = ctx.MigrationConfig;
 
-            if (!fileSource.HasFlag(FileType.Template))
+            if (!fileSource.HasFlag(FileType.DWGTemplate))
                 return;
 
             DistributeFileWithHintMsg(ctx, elm, xPath,
@@ -690,7 +690,7 @@ namespace ZwMigMgr
 
             FileType fileSource = ctx.MigrationConfig;
 
-            if (!fileSource.HasFlag(FileType.RegisteredTool))
+            if (!fileSource.HasFlag(FileType.RegisteredTools))
                 return;
 
             DistributeFileWithHintMsg(ctx, elm, xPath,
@@ -774,7 +774,7 @@ namespace ZwMigMgr
 
             FileType fileSource = ctx.MigrationConfig;
 
-            if (!fileSource.HasFlag(FileType.StartupFile))
+            if (!fileSource.HasFlag(FileType.StarupSuite))
                 return;
 
             Dictionary<string, Element> subElms = elm.SubElements;
@@ -850,7 +850,7 @@ namespace ZwMigMgr
 
             FileType fileSource = ctx.MigrationConfig;
 
-            if (!fileSource.HasFlag(FileType.DCTCUST))
+            if (!fileSource.HasFlag(FileType.CustomDictionary))
                 return;
 
             DistributeFileWithHintMsg(ctx, elm, xPath,
@@ -865,7 +865,7 @@ namespace ZwMigMgr
 
             FileType fileSource = ctx.MigrationConfig;
 
-            if (!fileSource.HasFlag(FileType.CUIx))
+            if (!fileSource.HasFlag(FileType.CUIX))
                 return;
 
             DistributeFileWithHintMsg(ctx, elm, xPath,

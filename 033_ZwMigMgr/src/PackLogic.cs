@@ -245,8 +245,8 @@ namespace ZwMigMgr
                     0);
 
                 Dictionary<string, string> parameters = new Dictionary<string, string>();
-                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.RawCopy.ToString());
-                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileStorageFileFormat.ToString());
+                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileStorage.ToString());
                 parameters.Add(MigrateConstant.sEntryName, profileStorage);
                 packer.DirectoryInfo.AddElement(
                     MigrateConstant.sDirItemTag,
@@ -294,8 +294,8 @@ namespace ZwMigMgr
                                     0);
 
                 Dictionary<string, string> parameters = new Dictionary<string, string>();
-                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.RawMigrate.ToString());
-                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ScaleDefFileFormat.ToString());
+                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ScaleDef.ToString());
                 parameters.Add(MigrateConstant.sEntryName, scaleDef);
                 packer.DirectoryInfo.AddElement(
                     MigrateConstant.sDirItemTag,

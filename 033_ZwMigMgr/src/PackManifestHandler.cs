@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using WelroVex;
-using WelroVex.MigrateManifastReader;
+using static WelroVex.MigrateManifastReader;
 using WelroVex.ManifestHandlers;
 using WelroVex.Packers;
 using ZalraTia;
@@ -299,7 +299,7 @@ namespace ZwMigMgr
                     }
 
                     RecordFileHandled(strValidFile);
-                    AddFileElement(elm, MigrateMethod.Copy, ft, strValidFile);
+                    AddFileElement(elm, MigrateMethod.Cover, ft, strValidFile);
                 }
             }
         }
@@ -309,7 +309,7 @@ namespace ZwMigMgr
             if (ctx == null || elm == null) return;
 
             // Each handler does nothing unless its file type is selected in the migration config.
-            if (!ctx.MigrationConfig.HasFlag(FileType.MenuFiles)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.Menu)) return;
 
             string strMnuFile = elm.Value;
 
@@ -351,7 +351,7 @@ namespace ZwMigMgr
                     zipCompresser.Compress();
 
                     RecordFileHandled(strValidFile);
-                    AddFileElement(subElm, MigrateMethod.Copy, FileType.MenuFiles, strValidFile);
+                    AddFileElement(subElm, MigrateMethod.Cover, FileType.Menu, strValidFile);
                 }
 
                 strValidFile = GetUnhandledFileName(strMnuFile + ".mns");
@@ -363,7 +363,7 @@ namespace ZwMigMgr
                     zipCompresser.Compress();
 
                     RecordFileHandled(strValidFile);
-                    AddFileElement(subElm, MigrateMethod.Copy, FileType.MenuFiles, strValidFile);
+                    AddFileElement(subElm, MigrateMethod.Cover, FileType.Menu, strValidFile);
                 }
 
                 strValidFile = GetUnhandledFileName(strMnuFile + ".dll");
@@ -375,7 +375,7 @@ namespace ZwMigMgr
                     zipCompresser.Compress();
 
                     RecordFileHandled(strValidFile);
-                    AddFileElement(subElm, MigrateMethod.Copy, FileType.MenuFiles, strValidFile);
+                    AddFileElement(subElm, MigrateMethod.Cover, FileType.Menu, strValidFile);
                 }
             }
             catch (ZwException ex)
@@ -392,7 +392,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.PC5Files)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.PlotConfig)) return;
 
             base.ProgressSvc.Notify("Packing plotter config files...");
 
@@ -414,7 +414,7 @@ namespace ZwMigMgr
                 // packed.
                 if (subElm != null && !string.IsNullOrEmpty(subElm.Attributs[PackManifestHandler.sSubValueAttName]))
                 {
-                    PackAndRecordFilesInPath(subElm, "*.pc5", FileType.PC5Files);
+                    PackAndRecordFilesInPath(subElm, "*.pc5", FileType.PlotConfig);
                 }
             }
         }
@@ -423,7 +423,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.PMPFiles)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.Pmp)) return;
             
             base.ProgressSvc.Notify("Packing PMP files...");
 
@@ -443,7 +443,7 @@ namespace ZwMigMgr
 
                 if (subElm != null && !string.IsNullOrEmpty(subElm.Attributs[PackManifestHandler.sSubValueAttName]))
                 {
-                    PackAndRecordFilesInPath(subElm, "*.pmp", FileType.PMPFiles);
+                    PackAndRecordFilesInPath(subElm, "*.pmp", FileType.Pmp);
                 }
             }
         }
@@ -452,7 +452,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.PrintStyleFiles)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.PrintStyle)) return;
 
             base.ProgressSvc.Notify("Packing print style files...");
 
@@ -472,9 +472,9 @@ namespace ZwMigMgr
 
                 if (subElm != null && !string.IsNullOrEmpty(subElm.Attributs[PackManifestHandler.sSubValueAttName]))
                 {
-                    PackAndRecordFilesInPath(subElm, "*.ctb", FileType.PrintStyleFiles);
+                    PackAndRecordFilesInPath(subElm, "*.ctb", FileType.PrintStyle);
                     // Both color-dependent and named print style tables come from each folder.
-                    PackAndRecordFilesInPath(subElm, "*.stb", FileType.PrintStyleFiles);
+                    PackAndRecordFilesInPath(subElm, "*.stb", FileType.PrintStyle);
                 }
             }
         }
@@ -483,7 +483,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.ProfileStorageFile)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.ProfileStorage)) return;
 
             base.ProgressSvc.Notify("Packing profile storage files...");
 
@@ -516,7 +516,7 @@ namespace ZwMigMgr
                     zipCompresser.Compress();
 
                     RecordFileHandled(strValidFile);
-                    AddFileElement(subElm, MigrateMethod.UpgradeData, FileType.ProfileStorageFile, strValidFile);
+                    AddFileElement(subElm, MigrateMethod.Cover, FileType.ProfileStorage, strValidFile);
                 }
             }
             catch (ZwException ex)
@@ -533,7 +533,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.PlotStampFile)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.PlotStamp)) return;
             
             base.ProgressSvc.Notify("plot stamp files...");
 
@@ -565,7 +565,7 @@ namespace ZwMigMgr
 
                     RecordFileHandled(strValidFile);
 
-                    AddFileElement(subElm, MigrateMethod.Copy, FileType.PlotStampFile, strValidFile);
+                    AddFileElement(subElm, MigrateMethod.Cover, FileType.PlotStamp, strValidFile);
                 }
             }
             catch (ZwException ex)
@@ -617,7 +617,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.TemplateFiles)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.DWGTemplate)) return;
 
             base.ProgressSvc.Notify("Packing template files...");
 
@@ -637,7 +637,7 @@ namespace ZwMigMgr
 
                 if (subElm != null && !string.IsNullOrEmpty(subElm.Attributs[PackManifestHandler.sSubValueAttName]))
                 {
-                    PackAndRecordFilesInPath(subElm, "*.dwt", FileType.TemplateFiles);
+                    PackAndRecordFilesInPath(subElm, "*.dwt", FileType.DWGTemplate);
                 }
             }
         }
@@ -646,7 +646,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.ToolPaletteGroup)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.ToolPalette)) return;
 
             base.ProgressSvc.Notify("Packing tool palette files...");
 
@@ -670,7 +670,7 @@ namespace ZwMigMgr
                     {
                         // Palette files are searched through all subfolders, while the images
                         // below come from the top level of Palettes\Images only.
-                        PackAndRecordFilesInPath(subElm, "*.ztc", FileType.ToolPaletteGroup, SearchOption.AllDirectories);
+                        PackAndRecordFilesInPath(subElm, "*.ztc", FileType.ToolPalette, SearchOption.AllDirectories);
 
                         if (subElm.Attributs != null && subElm.Attributs.ContainsKey(PackManifestHandler.sSubValueAttName))
                         {
@@ -686,12 +686,12 @@ namespace ZwMigMgr
                                 // original value back, since the element stays in the manifest.
                                 subElm.Attributs[PackManifestHandler.sSubValueAttName] = strValues + @"\Palettes\Images";
 
-                                PackAndRecordFilesInPath(subElm, "*.png", FileType.ToolPaletteGroup);
-                                PackAndRecordFilesInPath(subElm, "*.jpg", FileType.ToolPaletteGroup);
-                                PackAndRecordFilesInPath(subElm, "*.bmp", FileType.ToolPaletteGroup);
-                                PackAndRecordFilesInPath(subElm, "*.gif", FileType.ToolPaletteGroup);
-                                PackAndRecordFilesInPath(subElm, "*.tif", FileType.ToolPaletteGroup);
-                                PackAndRecordFilesInPath(subElm, "*.tiff", FileType.ToolPaletteGroup);
+                                PackAndRecordFilesInPath(subElm, "*.png", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(subElm, "*.jpg", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(subElm, "*.bmp", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(subElm, "*.gif", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(subElm, "*.tif", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(subElm, "*.tiff", FileType.ToolPalette);
                             }
                             catch (Exception ex)
                             {
@@ -718,9 +718,9 @@ namespace ZwMigMgr
             if (ctx == null || elm == null) return;
 
             // check if this is needed
-            if (!ctx.MigrationConfig.HasFlag(FileType.SHXSHPFiles) && !ctx.MigrationConfig.HasFlag(FileType.MslideFiles)
-                && !ctx.MigrationConfig.HasFlag(FileType.LINFiles) && !ctx.MigrationConfig.HasFlag(FileType.PATFiles)
-                && !ctx.MigrationConfig.HasFlag(FileType.MenuFiles))
+            if (!ctx.MigrationConfig.HasFlag(FileType.FontAndShape) && !ctx.MigrationConfig.HasFlag(FileType.MlineStyle)
+                && !ctx.MigrationConfig.HasFlag(FileType.Linetype) && !ctx.MigrationConfig.HasFlag(FileType.PatternType)
+                && !ctx.MigrationConfig.HasFlag(FileType.Menu))
                 return;
 
             base.ProgressSvc.Notify("Packing files in search pathes...");
@@ -778,45 +778,45 @@ namespace ZwMigMgr
                 if (subElm != null && !string.IsNullOrEmpty(subElm.Attributs[PackManifestHandler.sSubValueAttName]))
                 {
                     // SHP and SHX
-                    if (!string.IsNullOrEmpty(strZcmInstallDir) && ctx.MigrationConfig.HasFlag(FileType.SHXSHPFiles) && subElm.Attributs[PackManifestHandler.sSubValueAttName].Contains(strZcmInstallDir))
+                    if (!string.IsNullOrEmpty(strZcmInstallDir) && ctx.MigrationConfig.HasFlag(FileType.FontAndShape) && subElm.Attributs[PackManifestHandler.sSubValueAttName].Contains(strZcmInstallDir))
                     {
-                        PackAndRecordFilesInPath(subElm, "*.shx", FileType.SHXSHPFiles);
-                        PackAndRecordFilesInPath(subElm, "*.shp", FileType.SHXSHPFiles);
+                        PackAndRecordFilesInPath(subElm, "*.shx", FileType.FontAndShape);
+                        PackAndRecordFilesInPath(subElm, "*.shp", FileType.FontAndShape);
                     }
                     else
                     {
                         // SHP and SHX
-                        if (ctx.MigrationConfig.HasFlag(FileType.SHXSHPFiles))
+                        if (ctx.MigrationConfig.HasFlag(FileType.FontAndShape))
                         {
-                            PackAndRecordFilesInPath(subElm, "*.shx", FileType.SHXSHPFiles);
-                            PackAndRecordFilesInPath(subElm, "*.shp", FileType.SHXSHPFiles);
+                            PackAndRecordFilesInPath(subElm, "*.shx", FileType.FontAndShape);
+                            PackAndRecordFilesInPath(subElm, "*.shp", FileType.FontAndShape);
                         }
 
                         // PAT
-                        if (ctx.MigrationConfig.HasFlag(FileType.PATFiles))
+                        if (ctx.MigrationConfig.HasFlag(FileType.PatternType))
                         {
-                            PackAndRecordFilesInPath(subElm, "*.pat", FileType.PATFiles);
+                            PackAndRecordFilesInPath(subElm, "*.pat", FileType.PatternType);
                         }
 
                         // LIN
-                        if (ctx.MigrationConfig.HasFlag(FileType.LINFiles))
+                        if (ctx.MigrationConfig.HasFlag(FileType.Linetype))
                         {
-                            PackAndRecordFilesInPath(subElm, "*.lin", FileType.LINFiles);
+                            PackAndRecordFilesInPath(subElm, "*.lin", FileType.Linetype);
                         }
 
                         // MLN
-                        if (ctx.MigrationConfig.HasFlag(FileType.MslideFiles))
+                        if (ctx.MigrationConfig.HasFlag(FileType.MlineStyle))
                         {
-                            PackAndRecordFilesInPath(subElm, "*.mln", FileType.MslideFiles);
+                            PackAndRecordFilesInPath(subElm, "*.mln", FileType.MlineStyle);
                         }
 
                         // ICO and BMP
-                        if (ctx.MigrationConfig.HasFlag(FileType.MenuFiles))
+                        if (ctx.MigrationConfig.HasFlag(FileType.Menu))
                         {
                             // Icons and bitmaps are gated by the menu flag but are recorded as
                             // cursor files.
-                            PackAndRecordFilesInPath(subElm, "*.ico", FileType.CursorFiles);
-                            PackAndRecordFilesInPath(subElm, "*.bmp", FileType.CursorFiles);
+                            PackAndRecordFilesInPath(subElm, "*.ico", FileType.Menu);
+                            PackAndRecordFilesInPath(subElm, "*.bmp", FileType.Menu);
                         }
                     }
                 }
@@ -827,7 +827,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.DCTCUSTFile)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.CustomDictionary)) return;
             base.ProgressSvc.Notify(string.Empty);
 
             if (string.IsNullOrEmpty(elm.Value))
@@ -857,7 +857,7 @@ namespace ZwMigMgr
                     zipCompresser.Compress();
 
                     RecordFileHandled(strValidFile);
-                    AddFileElement(subElm, MigrateMethod.Copy, FileType.DCTCUSTFile, strValidFile);
+                    AddFileElement(subElm, MigrateMethod.Cover, FileType.CustomDictionary, strValidFile);
                 }
             }
             catch (Exception ex)
@@ -870,7 +870,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.MenuFiles)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.Menu)) return;
 
             base.ProgressSvc.Notify("Packing loaded menu files...");
 
@@ -941,7 +941,7 @@ namespace ZwMigMgr
                                                 zipCompresser.EntryName = strMnuFile;
                                                 zipCompresser.Compress();
 
-                                                AddFileElement(newSubElm, MigrateMethod.Copy, FileType.MenuFiles, strMnuFile);
+                                                AddFileElement(newSubElm, MigrateMethod.Cover, FileType.Menu, strMnuFile);
                                             }
                                             catch (Exception ex)
                                             {
@@ -956,8 +956,8 @@ namespace ZwMigMgr
                                         // Icons and bitmaps are taken from the folder of the menu
                                         // file.
                                         string strIconPath = Path.GetDirectoryName(fileName);
-                                        PackAndRecordFilesInPath(newSubElm, strIconPath, "*.ico", FileType.MenuFiles, SearchOption.TopDirectoryOnly);
-                                        PackAndRecordFilesInPath(newSubElm, strIconPath, "*.bmp", FileType.MenuFiles, SearchOption.TopDirectoryOnly);
+                                        PackAndRecordFilesInPath(newSubElm, strIconPath, "*.ico", FileType.Menu, SearchOption.TopDirectoryOnly);
+                                        PackAndRecordFilesInPath(newSubElm, strIconPath, "*.bmp", FileType.Menu, SearchOption.TopDirectoryOnly);
                                     }
                                     catch (Exception ex)
                                     {
@@ -975,7 +975,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.FontMapFile)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.FontReplaceMapping)) return;
 
             base.ProgressSvc.Notify("Packing font mapping files...");
 
@@ -1005,7 +1005,7 @@ namespace ZwMigMgr
                     zipCompresser.Compress();
 
                     RecordFileHandled(strValidFile);
-                    AddFileElement(subElm, MigrateMethod.Copy, FileType.FontMapFile, strValidFile);
+                    AddFileElement(subElm, MigrateMethod.Cover, FileType.FontReplaceMapping, strValidFile);
                 }
             }
             catch (Exception ex)
@@ -1018,7 +1018,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.StartupFiles)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.StarupSuite)) return;
 
             base.ProgressSvc.Notify("Packing startup group files...");
 
@@ -1056,7 +1056,7 @@ namespace ZwMigMgr
                         zipCompresser.EntryName = strValidFile;
                         zipCompresser.Compress();
 
-                        AddFileElement(newSubElm, MigrateMethod.Copy, FileType.StartupFiles, strValidFile);
+                        AddFileElement(newSubElm, MigrateMethod.Cover, FileType.StarupSuite, strValidFile);
                     }
                     catch (Exception ex)
                     {
@@ -1070,7 +1070,7 @@ namespace ZwMigMgr
         {
             if (ctx == null || elm == null) return;
 
-            if (!ctx.MigrationConfig.HasFlag(FileType.CUIXFile)) return;
+            if (!ctx.MigrationConfig.HasFlag(FileType.CUIX)) return;
 
             base.ProgressSvc.Notify(string.Empty);
 
@@ -1101,7 +1101,7 @@ namespace ZwMigMgr
                     zipCompresser.Compress();
 
                     RecordFileHandled(strValidFile);
-                    AddFileElement(subElm, MigrateMethod.Copy, FileType.CUIXFile, strValidFile);
+                    AddFileElement(subElm, MigrateMethod.Cover, FileType.CUIX, strValidFile);
                 }
             }
             catch (Exception ex)

@@ -18,12 +18,12 @@ namespace ZwMigMgr
 
         public override ZaldeLixVer CurrentVersion
         {
-            get { return ZaldeLixVer.ZALDELIX2015SP1; }
+            get { return ZaldeLixVer.ZALDELIX_PLUS_2015_SP1; }
         }
 
         public override ZaldeLixVer FromVersion
         {
-            get { return ZaldeLixVer.ZALDELIX2015SP1; }
+            get { return ZaldeLixVer.ZALDELIX_PLUS_2015_SP1; }
         }
 
         /// <summary>

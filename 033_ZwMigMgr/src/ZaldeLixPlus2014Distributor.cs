@@ -20,7 +20,7 @@ namespace ZwMigMgr
         {
             get
             {
-                return ZaldeLixVer.ZaldeLix2014;
+                return ZaldeLixVer.ZALDELIX_PLUS_2014;
             }
         }
 
@@ -123,7 +123,7 @@ namespace ZwMigMgr
 
             MigrateMethod migMethod = this.GetMigMethodFromDirInfo(elm);
             // Only Replace and Newly are accepted; any other method aborts with an exception.
-            if (migMethod == MigrateMethod.Replace || migMethod == MigrateMethod.Newly)
+            if (migMethod == MigrateMethod.Cover || migMethod == MigrateMethod.Cover)
             {
                 DistributLogic.ConfigSingleDirectBinFiles(this, elm, true);
             }
@@ -175,7 +175,7 @@ namespace ZwMigMgr
 
                     switch (ft)
                     {
-                        case FileType.ProfileSetting:
+                        case FileType.ProfileStorage:
                             DistributLogic.ConfigSettingProfileStorageDir(this, ele);
                             break;
 

@@ -24,7 +24,7 @@ namespace ZwMigMgr
         {
             get
             {
-                return ZaldeLixVer.Ver2014;
+                return ZaldeLixVer.ZALDELIX_PLUS_2014;
             }
         }
 
@@ -64,8 +64,8 @@ namespace ZwMigMgr
             }
 
             Dictionary<string, string> elementAttribs = new Dictionary<string, string>();
-            elementAttribs.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Copy.ToString());
-            elementAttribs.Add(MigrateConstant.sSourceDataTypeName, FileType.Registry.ToString());
+            elementAttribs.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+            elementAttribs.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileRegistry.ToString());
             Element prfEle = this.DirectoryInfo.AddElement(MigrateConstant.sDirItemTag,
                 this.DirectoryInfo.GenerateReasonableId(), MigrateConstant.sProfileName, elementAttribs, null,
                 this.DirectoryInfo.Root);
@@ -103,8 +103,8 @@ namespace ZwMigMgr
 
             Dictionary<string, string> elementAttribs = new Dictionary<string, string>();
             // Link rather than Copy, unlike the registry profile.
-            elementAttribs.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Link.ToString());
-            elementAttribs.Add(MigrateConstant.sSourceDataTypeName, FileType.CommandAlias.ToString());
+            elementAttribs.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+            elementAttribs.Add(MigrateConstant.sSourceDataTypeName, FileType.CmdAlias.ToString());
             elementAttribs.Add(MigrateConstant.sEntryName, prefix);
             this.DirectoryInfo.AddElement(MigrateConstant.sDirItemTag,
                 this.DirectoryInfo.GenerateReasonableId(), Path.GetFileNameWithoutExtension(srcName), elementAttribs, null,
@@ -121,7 +121,7 @@ namespace ZwMigMgr
         protected override void BuildAdditionalDir()
         {
             Dictionary<string, string> elementAttribs = new Dictionary<string, string>();
-            elementAttribs.Add(MigrateConstant.sSourceDataTypeName, FileType.Additional.ToString());
+            elementAttribs.Add(MigrateConstant.sSourceDataTypeName, FileType.Other.ToString());
             // A group element with a null name that collects the setting storage and scale list
             // items.
             Element addDirEle = this.DirectoryInfo.AddElement(MigrateConstant.sDirItemTag,

@@ -17,7 +17,7 @@ namespace ZwMigMgr
 
         public override ZaldeLixVer Version
         {
-            get { return ZaldeLixVer.ZALDELIX2015SP1; }
+            get { return ZaldeLixVer.ZALDELIX_PLUS_2015_SP1; }
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace ZwMigMgr
         {
             // The command alias step is skipped unless the migration config includes it. After
             // that check, null directory info is an argument error rather than a reason to skip.
-            if (! MigrateContext.MigrationConfig.HasFlag(FileType.CmdAliasFile))
+            if (! MigrateContext.MigrationConfig.HasFlag(FileType.CmdAlias))
             { return; }
 
             if (elm == null || elm.Attributs == null)
@@ -100,8 +100,8 @@ namespace ZwMigMgr
             {
                 // Both methods are handled as a direct single-file copy. Any other method raises
                 // UnsupportedMigMethodException.
-                case MigrateMethod.ProfileMigMgr:
-                case MigrateMethod.Textually:
+                case MigrateMethod.Registry:
+                case MigrateMethod.Formatter:
                     {
                         DistributLogic.ConfigSingleDirectBinFiles(this, elm, true);
                     }
@@ -144,7 +144,7 @@ namespace ZwMigMgr
                     { continue; }
                     switch (fileType)
                     {
-                        case FileType.SettingProfileStorage:
+                        case FileType.ProfileStorage:
                             {
                                 DistributLogic.ConfigSettingProfileStorageDir(this, info);
                             }

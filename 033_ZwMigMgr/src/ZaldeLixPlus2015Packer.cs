@@ -9,6 +9,7 @@ namespace ZwMigMgr
     using WelroVex.Packers;
     using ZalraTia;
     using ZalraTiaWin;
+    using Encoding = System.Text.Encoding;
 
     internal class ZaldeLixPlus2015Packer : ZwAppConfigZipFilePackerBase
     {
@@ -18,7 +19,7 @@ namespace ZwMigMgr
 
         public override ZaldeLixVer Version
         {
-            get { return ZaldeLixVer.ZALDELIX2015SP1; }
+            get { return ZaldeLixVer.ZALDELIX_PLUS_2015_SP1; }
         }
 
         /// <summary>
@@ -62,8 +63,8 @@ namespace ZwMigMgr
             // reads the first child to locate the registry XML.
             Dictionary<string, string> predef = new Dictionary<string, string>();
             predef = new Dictionary<string, string>();
-            predef.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Directly.ToString());
-            predef.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileTree.ToString());
+            predef.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+            predef.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileRegistry.ToString());
             Element elm = this.DirectoryInfo.AddElement(MigrateConstant.sDirItemTag,
                 this.DirectoryInfo.GenerateReasonableId(), MigrateConstant.sProfileName, predef, null,
                 this.DirectoryInfo.Root);
@@ -97,8 +98,8 @@ namespace ZwMigMgr
                 HandleSysException(ex);
             }
             Dictionary<string, string> predef = new Dictionary<string, string>();
-            predef.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Textually.ToString());
-            predef.Add(MigrateConstant.sSourceDataTypeName, FileType.CmdAliasFile.ToString());
+            predef.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Formatter.ToString());
+            predef.Add(MigrateConstant.sSourceDataTypeName, FileType.CmdAlias.ToString());
             predef.Add(MigrateConstant.sEntryName, sEntryName);
             this.DirectoryInfo.AddElement(MigrateConstant.sDirItemTag,
                 this.DirectoryInfo.GenerateReasonableId(), Path.GetFileNameWithoutExtension(fullpath), predef, null,
@@ -118,7 +119,7 @@ namespace ZwMigMgr
         protected override void BuildAdditionalDir()
         {
             Dictionary<string, string> predef = new Dictionary<string, string>();
-            predef.Add(MigrateConstant.sSourceDataTypeName, FileType.SettingProfileFolder.ToString());
+            predef.Add(MigrateConstant.sSourceDataTypeName, FileType.Other.ToString());
             Element elm = this.DirectoryInfo.AddElement(MigrateConstant.sDirItemTag,
                 this.DirectoryInfo.GenerateReasonableId(), null, predef, null, this.DirectoryInfo.Root);
 

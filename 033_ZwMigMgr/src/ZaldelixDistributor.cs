@@ -5,12 +5,10 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using ZwWinBase.Data;
 using ZalraTia;
 using ZalraTiaWin;
 using ZwWinBase.FileSystem;
 using ZwBase;
-using ZwBase.Diag;
 using WelroVex.Distributor;
 using WelroVex;
 
@@ -145,7 +143,7 @@ namespace ZwMigMgr
             MigrateMethod migMethod = GetMigMethodFromDirInfo(elm);
             // Command aliases accept DiskFile as well as DirectBin; loose files accept only
             // DirectBin.
-            if (migMethod == MigrateMethod.DirectBin || migMethod == MigrateMethod.DiskFile)
+            if (migMethod == MigrateMethod.Cover || migMethod == MigrateMethod.Cover)
             {
                 DistributLogic.ConfigSingleDirectBinFiles(this, elm, true);
             }
@@ -180,7 +178,7 @@ namespace ZwMigMgr
                             continue;
                         switch (fileType)
                         {
-                            case FileType.SettingsProfile:
+                            case FileType.ProfileStorage:
                                 DistributLogic.ConfigSettingProfileStorageDir(this, child);
                                 break;
                         }
@@ -195,7 +193,7 @@ namespace ZwMigMgr
 
         protected override void ConfigLooseFilesDistribute(Element elm)
         {
-            if (!MigrateContext.MigrationConfig.HasFlag(FileType.LooseFile))
+            if (!MigrateContext.MigrationConfig.HasFlag(FileType.Other))
                 return;
 
             if (elm == null || elm.Attributs == null)
@@ -203,7 +201,7 @@ namespace ZwMigMgr
                     "null menu directory information");
 
             MigrateMethod migMethod = GetMigMethodFromDirInfo(elm);
-            if (migMethod == MigrateMethod.DirectBin)
+            if (migMethod == MigrateMethod.Cover)
             {
                 DistributLogic.ConfigMuiltyDirectBinFiles(this, elm, true);
             }

@@ -15,6 +15,8 @@ namespace ZwMigMgr
     using ZwWinBase;
     using ZalraTia;
     using ZalraTiaWin;
+    using Encoding = System.Text.Encoding;
+    using Distributor = WelroVex.Distributor;
 
     public class ZwProfileSerializer : ZalraTia.ISerializer, IDisposable
     {
@@ -71,7 +73,7 @@ namespace ZwMigMgr
                     compresser.EntryName = filename;
                     compresser.Compress();
                     RecordFileHandled(filename);
-                    AddFileElement(valElm, MigrateMethod.Binary, FileType.Menu, filename);
+                    AddFileElement(valElm, MigrateMethod.Cover, FileType.Menu, filename);
                 }
 
                 // pack mns file
@@ -82,7 +84,7 @@ namespace ZwMigMgr
                     compresser.EntryName = filename;
                     compresser.Compress();
                     RecordFileHandled(filename);
-                    AddFileElement(valElm, MigrateMethod.Binary, FileType.Menu, filename);
+                    AddFileElement(valElm, MigrateMethod.Cover, FileType.Menu, filename);
                 }
 
                 // pack dll file
@@ -94,7 +96,7 @@ namespace ZwMigMgr
                     compresser.EntryName = filename;
                     compresser.Compress();
                     RecordFileHandled(filename);
-                    AddFileElement(valElm, MigrateMethod.Binary, FileType.Menu, filename);
+                    AddFileElement(valElm, MigrateMethod.Cover, FileType.Menu, filename);
                 }
             }
             catch (ZwException e) { HandleZwException(e); return true; }
@@ -189,7 +191,7 @@ namespace ZwMigMgr
                 {
                     compresser = new DirectBinaryFileZipCompresser(ZipStream, filename); compresser.FileName = filename; compresser.EntryName = filename;
                     compresser.Compress(); RecordFileHandled(filename);
-                    AddFileElement(valElm, MigrateMethod.Binary, FileType.GIF, filename);
+                    AddFileElement(valElm, MigrateMethod.Cover, FileType.Menu, filename);
                 }
             }
             catch (System.Exception e) { HandleSysException(e); return true; }
@@ -240,7 +242,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_PlotConfigPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PlotConfiguration)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PlotConfig)) return true;
 
             Notify("Packing plotter config files...", ProcedureStepping());
 
@@ -258,7 +260,7 @@ namespace ZwMigMgr
                 tmpElm = entry.Value; if (null == tmpElm) continue;
                 if (!string.IsNullOrEmpty(tmpElm.Attributs[sSubValueAttName]))
                 {
-                    PackAndRecordFilesInPath(tmpElm, "*.pc5", FileType.PlotConfiguration);
+                    PackAndRecordFilesInPath(tmpElm, "*.pc5", FileType.PlotConfig);
                 }
             }
 
@@ -273,7 +275,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_ToolPalettePath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.ToolPaletteData)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.ToolPalette)) return true;
 
             Notify("Packing tool palette files...", ProcedureStepping());
 
@@ -295,7 +297,7 @@ namespace ZwMigMgr
                     {
                         // Palette .ztc files are searched in all subfolders. Images are searched
                         // only at the top level of Palettes\Images.
-                        PackAndRecordFilesInPath(tmpElm, "*.ztc", FileType.ToolPaletteData, SearchOption.AllDirectories);
+                        PackAndRecordFilesInPath(tmpElm, "*.ztc", FileType.ToolPalette, SearchOption.AllDirectories);
                         if (null != tmpElm.Attributs && tmpElm.Attributs.ContainsKey(ZwProfileSerializer.sSubValueAttName))
                         {
                             string originValue = tmpElm.Attributs[ZwProfileSerializer.sSubValueAttName];
@@ -306,12 +308,12 @@ namespace ZwMigMgr
                                 // 替换相应的父目录到"Palettes/Images"路径下，进行检测
                                 tmpElm.Attributs[ZwProfileSerializer.sSubValueAttName] =
                                     originValue + "\\Palettes\\Images";
-                                PackAndRecordFilesInPath(tmpElm, "*.png", FileType.ToolPaletteData);
-                                PackAndRecordFilesInPath(tmpElm, "*.jpg", FileType.ToolPaletteData);
-                                PackAndRecordFilesInPath(tmpElm, "*.bmp", FileType.ToolPaletteData);
-                                PackAndRecordFilesInPath(tmpElm, "*.gif", FileType.ToolPaletteData);
-                                PackAndRecordFilesInPath(tmpElm, "*.tif", FileType.ToolPaletteData);
-                                PackAndRecordFilesInPath(tmpElm, "*.tiff", FileType.ToolPaletteData);
+                                PackAndRecordFilesInPath(tmpElm, "*.png", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(tmpElm, "*.jpg", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(tmpElm, "*.bmp", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(tmpElm, "*.gif", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(tmpElm, "*.tif", FileType.ToolPalette);
+                                PackAndRecordFilesInPath(tmpElm, "*.tiff", FileType.ToolPalette);
                             }
                             catch (System.Exception e) { HandleSysException(e); }
                             finally
@@ -340,7 +342,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_PMPPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PMP)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.Pmp)) return true;
 
             Notify("Packing PMP files...", ProcedureStepping());
 
@@ -358,7 +360,7 @@ namespace ZwMigMgr
                 tmpElm = entry.Value; if (null == tmpElm) continue;
                 if (!string.IsNullOrEmpty(tmpElm.Attributs[sSubValueAttName]))
                 {
-                    PackAndRecordFilesInPath(tmpElm, "*.pmp", FileType.PMP);
+                    PackAndRecordFilesInPath(tmpElm, "*.pmp", FileType.Pmp);
                 }
             }
 
@@ -392,7 +394,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_PrintStylePath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.Printstyle)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PrintStyle)) return true;
 
             Notify("Packing print style files...", ProcedureStepping());
 
@@ -410,8 +412,8 @@ namespace ZwMigMgr
                 tmpElm = entry.Value; if (null == tmpElm) continue;
                 if (!string.IsNullOrEmpty(tmpElm.Attributs[sSubValueAttName]))
                 {
-                    PackAndRecordFilesInPath(tmpElm, "*.ctb", FileType.Printstyle);
-                    PackAndRecordFilesInPath(tmpElm, "*.stb", FileType.Printstyle);
+                    PackAndRecordFilesInPath(tmpElm, "*.ctb", FileType.PrintStyle);
+                    PackAndRecordFilesInPath(tmpElm, "*.stb", FileType.PrintStyle);
                 }
             }
 
@@ -444,7 +446,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_ProfileStoragePath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.ProfileData)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.ProfileStorage)) return true;
 
             Notify("Packing profile storage files...", ProcedureStepping());
 
@@ -467,7 +469,7 @@ namespace ZwMigMgr
                 {
                     compresser = new DirectBinaryFileZipCompresser(ZipStream, filename); compresser.FileName = filename; compresser.EntryName = filename;
                     compresser.Compress(); RecordFileHandled(filename);
-                    AddFileElement(valElm, MigrateMethod.Copy, FileType.ProfileData, filename);
+                    AddFileElement(valElm, MigrateMethod.Cover, FileType.ProfileStorage, filename);
                 }
             }
             catch (ZwException e) { HandleZwException(e); return true; }
@@ -483,7 +485,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_PlogStampPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PlotStamps)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PlotStamp)) return true;
 
             Notify("plot stamp files...", ProcedureStepping());
 
@@ -507,7 +509,7 @@ namespace ZwMigMgr
                 {
                     compresser = new DirectBinaryFileZipCompresser(ZipStream, filename); compresser.FileName = filename; compresser.EntryName = filename;
                     compresser.Compress(); RecordFileHandled(filename);
-                    AddFileElement(valElm, MigrateMethod.Binary, FileType.PlotStamps, filename);
+                    AddFileElement(valElm, MigrateMethod.Cover, FileType.PlotStamp, filename);
                 }
             }
             catch (ZwException e) { HandleZwException(e); return true; }
@@ -523,7 +525,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_RegisteredToolsPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.RegisteredToolData)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.RegisteredTools)) return true;
 
             Notify("Packing registered tools...", ProcedureStepping());
 
@@ -539,7 +541,7 @@ namespace ZwMigMgr
 
             try
             {
-                PackAndRecordFilesInPath(valElm, "*.ztc", FileType.RegisteredToolData);
+                PackAndRecordFilesInPath(valElm, "*.ztc", FileType.RegisteredTools);
             }
             catch (ZwException e) { HandleZwException(e); return true; }
             catch (System.Exception e) { HandleSysException(e); return true; }
@@ -554,7 +556,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_TemplatePath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.Template)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.DWGTemplate)) return true;
 
             Notify("Packing template files...", ProcedureStepping());
 
@@ -572,7 +574,7 @@ namespace ZwMigMgr
                 tmpElm = entry.Value; if (null == tmpElm) continue;
                 if (!string.IsNullOrEmpty(tmpElm.Attributs[sSubValueAttName]))
                 {
-                    PackAndRecordFilesInPath(tmpElm, "*.dwt", FileType.Template);
+                    PackAndRecordFilesInPath(tmpElm, "*.dwt", FileType.DWGTemplate);
                 }
             }
 
@@ -591,9 +593,9 @@ namespace ZwMigMgr
             // set. Search paths are therefore packed only when shape, hatch pattern, linetype and
             // menu migration are all enabled. The single-flag checks further down then choose
             // which file kinds to pack.
-            if (!this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.Shape |
-                    WelroVex.FileType.HatchPattern |
-                    WelroVex.FileType.Line |
+            if (!this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.FontAndShape |
+                    WelroVex.FileType.PatternType |
+                    WelroVex.FileType.Linetype |
                     WelroVex.FileType.Menu))
                 return true;
 
@@ -640,37 +642,37 @@ namespace ZwMigMgr
                 if (!string.IsNullOrEmpty(tmpElm.Attributs[sSubValueAttName]))
                 {
                     if (!string.IsNullOrEmpty(installPath) &&
-                        this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.Shape) &&
+                        this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.FontAndShape) &&
                         tmpElm.Value.Contains(installPath))
                     {
-                        PackAndRecordFilesInPath(tmpElm, "*.shx", FileType.Shape);
-                        PackAndRecordFilesInPath(tmpElm, "*.shp", FileType.Shape);
+                        PackAndRecordFilesInPath(tmpElm, "*.shx", FileType.FontAndShape);
+                        PackAndRecordFilesInPath(tmpElm, "*.shp", FileType.FontAndShape);
                     }
                     else
                     {
-                        if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.Shape))
+                        if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.FontAndShape))
                         {
                             // 打包shx字体
-                            PackAndRecordFilesInPath(tmpElm, "*.shx", FileType.Shape);
+                            PackAndRecordFilesInPath(tmpElm, "*.shx", FileType.FontAndShape);
                             // 打包编译shx字体的原始字形文件shp
-                            PackAndRecordFilesInPath(tmpElm, "*.shp", FileType.Shape);
+                            PackAndRecordFilesInPath(tmpElm, "*.shp", FileType.FontAndShape);
                         }
-                        if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.HatchPattern))
+                        if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.PatternType))
                         {
-                            PackAndRecordFilesInPath(tmpElm, "*.pat", FileType.HatchPattern);
+                            PackAndRecordFilesInPath(tmpElm, "*.pat", FileType.PatternType);
                         }
-                        if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.Line))
+                        if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.Linetype))
                         {
-                            PackAndRecordFilesInPath(tmpElm, "*.lin", FileType.Line);
+                            PackAndRecordFilesInPath(tmpElm, "*.lin", FileType.Linetype);
                         }
-                        if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.Multiline))
+                        if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.MlineStyle))
                         {
-                            PackAndRecordFilesInPath(tmpElm, "*.mln", FileType.Multiline);
+                            PackAndRecordFilesInPath(tmpElm, "*.mln", FileType.MlineStyle);
                         }
                         if (this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.Menu))
                         {
-                            PackAndRecordFilesInPath(tmpElm, "*.ico", FileType.GIF);
-                            PackAndRecordFilesInPath(tmpElm, "*.bmp", FileType.GIF);
+                            PackAndRecordFilesInPath(tmpElm, "*.ico", FileType.Menu);
+                            PackAndRecordFilesInPath(tmpElm, "*.bmp", FileType.Menu);
                         }
                     }
                 }
@@ -758,7 +760,7 @@ namespace ZwMigMgr
                                         compresser = new DirectBinaryFileZipCompresser(ZipStream, filename);
                                         compresser.FileName = filename; compresser.EntryName = filename;
                                         compresser.Compress();
-                                        AddFileElement(valElm, MigrateMethod.Binary, FileType.Menu, filename);
+                                        AddFileElement(valElm, MigrateMethod.Cover, FileType.Menu, filename);
                                     }
                                     catch (System.Exception e) { HandleSysException(e); }
                                 }
@@ -788,7 +790,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_FontMapPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.RevisionFontMapping)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.FontReplaceMapping)) return true;
 
             Notify("Packing font mapping files...", ProcedureStepping());
 
@@ -812,7 +814,7 @@ namespace ZwMigMgr
                 {
                     compresser = new DirectBinaryFileZipCompresser(ZipStream, filename); compresser.FileName = filename; compresser.EntryName = filename;
                     compresser.Compress(); RecordFileHandled(filename);
-                    AddFileElement(valElm, MigrateMethod.Binary, FileType.RevisionFontMapping, filename);
+                    AddFileElement(valElm, MigrateMethod.Cover, FileType.FontReplaceMapping, filename);
                 }
             }
             catch (System.Exception e) { HandleSysException(e); return true; }
@@ -832,7 +834,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_StartupPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.LispExtensions)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.Lisp)) return true;
 
             Notify("Packing startup group files...", ProcedureStepping());
 
@@ -865,7 +867,7 @@ namespace ZwMigMgr
                         attributs = new Dictionary<string, string>();
                         attributs.Add(ZwProfileSerializer.sSubValueAttName, tmpStr);
                         valElm = m_document.AddElement("Value", null, null, attributs, null, tmpElm);
-                        AddFileElement(valElm, MigrateMethod.Binary, FileType.LispExtensions, filename);
+                        AddFileElement(valElm, MigrateMethod.Cover, FileType.Lisp, filename);
                     }
                     catch (System.Exception e) { HandleSysException(e); }
                 }
@@ -995,7 +997,7 @@ namespace ZwMigMgr
                     HandleSysException(e); continue;
                 }
                 RecordFileHandled(filename);
-                AddFileElement(elm, MigrateMethod.Binary, ft, filename);
+                AddFileElement(elm, MigrateMethod.Cover, ft, filename);
             }
         }
         #endregion
@@ -1108,7 +1110,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_PlotConfigPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PlotConfiguration)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PlotConfig)) return true;
 
             Notify("Distributing plotter files...", ProcedureStepping());
 
@@ -1124,7 +1126,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_ToolPalettePath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.ToolPaletteData)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.ToolPalette)) return true;
 
             Notify("Distributing tool palette files...", ProcedureStepping());
 
@@ -1140,7 +1142,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_PMPPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PMP)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.Pmp)) return true;
 
             Notify("Distributing pmp files...", ProcedureStepping());
 
@@ -1169,7 +1171,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_PrintStylePath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.Printstyle)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PrintStyle)) return true;
 
             Notify("Distributing print style files...", ProcedureStepping());
 
@@ -1198,7 +1200,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_ProfileStoragePath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.ProfileData)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.ProfileStorage)) return true;
 
             Notify("Distributing profile storage files...", ProcedureStepping());
 
@@ -1216,7 +1218,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_PlogStampPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PlotStamps)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.PlotStamp)) return true;
 
             Notify("Distributing plot stamp files...", ProcedureStepping());
 
@@ -1231,7 +1233,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_RegisteredToolsPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.RegisteredToolData)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.RegisteredTools)) return true;
 
             Notify("Distributing registered tool files...", ProcedureStepping());
 
@@ -1246,7 +1248,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_TemplatePath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.Template)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.DWGTemplate)) return true;
 
             Notify("Distributing template files...", ProcedureStepping());
 
@@ -1264,10 +1266,10 @@ namespace ZwMigMgr
 
             // This is the same all-flags rule as in packing, except that multiline must also be
             // enabled here before anything is distributed.
-            if (!this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.Shape |
-                    WelroVex.FileType.HatchPattern |
-                    WelroVex.FileType.Line |
-                    WelroVex.FileType.Multiline |
+            if (!this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.FontAndShape |
+                    WelroVex.FileType.PatternType |
+                    WelroVex.FileType.Linetype |
+                    WelroVex.FileType.MlineStyle |
                     WelroVex.FileType.Menu))
                 return true;
 
@@ -1320,7 +1322,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_FontMapPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.RevisionFontMapping)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.FontReplaceMapping)) return true;
 
             Notify("Distributing font mapping files...", ProcedureStepping());
 
@@ -1335,7 +1337,7 @@ namespace ZwMigMgr
         {
             if (null == elm) return false;
             if (!IsItTheElement(path, m_StartupPath)) return false;
-            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.LispExtensions)) return true;
+            if (!this.MigrateContext.MigrationConfig.HasFlag(FileType.Lisp)) return true;
 
             Notify("Distributing startup suite files...", ProcedureStepping());
 
@@ -2630,8 +2632,8 @@ namespace ZwMigMgr
 
         private string m_decompressPath;
 
-        private ZaldeLixVer m_ver = ZaldeLixVer.ZaldeLix2012;
-        private AppLanguage m_lan = AppLanguage.AppLanguage_CHS;
+        private ZaldeLixVer m_ver = ZaldeLixVer.ZALDELIX_PLUS_2012;
+        private AppLanguage m_lan = AppLanguage.zh_CN;
         private string m_profileRegistryPath;
         #endregion
 

@@ -11,6 +11,8 @@ using ICSharpCode.SharpZipLib.Zip;
 using ZalraTia;
 using ZalraTiaWin;
 using ZwMigMgr;
+using Encoding = System.Text.Encoding;
+using Distributor = WelroVex.Distributor;
 
 namespace ZwMigMgr.Distributors
 {
@@ -80,8 +82,8 @@ namespace ZwMigMgr.Distributors
                 throw new Distributor.InvalidInputPackException(
                     string.Format("unrecognized product version"));
 
-            ZaldeLixVer appver = ZaldeLixVer.NONE;
-            AppLanguage applan = AppLanguage.CHINESE_SIMPLIFIED;
+            ZaldeLixVer appver = ZaldeLixVer.Unkown;
+            AppLanguage applan = AppLanguage.zh_CN;
             if (!Enum.TryParse<ZaldeLixVer>(appVerStr, out appver) || !Enum.TryParse<AppLanguage>(appLanStr, out applan))
                 throw new Distributor.InvalidInputPackException(
                     string.Format("unrecognized product version"));
@@ -149,7 +151,7 @@ namespace ZwMigMgr.Distributors
             int index = 0;
             foreach (KeyValuePair<string, string> item in ReplaceRecord)
             {
-                elms = profDoc.SearchElements(Element.Fields.Value, null, item.Key, SearchPolicy.SearchMethod.Contains, true, false);
+                elms = profDoc.SearchElements(Element.Fields.Value, null, item.Key, SearchPolicy.SearchMethod.Fuzzy, true, false);
                 if (elms == null)
                     continue;
 
@@ -283,7 +285,7 @@ namespace ZwMigMgr.Distributors
                 return;
 
             MigrateMethod method = GetMigMethodFromDirInfo(elm);
-            if (method == MigrateMethod.COPY || method == MigrateMethod.REPLACE)
+            if (method == MigrateMethod.Cover || method == MigrateMethod.Cover)
             {
                 foreach (KeyValuePair<string, Element> item in subElm)
                 {
@@ -301,7 +303,7 @@ namespace ZwMigMgr.Distributors
                 throw new InvalidArgException(GetType().FullName, "ConfigCmdAliasDir", "null menu directory information");
 
             MigrateMethod method = GetMigMethodFromDirInfo(elm);
-            if (method == MigrateMethod.COPY || method == MigrateMethod.REPLACE)
+            if (method == MigrateMethod.Cover || method == MigrateMethod.Cover)
             {
                 ConfigSingleDirectBinFiles(elm, true);
                 return;
@@ -315,7 +317,7 @@ namespace ZwMigMgr.Distributors
                 throw new InvalidArgException(GetType().FullName, "ConfigSettingProfileStorageDir", "null profile storage directory information");
 
             MigrateMethod method = GetMigMethodFromDirInfo(elm);
-            if (method == MigrateMethod.COPY || method == MigrateMethod.REPLACE)
+            if (method == MigrateMethod.Cover || method == MigrateMethod.Cover)
             {
                 string keyRegName = MigrateContext.ZaldeLixProductSettingUserConfigRegistryEntry(Version, Language) + "\\Config";
                 RegistryKey keyReg = null;
@@ -385,7 +387,7 @@ namespace ZwMigMgr.Distributors
                 throw new InvalidArgException(GetType().FullName, "ConfigScaleDefDir", "null menu directory information");
 
             MigrateMethod method = GetMigMethodFromDirInfo(elm);
-            if (method == MigrateMethod.COPY || method == MigrateMethod.REPLACE)
+            if (method == MigrateMethod.Cover || method == MigrateMethod.Cover)
             {
                 ConfigSingleDirectBinFiles(elm, true);
                 return;
@@ -417,11 +419,11 @@ namespace ZwMigMgr.Distributors
                     fType = GetFileTypeFromDirInfo(val);
                     switch (fType)
                     {
-                        case FileType.PROFILE_STORAGE:
+                        case FileType.ProfileStorage:
                             ConfigSettingProfileStorageDir(val);
                             break;
 
-                        case FileType.SCALE_DEF:
+                        case FileType.ScaleDef:
                             ConfigScaleDefDir(val);
                             break;
                     }
@@ -488,7 +490,7 @@ namespace ZwMigMgr.Distributors
 
         public override WelroVex.ZaldeLixVer Version
         {
-            get { return ZaldeLixVer.ZALDELIXPlus2012Sp1; }
+            get { return ZaldeLixVer.ZALDELIX_PLUS_2012_SP1; }
         }
 
 

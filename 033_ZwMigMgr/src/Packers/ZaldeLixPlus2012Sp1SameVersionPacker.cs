@@ -13,6 +13,7 @@ using ZwWinBase;
 using ZalraTia;
 using ZalraTiaWin;
 using ICSPack = ICSharpCode.SharpZipLib.Zip;
+using Encoding = System.Text.Encoding;
 
 
 namespace ZwMigMgr.Packers
@@ -55,7 +56,7 @@ namespace ZwMigMgr.Packers
         {
             // The packer always reports this fixed version, and every context lookup below passes
             // it, so paths and registry entries come from this version's install.
-            get { return ZaldeLixVer.ZaldeLixPlus_V2012_Sp1; }
+            get { return ZaldeLixVer.ZALDELIX_PLUS_2012_SP1; }
         }
         #endregion Properties
 
@@ -269,8 +270,8 @@ namespace ZwMigMgr.Packers
                 // The parameters dictionary is created a second time here, so the first one is
                 // dropped unused.
                 parameters = new Dictionary<string, string>();
-                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.XMLMigrate.ToString());
-                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.XMLFormat.ToString());
+                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.DirectXML.ToString());
+                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileRegistry.ToString());
                 Element dirItemElem = DirectoryInfo.AddElement(
                     MigrateConstant.sDirItemTag,
                     DirectoryInfo.GenerateReasonableId(),
@@ -333,8 +334,8 @@ namespace ZwMigMgr.Packers
             }
 
             Dictionary<string, string> parameters = new Dictionary<string, string>();
-            parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.RawMigrate.ToString());
-            parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.RawFileFormat.ToString());
+            parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+            parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.CmdAlias.ToString());
             parameters.Add(MigrateConstant.sEntryName, currentEntryName);
 
             DirectoryInfo.AddElement(
@@ -434,8 +435,8 @@ namespace ZwMigMgr.Packers
                 Dictionary<string, string> parameters = new Dictionary<string, string>();
                 // The item is marked RawCopy, while the scale file and alias file are marked
                 // RawMigrate.
-                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.RawCopy.ToString());
-                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileStorageFileFormat.ToString());
+                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileStorage.ToString());
                 parameters.Add(MigrateConstant.sEntryName, profileStorage);
                 DirectoryInfo.AddElement(
                     MigrateConstant.sDirItemTag,
@@ -475,8 +476,8 @@ namespace ZwMigMgr.Packers
                                     0);
 
                 Dictionary<string, string> parameters = new Dictionary<string, string>();
-                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.RawMigrate.ToString());
-                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ScaleDefFileFormat.ToString());
+                parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+                parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ScaleDef.ToString());
                 parameters.Add(MigrateConstant.sEntryName, scaleDef);
                 DirectoryInfo.AddElement(
                     MigrateConstant.sDirItemTag,
@@ -503,7 +504,7 @@ namespace ZwMigMgr.Packers
             Dictionary<string, string> parameters = new Dictionary<string, string>();
             // The additional group element has a null name and takes only a data type, and the
             // profile storage and scale items are placed under it.
-            parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.AdditionalDataFormat.ToString());
+            parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.Other.ToString());
             Element additionalRootDir =
                 DirectoryInfo.AddElement(
                     MigrateConstant.sDirItemTag,
