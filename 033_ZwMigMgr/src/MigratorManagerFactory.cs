@@ -29,7 +29,7 @@ namespace ZwMigMgr
         {
             // Normalises to backslashes and trims trailing separators before appending, so the
             // path holds exactly one separator.
-            string tmpDir = Path.GetTempPath().Replace('/', '\\').Trim(new char[] { '\\' }) + "\\ZwMigTmpPath";
+            string tmpDir = Path.GetTempPath().Replace('/', '\\').TrimEnd(new char[] { '\\' }) + "\\ZwMigTmpPath";
             if (Directory.Exists(tmpDir))
             {
                 // Any leftover folder from an earlier run is removed recursively, so the

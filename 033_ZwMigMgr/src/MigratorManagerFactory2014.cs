@@ -29,7 +29,7 @@ namespace ZwMigMgr
 
 			// Drops the trailing separator so appending the folder name yields exactly one
 			// backslash.
-			tmpExtractPath = tmpExtractPath.Trim( '\\' );
+			tmpExtractPath = tmpExtractPath.TrimEnd( '\\' );
 
 			tmpExtractPath += @"\ZwMigTmpPath";
 

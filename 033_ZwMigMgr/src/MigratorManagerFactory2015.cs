@@ -28,7 +28,7 @@ namespace ZwMigMgr
         {
             // Same fixed temp folder as the other factory, so a distribution from one clears the
             // other's unpacked files.
-            string tmpDir = Path.GetTempPath().Replace('/', '\\').Trim(new char[] { '\\' }) + "\\ZwMigTmpPath";
+            string tmpDir = Path.GetTempPath().Replace('/', '\\').TrimEnd(new char[] { '\\' }) + "\\ZwMigTmpPath";
             if (Directory.Exists(tmpDir))
             {
                 // Deletes recursively and throws if a file inside is locked, so distribution would
