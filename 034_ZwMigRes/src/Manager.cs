@@ -99,11 +99,12 @@ namespace ZwMigRes
                 newCul = sDefaultCulture;
             }
 
-            // The old set is closed before the new one is fetched, so if the lookup below throws,
-            // the instance is left holding a closed set.
+            // The old sets are released (closed and dropped from the manager's cache) before the
+            // new one is fetched, so if the lookup below throws, the instance is left holding a
+            // closed set.
             if (m_curResSet != null)
             {
-                m_curResSet.Close();
+                m_resMgr.ReleaseAllResources();
             }
             m_usedCul = newCul;
             m_curResSet = m_resMgr.GetResourceSet(m_usedCul, true, true);
