@@ -122,7 +122,7 @@ namespace ZwMigMgr
             }
 
             MigrateMethod migMethod = this.GetMigMethodFromDirInfo(elm);
-            // Only Replace and Newly are accepted; any other method aborts with an exception.
+            // Only Cover is accepted; any other method aborts with an exception.
             if (migMethod == MigrateMethod.Cover || migMethod == MigrateMethod.Cover)
             {
                 DistributLogic.ConfigSingleDirectBinFiles(this, elm, true);

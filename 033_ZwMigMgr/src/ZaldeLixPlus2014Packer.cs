@@ -102,7 +102,6 @@ namespace ZwMigMgr
             }
 
             Dictionary<string, string> elementAttribs = new Dictionary<string, string>();
-            // Link rather than Copy, unlike the registry profile.
             elementAttribs.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
             elementAttribs.Add(MigrateConstant.sSourceDataTypeName, FileType.CmdAlias.ToString());
             elementAttribs.Add(MigrateConstant.sEntryName, prefix);

@@ -433,8 +433,6 @@ namespace ZwMigMgr.Packers
                     0);
 
                 Dictionary<string, string> parameters = new Dictionary<string, string>();
-                // The item is marked RawCopy, while the scale file and alias file are marked
-                // RawMigrate.
                 parameters.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
                 parameters.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileStorage.ToString());
                 parameters.Add(MigrateConstant.sEntryName, profileStorage);
