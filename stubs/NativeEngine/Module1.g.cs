@@ -112,9 +112,12 @@ internal unsafe partial class Module1
     internal static void mlu(global::NativeHighlightOverrule* a0) { }
     internal static void mmx(global::NativeObjectOverrule* a0) { }
     internal static void mnv(global::NativeOsnapOverrule* a0) { }
+    internal static int mxe(global::ZcCmColor* a0, char* a1, char* a2) => default;
+    internal static char* mxf(global::ZcCmColor* a0) => default;
     internal static uint mxg(global::ZcCmColor* a0) => default;
     internal static int mxh(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
     internal static void mxl(global::ZcCmTransparency* a0, uint a1) { }
+    internal static int mxm(global::ZcCmTransparency* a0) => default;
     internal static int mxp(global::ZcCmColor* a0, global::ZcDbDxfFiler* a1, int a2) => default;
     internal static int mxq(global::ZcCmColor* a0, global::ZcDbDxfFiler* a1, int a2) => default;
     internal static int mxr(global::ZcCmColor* a0, global::ZcDbDwgFiler* a1) => default;
@@ -129,6 +132,7 @@ internal unsafe partial class Module1
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
     internal static int nqa(global::ZcCmColor* a0) => default;
     internal static bool nqc(global::ZcCmColor* a0) => default;
+    internal static global::System.IntPtr nqd(global::ZcCmColor* a0) => default;
     internal static global::ZcCmColor* nqf(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
     internal static void nqg(global::ZcCmColor* a0, global::ZcCmColor* a1) { }
     internal static bool nqi(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
@@ -185,6 +189,7 @@ internal unsafe partial class Module1
     internal static int omh(global::ZcDbDatabase* a0, global::ZcDbDimStyleTableRecord* a1) => default;
     internal static int omk(global::ZcDbDatabase* a0) => default;
     internal static bool omn(int a0) => default;
+    internal static int omp(global::ZcDbDatabase* a0, global::ZcDbObjectIdArray* a1, bool a2) => default;
     internal static int omz(global::ZcDbDatabase* a0, uint a1) => default;
     internal static void ona(global::ZcDbDatabase* a0, bool a1) { }
     internal static int ond(global::ZcDbDatabase* a0, uint a1) => default;
@@ -306,6 +311,7 @@ internal unsafe partial class Module1
     internal static int rpv(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, bool a1) => default;
     internal static void rpw(global::ZcDbSun* a0, global::ZcGiSkyParameters* a1) { }
     internal static int rpx(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, global::ZcDbAssocAction* a1, global::EvnoTec.ZaldeLix.ZcDbAssocStatus a2) => default;
+    internal static int rqa(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, global::ZcDbObjectIdArray* a1, bool a2) => default;
     internal static int rqe(global::ZcDbSurface* a0, global::ZcDbSurface.WireframeType a1) => default;
     internal static double rqn(global::EvnoTec.ZaldeLix.ZcDbAssocOffsetSurfaceActionBody* a0, int a1, int a2) => default;
     internal static double rrs(global::EvnoTec.ZaldeLix.ZcDbAssocRevolvedSurfaceActionBody* a0, int a1, int a2) => default;
@@ -333,6 +339,7 @@ internal unsafe partial class Module1
     internal static bool sac(global::ZcDbAssocAction* a0, global::ZcDbAssocAction* a1) => default;
     internal static bool sad(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) => default;
     internal static void saf(global::ZcDbAssocAction* a0, global::ZcDbActionsToEvaluateCallback* a1) { }
+    internal static int sah(global::ZcDbObject* a0, bool a1, bool a2, global::ZcDbObjectIdArray* a3) => default;
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.AssocEvaluationPriority sai(global::ZcDbAssocAction* a0) => default;
     internal static void saj(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) { }
     internal static int sak(global::ZcDbAssocAction* a0) => default;
@@ -379,13 +386,13 @@ internal unsafe partial class Module1
     internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VariantType tna(global::ZcGiVisualStyleProperties.Property a0) => default;
     internal static void tnb(global::ZcGiVisualStyle* a0, global::ZcGiVisualStyle.Type a1) { }
     internal static void tnd(void* a0, void* a1) { }
-    internal static int tzh() => default;
+    internal static global::ZcRxVariablesDictionary* tzh() => default;
     internal static int tzl(global::ZcRxVariable* a0, bool a1, void* a2, int a3) => default;
     internal static bool tzm(global::ZcRxVariable* a0, int a1) => default;
     internal static bool tzn(global::ZcRxVariable* a0) => default;
     internal static char* tzo(global::ZcRxVariable* a0) => default;
     internal static short tzp(global::ZcRxVariable* a0) => default;
-    internal static int tzq(global::ZcRxVariable* a0) => default;
+    internal static global::ZcRxVariable.SecondaryType tzq(global::ZcRxVariable* a0) => default;
     internal static global::ZcRxVariable.StorageType tzr(global::ZcRxVariable* a0) => default;
     internal static short tzs(global::ZcRxVariable* a0) => default;
     internal static int tzu(global::ZcRxVariable* a0) => default;
@@ -393,6 +400,9 @@ internal unsafe partial class Module1
     internal static int tzy(global::ZcRxVariableChangedEventArgs* a0) => default;
     internal static bool uaa(global::ZcRxVariableChangingEventArgs* a0) => default;
     internal static int uad(global::ZcRxVariablesDictionary* a0, global::ZcRxVariable.StorageType a1) => default;
+    internal static global::ZcRxVariable* uae(global::ZcRxVariablesDictionary* a0, char* a1) => default;
+    internal static int uaf(global::ZcRxVariablesDictionary* a0) => default;
+    internal static char* uag(global::ZcRxVariablesDictionary* a0, int a1) => default;
     internal static global::Zcad.ErrorStatus uaj(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbExtents* a2) => default;
     internal static global::Zcad.ErrorStatus uak(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbEntity* a2, global::ZcDb.Intersect a3, global::ZcGePlane* a4, global::ZcGePoint3dArray* a5, long a6, long a7) => default;
     internal static global::Zcad.ErrorStatus uak(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbEntity* a2, global::ZcDb.Intersect a3, global::ZcGePoint3dArray* a4, long a5, long a6) => default;
@@ -419,6 +429,8 @@ internal unsafe partial class Module1
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus ueg(global::ZcRxClass* a0, global::ZcRxOverrule* a1) => default;
     internal static bool ueh(global::ZcRxObject* a0, global::ZcRxClass* a1) => default;
     internal static void uei(global::ZcRxClass* a0, global::ZcRxOverrule* a1, bool a2) { }
+    internal static global::OdMgObjectReactor* uws(global::ZcDbObject* a0, global::System.IntPtr a1) => default;
+    internal static void uwt(global::OdMgObjectReactor* a0) { }
     internal static char* zcadErrorStatusText(global::Zcad.ErrorStatus a0) => default;
     internal static char* zcdbAlloc(ulong a0) => default;
     internal static void ZcDbBlkParamPropertyDescriptorArray_Destruct(global::ZcDbBlkParamPropertyDescriptorArray* a0, int a1) { }
@@ -427,6 +439,7 @@ internal unsafe partial class Module1
     internal static int ZcDbBlockLookupAction_NumberOfRows(global::ZcDbBlockLookupAction* a0) => default;
     internal static void ZcDbBlockTagPropertyDescriptorArray_Destruct(global::ZcDbBlockTagPropertyDescriptorArray* a0, int a1) { }
     internal static void zcdbCleanUp() { }
+    internal static void* zcdbCreateTextEditor(global::ZcDbMText* a0) => default;
     internal static void zcdbFree(char* a0) { }
     internal static int zcdbGetDataAdapterManager() => default;
     internal static void* zcdbGetFieldEngine() => default;
@@ -445,12 +458,124 @@ internal unsafe partial class Module1
     internal static void ZcDbLookupColumnDesc_SetIsOutputColumn(global::ZcDbLookupColumnDesc* a0, bool a1) { }
     internal static void ZcDbLookupColumnDesc_SetPropertyType(global::ZcDbLookupColumnDesc* a0, short a1) { }
     internal static void zcdbModelerEnd() { }
+    internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a2, bool a3) => default;
     internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::ZcDb.OpenMode a2, bool a3, void* a4) => default;
     internal static int zcdbResolveCurrentXRefs(global::ZcDbDatabase* a0, bool a1, bool a2) => default;
+    internal static double zcdbTextEditorActualHeight(global::ZcDbTextEditor* a0) => default;
+    internal static double zcdbTextEditorActualWidth(global::ZcDbTextEditor* a0) => default;
+    internal static bool zcdbTextEditorAutoCAPS(global::ZcDbTextEditor* a0) => default;
+    internal static bool zcdbTextEditorAutoListEnabled(global::ZcDbTextEditor* a0) => default;
+    internal static bool zcdbTextEditorBackgroundFillEnabled(global::ZcDbTextEditorWipeout* a0) => default;
+    internal static double zcdbTextEditorBackgroundScaleFactor(global::ZcDbTextEditorWipeout* a0) => default;
+    internal static bool zcdbTextEditorCanChangeCase(global::ZcDbTextEditorSelection* a0) => default;
+    internal static bool zcdbTextEditorCanStack(global::ZcDbTextEditorSelection* a0) => default;
+    internal static bool zcdbTextEditorChangeToLowercase(global::ZcDbTextEditorSelection* a0) => default;
+    internal static bool zcdbTextEditorChangeToUppercase(global::ZcDbTextEditorSelection* a0) => default;
+    internal static int zcdbTextEditorClearSelection(global::ZcDbTextEditor* a0) => default;
+    internal static void zcdbTextEditorColumnDelete(global::ZcDbTextEditorColumn* a0) { }
+    internal static global::System.IntPtr zcdbTextEditorColumnEndOfText(global::ZcDbTextEditorColumn* a0) => default;
+    internal static double zcdbTextEditorColumnHeight(global::ZcDbTextEditorColumn* a0) => default;
+    internal static void* zcdbTextEditorColumns(global::ZcDbTextEditor* a0) => default;
+    internal static void* zcdbTextEditorColumnsAt(global::ZcDbTextEditorColumns* a0, int a1) => default;
+    internal static bool zcdbTextEditorColumnsAutoHeight(global::ZcDbTextEditorColumns* a0) => default;
+    internal static int zcdbTextEditorColumnscount(global::ZcDbTextEditorColumns* a0) => default;
+    internal static int zcdbTextEditorColumnSetHeight(global::ZcDbTextEditorColumn* a0, double a1) => default;
+    internal static double zcdbTextEditorColumnsGutter(global::ZcDbTextEditorColumns* a0) => default;
+    internal static bool zcdbTextEditorColumnsIsFlowReversed(global::ZcDbTextEditorColumns* a0) => default;
+    internal static int zcdbTextEditorColumnsMaxCount() => default;
+    internal static int zcdbTextEditorColumnsSetAutoHeight(global::ZcDbTextEditorColumns* a0, bool a1) => default;
+    internal static int zcdbTextEditorColumnsSetCount(global::ZcDbTextEditorColumns* a0, int a1) => default;
+    internal static int zcdbTextEditorColumnsSetGutter(global::ZcDbTextEditorColumns* a0, double a1) => default;
+    internal static int zcdbTextEditorColumnsSetIsFlowReversed(global::ZcDbTextEditorColumns* a0, bool a1) => default;
+    internal static int zcdbTextEditorColumnsSetTotalWidth(global::ZcDbTextEditorColumns* a0, double a1) => default;
+    internal static int zcdbTextEditorColumnsSetType(global::ZcDbTextEditorColumns* a0, global::ZcDbMText.ColumnType a1) => default;
+    internal static int zcdbTextEditorColumnsSetWidth(global::ZcDbTextEditorColumns* a0, double a1) => default;
+    internal static global::System.IntPtr zcdbTextEditorColumnStartOfText(global::ZcDbTextEditorColumn* a0) => default;
+    internal static double zcdbTextEditorColumsTotalWidth(global::ZcDbTextEditorColumns* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.ColumnType zcdbTextEditorColumsType(global::ZcDbTextEditorColumns* a0) => default;
+    internal static double zcdbTextEditorColumsWidth(global::ZcDbTextEditorColumns* a0) => default;
+    internal static int zcdbTextEditorCombineParagraphs(global::ZcDbTextEditorSelection* a0) => default;
+    internal static int zcdbTextEditorConvertToPlainText(global::ZcDbTextEditorSelection* a0) => default;
+    internal static int zcdbTextEditorCurrentStyle(global::ZcDbTextEditor* a0) => default;
+    internal static int zcdbTextEditorCursorSetLocation(global::ZcDbTextEditorCursor* a0, global::ZcDbTextEditorLocation* a1) => default;
+    internal static double zcdbTextEditorDefaultStackScale(global::ZcDbTextEditor* a0) => default;
+    internal static double zcdbTextEditorDefinedHeight(global::ZcDbTextEditor* a0) => default;
+    internal static double zcdbTextEditorDefinedWidth(global::ZcDbTextEditor* a0) => default;
+    internal static void zcdbTextEditorDeleteLoaction(global::ZcDbTextEditorLocation* a0) { }
+    internal static global::System.IntPtr zcdbTextEditorEndOfText(global::ZcDbTextEditor* a0) => default;
+    internal static double zcdbTextEditorFirstIndent(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static int zcdbTextEditorFontCount(global::ZcDbTextEditor* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.AttachmentPoint zcdbTextEditorGetAttachment(global::ZcDbTextEditor* a0) => default;
+    internal static void* zcdbTextEditorGetFieldObject(global::ZcDbTextEditorSelection* a0) => default;
+    internal static bool zcdbTextEditorIsVerticalSHX(global::ZcDbTextEditor* a0) => default;
+    internal static bool zcdbTextEditorIsVerticalTTF(global::ZcDbTextEditor* a0) => default;
+    internal static double zcdbTextEditorLeftIndent(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static double zcdbTextEditorLineSpaceFactor(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static int zcdbTextEditorMakeSelection(global::ZcDbTextEditor* a0, global::ZcDbTextEditorLocation* a1, global::ZcDbTextEditorLocation* a2) => default;
+    internal static double zcdbTextEditorMaxBackgroundScaleFactor() => default;
+    internal static double zcdbTextEditorMaxStackScale() => default;
+    internal static double zcdbTextEditorMinBackgroundScaleFactor() => default;
+    internal static double zcdbTextEditorMinStackScale() => default;
+    internal static bool zcdbTextEditorNumberingEnabled(global::ZcDbTextEditor* a0) => default;
+    internal static int zcdbTextEditorParaContinueNumbering(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static void zcdbTextEditorParaDelete(global::ZcDbTextEditorParagraph* a0) { }
+    internal static global::System.IntPtr zcdbTextEditorParagraphEndOfText(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static global::System.IntPtr zcdbTextEditorParagraphStartOfText(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static double zcdbTextEditorParaMaxLineSpacingFactor(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static double zcdbTextEditorParaMaxSpacingValue(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static double zcdbTextEditorParaMinLineSpacingFactor(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static double zcdbTextEditorParaMinSpacingValue(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static int zcdbTextEditorParaRestartNumbering(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static int zcdbTextEditorParaTabsCount(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static void zcdbTextEditorRedraw(global::ZcDbTextEditor* a0) { }
+    internal static int zcdbTextEditorRemoveAllFormatting(global::ZcDbTextEditorSelection* a0) => default;
+    internal static int zcdbTextEditorRemoveCharacterFormatting(global::ZcDbTextEditorSelection* a0) => default;
+    internal static int zcdbTextEditorRemoveParagraphFormatting(global::ZcDbTextEditorSelection* a0) => default;
+    internal static double zcdbTextEditorRightIndent(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static int zcdbTextEditorSelectAll(global::ZcDbTextEditor* a0) => default;
+    internal static void zcdbTextEditorSetAlignment(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.AlignmentType a1) { }
+    internal static int zcdbTextEditorSetAttachment(global::ZcDbTextEditor* a0, global::ZcDbMText.AttachmentPoint a1) => default;
+    internal static int zcdbTextEditorSetAutoCAPS(global::ZcDbTextEditor* a0, bool a1) => default;
+    internal static int zcdbTextEditorSetAutoListEnabled(global::ZcDbTextEditor* a0, bool a1) => default;
+    internal static int zcdbTextEditorSetBackgroundFillEnabled(global::ZcDbTextEditorWipeout* a0, bool a1) => default;
+    internal static int zcdbTextEditorSetBackgroundScaleFactor(global::ZcDbTextEditorWipeout* a0, double a1) => default;
+    internal static int zcdbTextEditorSetDefaultStackAlignment(global::ZcDbTextEditor* a0, global::ZcDbTextEditorSelectionBase.FlowAlign a1) => default;
+    internal static int zcdbTextEditorSetDefaultStackScale(global::ZcDbTextEditor* a0, double a1) => default;
+    internal static int zcdbTextEditorSetDefinedHeight(global::ZcDbTextEditor* a0, double a1) => default;
+    internal static int zcdbTextEditorSetDefinedWidth(global::ZcDbTextEditor* a0, double a1) => default;
+    internal static int zcdbTextEditorSetFirstIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    internal static int zcdbTextEditorSetLeftIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    internal static int zcdbTextEditorSetLineSpaceFactor(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    internal static int zcdbTextEditorSetLineSpaceStyle(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.LineSpacingStyle a1) => default;
+    internal static int zcdbTextEditorSetNumberingEnabled(global::ZcDbTextEditor* a0, bool a1) => default;
+    internal static int zcdbTextEditorSetParaNumberingType(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.NumberingType a1) => default;
+    internal static int zcdbTextEditorSetRightIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    internal static int zcdbTextEditorSetSpaceAfter(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    internal static int zcdbTextEditorSetSpaceBefore(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    internal static int zcdbTextEditorSetTabOnlyDelimiter(global::ZcDbTextEditor* a0, bool a1) => default;
+    internal static int zcdbTextEditorSetTextHeight(global::ZcDbTextEditor* a0, double a1) => default;
+    internal static int zcdbTextEditorSetUseBackgroundColor(global::ZcDbTextEditorWipeout* a0, bool a1) => default;
+    internal static bool zcdbTextEditorSingleFieldSelected(global::ZcDbTextEditorSelection* a0) => default;
+    internal static bool zcdbTextEditorSingleStackSelected(global::ZcDbTextEditorSelection* a0) => default;
+    internal static double zcdbTextEditorSpaceAfter(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static double zcdbTextEditorSpaceBefore(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static int zcdbTextEditorStack(global::ZcDbTextEditorSelection* a0) => default;
+    internal static int zcdbTextEditorStackCount(global::ZcDbTextEditor* a0) => default;
+    internal static global::System.IntPtr zcdbTextEditorStartOfText(global::ZcDbTextEditor* a0) => default;
+    internal static bool zcdbTextEditorStyleAnnotative(global::ZcDbTextEditor* a0, int a1) => default;
+    internal static int zcdbTextEditorStyleCount(global::ZcDbTextEditor* a0) => default;
+    internal static bool zcdbTextEditorTabOnlyDelimiter(global::ZcDbTextEditor* a0) => default;
+    internal static double zcdbTextEditorTextHeight(global::ZcDbTextEditor* a0) => default;
+    internal static int zcdbTextEditorUnStack(global::ZcDbTextEditorSelection* a0) => default;
+    internal static int zcdbTextEditorUpdateField(global::ZcDbTextEditorSelection* a0) => default;
+    internal static bool zcdbTextEditorUseBackgroundColor(global::ZcDbTextEditorWipeout* a0) => default;
+    internal static void* zcdbTextEditorWipeout(global::ZcDbTextEditor* a0) => default;
+    internal static global::ZcCmColor* zcdbTextEditorWipeoutBackgroundFillColor(global::ZcDbTextEditorWipeout* a0, global::ZcCmColor* a1) => default;
     internal static void ZcDbVoidPtrArray_Destruct(global::ZcDbVoidPtrArray* a0, int a1) { }
     internal static int zcHeapAlloc(global::System.IntPtr a0, int a1) => default;
     internal static void* zcHeapAlloc(long a0, ulong a1) => default;
     internal static void zcHeapFree(long a0, void* a1) { }
     internal static char* ZcString_kwszPtr(long a0) => default;
     internal static void zcutDelBuffer(void** a0) { }
+    internal enum ErrorStatus { OK = 0 }
 }

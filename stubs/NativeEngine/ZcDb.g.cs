@@ -265,6 +265,7 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbMPolygonNode { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbMText
 {
+    internal enum AttachmentPoint {  }
     internal enum ColumnType {  }
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbMTextFragment { }
@@ -280,7 +281,13 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectContextManager { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectId
 {
+    public static global::System.IntPtr database(global::ZcDbObjectId* a0) => default;
     public long m_val;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectIdArray
+{
+    public static global::System.IntPtr create() => default;
+    public static void delete(global::ZcDbObjectIdArray* a0) { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectIdGraph { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectIdGraphNode { }
@@ -504,12 +511,24 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTagEvalExpr { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTagEvalGraph { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbText { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorParagraph { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditor { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorColumn { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorColumns { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorCursor { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorLocation { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorParagraph
+{
+    internal enum AlignmentType {  }
+    internal enum LineSpacingStyle {  }
+    internal enum NumberingType {  }
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorSelection { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorSelectionBase
 {
     internal enum FlowAlign {  }
     internal enum InsertTextType {  }
 }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorWipeout { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextStyleTable { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextStyleTableRecord { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTrace { }
@@ -545,6 +564,7 @@ namespace EvnoTec.ZaldeLix.ZcDb
     internal enum FilletTrimMode {  }
     internal enum LineWeight {  }
     internal enum MaintenanceReleaseVersion {  }
+    internal enum OpenMode {  }
     internal enum UnitsValue {  }
 }
 namespace ZcDb

@@ -14,7 +14,45 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiDistantLightTraits2 { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiDrawable { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiDrawableOverrule { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiDrawableTraits { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiDrawableTraits
+{
+    public void addLight(global::System.IntPtr a0) { }
+    public short color() => default;
+    public int drawFlags() => default;
+    public global::System.IntPtr fill() => default;
+    public global::EvnoTec.ZaldeLix.GraphicsInterface.FillType fillType() => default;
+    public global::System.IntPtr layerId() => default;
+    public global::EvnoTec.ZaldeLix.GraphicsInterface.Linetype linePattern() => default;
+    public global::System.IntPtr lineTypeId() => default;
+    public double lineTypeScale() => default;
+    public global::System.IntPtr mapper() => default;
+    public global::System.IntPtr materialId() => default;
+    public bool sectionable() => default;
+    public bool selectionOnlyGeometry() => default;
+    public void setColor(ushort a0) { }
+    public void setDrawFlags(uint a0) { }
+    public void setFill(global::ZcGiFill* a0) { }
+    public void setFillType(int a0) { }
+    public void setLayer(global::System.IntPtr a0) { }
+    public void setLinePattern(int a0) { }
+    public void setLineType(global::System.IntPtr a0) { }
+    public void setLineTypeScale(double a0) { }
+    public void setLineWeight(int a0) { }
+    public void setMapper(global::ZcGiMapper* a0) { }
+    public void setMaterial(global::System.IntPtr a0) { }
+    public void setSectionable(bool a0) { }
+    public void setSelectionFlags(int a0) { }
+    public void setSelectionMarker(global::System.IntPtr a0) { }
+    public void setSelectionOnlyGeometry(bool a0) { }
+    public void setThickness(double a0) { }
+    public void setTransparency(int a0) { }
+    public void setTrueColor(int a0) { }
+    public void setVisualStyle(global::System.IntPtr a0) { }
+    public double thickness() => default;
+    public int transparency() => default;
+    public int trueColor() => default;
+    public global::System.IntPtr visualStyle() => default;
+}
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiDrawStream { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiEdgeStyle { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiFaceStyle { }
@@ -67,7 +105,41 @@ internal enum ZcGiLightingMode {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiSpotLightTraits { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiSpotLightTraits2 { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiStandardLightTraits { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiSubEntityTraits { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiSubEntityTraits
+{
+    public short color() => default;
+    public int drawFlags() => default;
+    public global::System.IntPtr fill() => default;
+    public global::EvnoTec.ZaldeLix.GraphicsInterface.FillType fillType() => default;
+    public global::System.IntPtr layerId() => default;
+    public global::System.IntPtr lineTypeId() => default;
+    public double lineTypeScale() => default;
+    public global::System.IntPtr mapper() => default;
+    public global::System.IntPtr materialId() => default;
+    public bool sectionable() => default;
+    public bool selectionOnlyGeometry() => default;
+    public void setColor(ushort a0) { }
+    public void setDrawFlags(uint a0) { }
+    public void setFill(global::ZcGiFill* a0) { }
+    public void setFillType(int a0) { }
+    public void setLayer(global::System.IntPtr a0) { }
+    public void setLineType(global::System.IntPtr a0) { }
+    public void setLineTypeScale(double a0) { }
+    public void setLineWeight(int a0) { }
+    public void setMapper(global::ZcGiMapper* a0) { }
+    public void setMaterial(global::System.IntPtr a0) { }
+    public void setSectionable(bool a0) { }
+    public void setSelectionMarker(global::System.IntPtr a0) { }
+    public void setSelectionOnlyGeometry(bool a0) { }
+    public void setThickness(double a0) { }
+    public void setTransparency(int a0) { }
+    public void setTrueColor(int a0) { }
+    public void setVisualStyle(global::System.IntPtr a0) { }
+    public double thickness() => default;
+    public int transparency() => default;
+    public int trueColor() => default;
+    public global::System.IntPtr visualStyle() => default;
+}
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiTextStyle { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiToneOperatorParameters { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiTransientManager { }

@@ -560,6 +560,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
         protected SubEntityTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
             : base(unmanagedPointer, autoDelete)
         { }
+        private protected SubEntityTraits() { }
 
         unsafe internal ZcGiSubEntityTraits* GetUnmanagedObject()
         {
@@ -694,7 +695,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
             }
         }
     }
-    internal sealed class ImpSubEntityTraits : SubEntityTraits
+    internal sealed partial class ImpSubEntityTraits : SubEntityTraits
     {
         public ImpSubEntityTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
             : base(unmanagedPointer, autoDelete)
@@ -719,6 +720,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
         private protected DrawableTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
             : base(unmanagedPointer, autoDelete)
         { }
+        private protected DrawableTraits() { }
         unsafe internal ZcGiDrawableTraits* GetUnmanagedObject()
         {
             if (null == this)
@@ -759,6 +761,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
         public abstract void AddLight(ObjectId lightId);
 
+        public abstract void SetupForEntity(Entity entity);
+
         public abstract SelectionFlags SelectionFlags
         {
             get;
@@ -782,7 +786,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
         }
     }
-    internal sealed class ImpDrawableTraits : DrawableTraits
+    internal sealed partial class ImpDrawableTraits : DrawableTraits
     {
         public ImpDrawableTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
             : base(unmanagedPointer, autoDelete)
@@ -800,7 +804,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     /// Every member throws NotSupportedException, so this instance can only be passed around, not
     /// queried or changed.
     /// </summary>
-    internal sealed class ImpDrawableTraits2 : DrawableTraits
+    internal sealed partial class ImpDrawableTraits2 : DrawableTraits
     {
         public ImpDrawableTraits2()
         {

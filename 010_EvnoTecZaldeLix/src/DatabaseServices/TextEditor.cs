@@ -5,8 +5,9 @@ using EvnoTec.ZaldeLix.Runtime;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
+    using Zcad = global::Module1; // the native text editor functions, on the native engine's module
     [Wrapper("ZcDbTextEditor")]
-    unsafe public class TextEditor : DisposableWrapper, ITextEditorSelectable
+    unsafe public partial class TextEditor : DisposableWrapper, ITextEditorSelectable
     {
         /// <summary>
         /// 清除选择
@@ -334,7 +335,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// <summary>
     /// 段落式排版
     /// </summary>
-    unsafe public class TextEditorParagraph : DisposableWrapper, ITextEditorSelectable
+    unsafe public partial class TextEditorParagraph : DisposableWrapper, ITextEditorSelectable
     {
         /// <summary>
         /// 段落编号继续编号
@@ -1228,7 +1229,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// 栏对象
     /// </summary>
     [Wrapper("ZcDbTextEditorColumn")]
-    unsafe public class TextEditorColumn : DisposableWrapper,ITextEditorSelectable
+    unsafe public partial class TextEditorColumn : DisposableWrapper,ITextEditorSelectable
     {
         /// <summary>
         /// 高度

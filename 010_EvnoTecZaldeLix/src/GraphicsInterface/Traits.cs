@@ -9,6 +9,32 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class NonEntityTraits : DrawableTraits
     {
         private protected NonEntityTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+        // The native non-entity traits hold none of the entity traits: each of these throws.
+        public override void SetSelectionMarker(IntPtr markerId) => throw new NotSupportedException();
+        public override short Color { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override int DrawFlags { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override Fill Fill { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override FillType FillType { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override DatabaseServices.ObjectId Layer { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override DatabaseServices.ObjectId LineType { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override double LineTypeScale { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override DatabaseServices.LineWeight LineWeight { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override Mapper Mapper { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override DatabaseServices.ObjectId Material { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override DatabaseServices.PlotStyleDescriptor PlotStyleDescriptor { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override bool Sectionable { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override bool SelectionOnlyGeometry { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override double Thickness { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override Colors.EntityColor TrueColor { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override DatabaseServices.ObjectId VisualStyle { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override Colors.Transparency Transparency { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override void AddLight(DatabaseServices.ObjectId lightId) => throw new NotSupportedException();
+        public override SelectionFlags SelectionFlags { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override object GetHighlightProperty(HighlightProperty propertyType) => throw new NotSupportedException();
+        public override void SetHighlightProperty(HighlightProperty propertyType, object value) => throw new NotSupportedException();
+        public override Linetype LinePattern { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        protected override void SetLayerFlags(LayerFlags flags) => throw new NotSupportedException();
+        public override void SetupForEntity(DatabaseServices.Entity entity) => throw new NotSupportedException();
     }
 
     [Runtime.Wrapper("ZcGiLightTraits")]
@@ -81,6 +107,21 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class ContextualColors : Runtime.RXObject
     {
         private protected ContextualColors(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+    }
+
+    [Runtime.Wrapper("ZcGiMapper")]
+    public sealed class Mapper : Runtime.DisposableWrapper
+    {
+        internal Mapper(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiMapper* GetUnmanagedObject() => (ZcGiMapper*)UnmanagedObject.ToPointer();
+    }
+
+    [Runtime.Wrapper("ZcGiDrawableTraits::SelectionFlags")]
+    public enum SelectionFlags
+    {
+        NoSelectionFlags = 0,
+        SelectionIgnore = 1,
     }
 
     [Runtime.Wrapper("ZcGiViewport")]

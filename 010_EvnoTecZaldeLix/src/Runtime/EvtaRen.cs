@@ -356,7 +356,7 @@ namespace EvnoTec.ZaldeLix.Runtime
 			}
 		}
 	}
-	public class Variables : DisposableWrapper, IEnumerable<Variable>
+	public partial class Variables : DisposableWrapper, IEnumerable<Variable>
 	{
 		private VariableChangedEventHandler m_changedEvent;
 		private VariableChangingEventHandler m_changingEvent;

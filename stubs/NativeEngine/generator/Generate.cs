@@ -318,12 +318,14 @@ static class G
                 {
                     var m = Regex.Match(msg, @"Cannot implicitly convert type '([^']+)' to '([^']+)'");
                     SyntaxNode x = node; while (x is ParenthesizedExpressionSyntax pe) x = pe.Expression;
+                    string caseType = null; // a switch over a native call whose case labels name a native enum
+                    if (x is ExpressionSyntax cv && x.Parent is CaseSwitchLabelSyntax && x.Ancestors().OfType<SwitchStatementSyntax>().FirstOrDefault()?.Expression is InvocationExpressionSyntax swi) { caseType = TypeName(sm.GetTypeInfo(cv).Type); x = swi; }
                     if (!m.Success || x is not InvocationExpressionSyntax inv) { Report.Add(Fmt(d)); return; }
                     var ms = sm.GetSymbolInfo(inv).Symbol as IMethodSymbol;
                     if (ms == null || !ms.Locations.All(l => l.SourceTree?.FilePath.Contains("stubs/NativeEngine") == true)) { Report.Add(Fmt(d)); return; }
                     var tm = FindModel(ms.ContainingType);
                     var conv = sm.GetTypeInfo(inv).ConvertedType;
-                    var target = TypeName(conv);
+                    var target = caseType ?? TypeName(conv);
                     if (tm == null || target == null) { Report.Add(Fmt(d)); return; }
                     var old = TypeName(ms.ReturnType);
                     var nm = Esc(ms.Name);
@@ -480,7 +482,7 @@ static class G
                     if (t != null && !t.EndsWith("*")) return t;
                     return "int";
                 }
-            case SwitchStatementSyntax: return "int";
+            case SwitchStatementSyntax sw: return sw.Sections.SelectMany(s => s.Labels).OfType<CaseSwitchLabelSyntax>().Select(l => TypeName(sm.GetTypeInfo(l.Value).Type)).FirstOrDefault(t => t != null) ?? "int";
             case PrefixUnaryExpressionSyntax pi when pi.IsKind(SyntaxKind.PointerIndirectionExpression):
                 {
                     if (pi.Parent is AssignmentExpressionSyntax a2 && a2.Left == pi) { var rt = TypeName(sm.GetTypeInfo(a2.Right).Type); return (rt ?? "int") + "*"; }
