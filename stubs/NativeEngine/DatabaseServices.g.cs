@@ -6,6 +6,186 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
+    internal static unsafe partial class ImpDbEntity { }
+    internal static unsafe partial class ImpDbObject { }
+    internal static unsafe partial class ImpMethods
+    {
+        public static void delete(global::ZcDbArray_GraphNode_* a0) { }
+        public static void deleteZcRxClass(global::ZcRxClass* a0) { }
+        public static void ZcDbArray_GraphNode__remove(global::ZcDbArray_GraphNode_* a0, int a1) { }
+        public static void ZcDbArray_GraphNode_n(global::ZcDbArray_GraphNode_* a0) { }
+        public static bool ZcDbBlockTableRecordIterator_done(global::ZcDbBlockTableRecordIterator* a0) => default;
+        public static void ZcDbBlockTableRecordIterator_start(global::ZcDbBlockTableRecordIterator* a0, bool a1, bool a2) { }
+        public static void ZcDbBlockTableRecordIterator_step(global::ZcDbBlockTableRecordIterator* a0, bool a1, bool a2) { }
+    }
+    internal static unsafe partial class NativeAttribute
+    {
+        public static int GetFieldLength(global::ZcDbAttribute* a0) => default;
+        public static bool GetLockPositionInBlock(global::ZcDbAttribute* a0) => default;
+        public static bool IsConstant(global::ZcDbAttribute* a0) => default;
+        public static bool IsInvisible(global::ZcDbAttribute* a0) => default;
+        public static bool IsMTextAttribute(global::ZcDbAttribute* a0) => default;
+        public static bool IsPreset(global::ZcDbAttribute* a0) => default;
+        public static bool IsVerifiable(global::ZcDbAttribute* a0) => default;
+        public static int SetFieldLength(global::ZcDbAttribute* a0, ushort a1) => default;
+        public static int SetInvisible(global::ZcDbAttribute* a0, bool a1) => default;
+        public static int SetLockPositionInBlock(global::ZcDbAttribute* a0, bool a1) => default;
+    }
+    internal static unsafe partial class NativeHeap
+    {
+        public static void OperatorDelete(global::ZcDbLoftOptions* a0, ulong a1) { }
+        public static int OperatorNew(ulong a0) => default;
+    }
+    internal static unsafe partial class NativeMethods
+    {
+        public static void Assign(global::ZcGiMarbleTexture* a0, global::ZcGiMarbleTexture* a1) { }
+        public static void delete(global::ZcDbPointCloudClassificationColorRamp* a0, ulong a1) { }
+        public static void delete(global::ZcDbPointCloudColorRamp* a0, ulong a1) { }
+        public static void Delete(void* a0, int a1) { }
+        public static void DestroyDynamicBlockPropertyArray(global::NativeDynamicBlockPropertyArray* a0, int a1) { }
+        public static void DestroyPointCloudClassificationColorRamp(global::ZcDbPointCloudClassificationColorRamp* a0) { }
+        public static void DestroyPointCloudColorRamp(global::ZcDbPointCloudColorRamp* a0) { }
+        public static void DestroySmartBlockPropertyArray(global::NativeSmartBlockPropertyArray* a0, int a1) { }
+        public static void GenerateUsageData(global::ZcDbLayerTable* a0) { }
+        public static int GetActiveResolution(global::ZcDbGeoMap* a0) => default;
+        public static int GetCoordType(global::ZcDbGeoLocation* a0) => default;
+        public static double GetExposure(global::ZcGiPhotographicExposureParameters* a0) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.GISLayerType GetGISLayerType(global::ZcDbGISLayerGroup* a0) => default;
+        public static double GetHeight(global::ZcDbGeoMap* a0) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.UnitsValue GetHorizontalUnits(global::ZcDbGeoLocation* a0) => default;
+        public static double GetHorizontalUnitsScale(global::ZcDbGeoLocation* a0) => default;
+        public static double GetImageHeight(global::ZcDbGeoMap* a0) => default;
+        public static int GetImageVertices(global::ZcDbGeoMap* a0, global::ZcGePoint3dArray* a1) => default;
+        public static double GetImageWidth(global::ZcDbGeoMap* a0) => default;
+        public static uint GetLOD(global::ZcDbGeoMap* a0) => default;
+        public static int GetMapType(global::ZcDbGeoMap* a0) => default;
+        public static double GetNorthDirection(global::ZcDbGeoLocation* a0) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.UnitsValue GetVerticalUnits(global::ZcDbGeoLocation* a0) => default;
+        public static double GetVerticalUnitsScale(global::ZcDbGeoLocation* a0) => default;
+        public static double GetWhitePoint(global::ZcGiPhotographicExposureParameters* a0) => default;
+        public static double GetWidth(global::ZcDbGeoMap* a0) => default;
+        public static int GisLayerCount(global::ZcDbGISLayerGroup* a0) => default;
+        public static bool HasUnreconciledLayers(global::ZcDbLayerTable* a0) => default;
+        public static bool IsOutOfDate(global::ZcDbGeoMap* a0) => default;
+        public static bool IsReverseYAxis(global::ZcDbGISMapLayer* a0) => default;
+        public static bool IsWithAnnotation(global::ZcDbGISMapLayer* a0) => default;
+        public static int Move(global::ZcDbGISLayerGroup* a0, int a1, int a2) => default;
+        public static bool Ole2FrameGetAutoOutputQuality(global::ZcDbOle2Frame* a0) => default;
+        public static int Ole2FrameSetAutoOutputQuality(global::ZcDbOle2Frame* a0, bool a1) => default;
+        public static void OperatorDelete(global::ZcCmColor* a0, int a1) { }
+        public static int OperatorNew(int a0) => default;
+        public static void PointCloudClassificationColorRampSetFrom(global::ZcDbPointCloudClassificationColorRamp* a0, global::ZcDbPointCloudClassificationColorRamp* a1) { }
+        public static void PointCloudClassificationColorRampSetVisibility(global::ZcDbPointCloudClassificationColorRamp* a0, int a1, bool a2) { }
+        public static bool PointCloudClassificationColorRampVisibility(global::ZcDbPointCloudClassificationColorRamp* a0, int a1) => default;
+        public static void PointCloudColorRampSetFrom(global::ZcDbPointCloudColorRamp* a0, global::ZcDbPointCloudColorRamp* a1) { }
+        public static void PointCloudColorRampSetVisibility(global::ZcDbPointCloudColorRamp* a0, int a1, bool a2) { }
+        public static bool PointCloudColorRampVisibility(global::ZcDbPointCloudColorRamp* a0, int a1) => default;
+        public static int RemoveAt(global::ZcDbGISLayerGroup* a0, uint a1) => default;
+        public static void SetCoordType(global::ZcDbGeoLocation* a0, global::ZcDbGeoLocation.TypeOfCoordinates a1) { }
+        public static void SetExposure(global::ZcGiPhotographicExposureParameters* a0, double a1) { }
+        public static void SetHorizontalUnits(global::ZcDbGeoLocation* a0, global::EvnoTec.ZaldeLix.ZcDb.UnitsValue a1) { }
+        public static void SetHorizontalUnitsScale(global::ZcDbGeoLocation* a0, double a1) { }
+        public static void SetLogicalLength(global::ZcGiLineTypeArray* a0, int a1) { }
+        public static int SetMapType(global::ZcDbGeoMap* a0, global::ZcGeoMapType a1) => default;
+        public static void SetMinMaxLevel(global::ZcDbGISMapLayer* a0, int a1, int a2) { }
+        public static int SetResolution(global::ZcDbGeoMap* a0, global::ZcGeoMapResolution a1) => default;
+        public static void SetVerticalUnits(global::ZcDbGeoLocation* a0, global::EvnoTec.ZaldeLix.ZcDb.UnitsValue a1) { }
+        public static void SetVerticalUnitsScale(global::ZcDbGeoLocation* a0, double a1) { }
+        public static void SetWhitePoint(global::ZcGiPhotographicExposureParameters* a0, double a1) { }
+        public static void SetWithAnnotation(global::ZcDbGISMapLayer* a0, bool a1) { }
+        public static bool SurfaceTrimInfoIsCurve(global::ZcDbSurfaceTrimInfo* a0) => default;
+        public static void SurfaceTrimInfoSetRelation(global::ZcDbSurfaceTrimInfo* a0, global::ZcDbSurfaceTrimInfo.TrimRelation a1) { }
+        public static void SurfaceTrimInfoSetToolBodyId(global::ZcDbSurfaceTrimInfo* a0, global::ZcDbCompoundObjectId* a1) { }
+        public static global::ZcCmColor* TextEditorSelectionColor(global::ZcDbTextEditorSelectionBase* a0, global::ZcCmColor* a1) => default;
+        public static double TextEditorSelectionHeight(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static int TextEditorSelectionInputSpecialChar(global::ZcDbTextEditorSelectionBase* a0, char a1) => default;
+        public static int TextEditorSelectionInsertColumnBreak(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static int TextEditorSelectionInsertImportedText(global::ZcDbTextEditorSelectionBase* a0, global::ZcDbTextEditorSelectionBase.InsertTextType a1, void* a2) => default;
+        public static int TextEditorSelectionInsertSymbol(global::ZcDbTextEditorSelectionBase* a0, char a1, global::Charset a2) => default;
+        public static bool TextEditorSelectionIsBold(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static bool TextEditorSelectionIsItalic(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static bool TextEditorSelectionIsOverline(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static bool TextEditorSelectionIsStrikethrough(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static bool TextEditorSelectionIsUnderline(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static int TextEditorSelectionLanguage(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static double TextEditorSelectionMaxObliqueAngle() => default;
+        public static double TextEditorSelectionMaxTrackingFactor() => default;
+        public static double TextEditorSelectionMaxWidthScale() => default;
+        public static double TextEditorSelectionMinObliqueAngle() => default;
+        public static double TextEditorSelectionMinTrackingFactor() => default;
+        public static double TextEditorSelectionMinWidthScale() => default;
+        public static double TextEditorSelectionObliqueAngle(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static int TextEditorSelectionSetColor(global::ZcDbTextEditorSelectionBase* a0, global::ZcCmColor* a1) => default;
+        public static int TextEditorSelectionSetFlowAlign(global::ZcDbTextEditorSelectionBase* a0, global::ZcDbTextEditorSelectionBase.FlowAlign a1) => default;
+        public static int TextEditorSelectionSetHeight(global::ZcDbTextEditorSelectionBase* a0, double a1) => default;
+        public static int TextEditorSelectionSetLanguage(global::ZcDbTextEditorSelectionBase* a0, global::Charset a1) => default;
+        public static int TextEditorSelectionSetObliqueAngle(global::ZcDbTextEditorSelectionBase* a0, double a1) => default;
+        public static int TextEditorSelectionSetTrackingFactor(global::ZcDbTextEditorSelectionBase* a0, double a1) => default;
+        public static int TextEditorSelectionSetWidthScale(global::ZcDbTextEditorSelectionBase* a0, double a1) => default;
+        public static int TextEditorSelectionToggleBold(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static int TextEditorSelectionToggleItalic(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static int TextEditorSelectionToggleOverline(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static int TextEditorSelectionToggleStrikethrough(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static int TextEditorSelectionToggleUnderline(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static double TextEditorSelectionTrackingFactor(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static double TextEditorSelectionWidthScale(global::ZcDbTextEditorSelectionBase* a0) => default;
+        public static bool UpdateMapImageBits(global::ZcDbGeoMap* a0, bool a1) => default;
+    }
+    internal static unsafe partial class NativeRXObjectMethods
+    {
+        public static bool DictionaryIsTreatElementsAsHard(global::ZcDbDictionary* a0) => default;
+        public static int DictionaryNewIterator(global::ZcDbDictionary* a0) => default;
+        public static int DictionaryNumEntries(global::ZcDbDictionary* a0) => default;
+        public static void DictionarySetTreatElementsAsHard(global::ZcDbDictionary* a0, bool a1) { }
+    }
     [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct OdMgDwgFiler { }
+    internal static unsafe partial class OverruleWrapper
+    {
+        public static int SetAttributes(global::ZcGiDrawableOverrule* a0, global::ZcGiDrawable* a1, global::ZcGiDrawableTraits* a2) => default;
+        public static void ViewportDraw(global::ZcGiDrawableOverrule* a0, global::ZcGiDrawable* a1, global::ZcGiViewportDraw* a2) { }
+        public static int ViewportDrawLogicalFlags(global::ZcGiDrawableOverrule* a0, global::ZcGiDrawable* a1, global::ZcGiViewportDraw* a2) => default;
+        public static bool WorldDraw(global::ZcGiDrawableOverrule* a0, global::ZcGiDrawable* a1, global::ZcGiWorldDraw* a2) => default;
+    }
+    internal static unsafe partial class UnsafeNativeMethods
+    {
+        internal static unsafe partial class ZcDbArc
+        {
+            public static double GetEndAngle(global::ZcDbArc* a0) => default;
+            public static double GetRadius(global::ZcDbArc* a0) => default;
+            public static double GetStartAngle(global::ZcDbArc* a0) => default;
+            public static double Getthickness(global::ZcDbArc* a0) => default;
+            public static void SetEndAngle(global::ZcDbArc* a0, double a1) { }
+            public static void SetRadius(global::ZcDbArc* a0, double a1) { }
+            public static void SetStartAngle(global::ZcDbArc* a0, double a1) { }
+            public static void Setthickness(global::ZcDbArc* a0, double a1) { }
+        }
+        internal static unsafe partial class ZcDbAttributeDefinition
+        {
+            public static bool Getconstant(global::ZcDbAttributeDefinition* a0) => default;
+            public static int GetfieldLength(global::ZcDbAttributeDefinition* a0) => default;
+            public static bool Getinvisible(global::ZcDbAttributeDefinition* a0) => default;
+            public static bool GetisMTextAttributeDefinition(global::ZcDbAttributeDefinition* a0) => default;
+            public static bool GetlockPositionInBlock(global::ZcDbAttributeDefinition* a0) => default;
+            public static bool Getpreset(global::ZcDbAttributeDefinition* a0) => default;
+            public static char* Getprompt(global::ZcDbAttributeDefinition* a0) => default;
+            public static char* Gettag(global::ZcDbAttributeDefinition* a0) => default;
+            public static bool Getverifiable(global::ZcDbAttributeDefinition* a0) => default;
+            public static int Setconstant(global::ZcDbAttributeDefinition* a0, bool a1) => default;
+            public static int SetfieldLength(global::ZcDbAttributeDefinition* a0, ushort a1) => default;
+            public static int Setinvisible(global::ZcDbAttributeDefinition* a0, bool a1) => default;
+            public static int SetlockPositionInBlock(global::ZcDbAttributeDefinition* a0, bool a1) => default;
+            public static int Setpreset(global::ZcDbAttributeDefinition* a0, bool a1) => default;
+            public static int Setverifiable(global::ZcDbAttributeDefinition* a0, bool a1) => default;
+        }
+        internal static unsafe partial class ZcDbBlockReference
+        {
+            public static int CreateAttributeIterator(global::ZcDbBlockReference* a0) => default;
+        }
+        internal static unsafe partial class ZcDbObjectIterator
+        {
+            public static bool Done(global::ZcDbObjectIterator* a0) => default;
+            public static void Step(global::ZcDbObjectIterator* a0, bool a1, bool a2) { }
+        }
+    }
     [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcMgDimensionStyleOverrule { }
 }

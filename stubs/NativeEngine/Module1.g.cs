@@ -10,20 +10,112 @@ internal unsafe partial class Module1
     internal static int* _errno() => default;
     internal static void _invalid_parameter_noinfo() { }
     internal static bool c5ObjIdIsEqualTo(global::ZcDbStub* a0, global::ZcDbStub* a1) => default;
+    internal static global::System.IntPtr CreateManagedObjectPeer(char* a0, global::System.IntPtr a1) => default;
+    internal static int DatabaseEvaluateFields(global::ZcDbDatabase* a0, int a1, char* a2, int* a3, int* a4) => default;
+    internal static int DatabaseSaveAs(global::ZcDbDatabase* a0, char* a1, int a2, int a3, bool a4, int a5) => default;
     internal static int DbObjectCancel(global::ZcDbObject* a0) => default;
     internal static int DbObjectClose(global::ZcDbObject* a0) => default;
     internal static int DbObjectCloseAndPage(global::ZcDbObject* a0, bool a1) => default;
     internal static int DbObjectDowngradeToNotify(global::ZcDbObject* a0, bool a1) => default;
+    internal static int DbObjectGetField(global::ZcDbObject* a0, char* a1, global::ZcDbObjectId* a2) => default;
     internal static bool DbObjectIsCancelling(global::ZcDbObject* a0) => default;
     internal static bool DbObjectIsTransactionResident(global::ZcDbObject* a0) => default;
+    internal static int DbObjectRemoveField(global::ZcDbObject* a0, char* a1, global::ZcDbObjectId* a2) => default;
+    internal static int DbObjectSetField(global::ZcDbObject* a0, char* a1, global::ZcDbField* a2, global::ZcDbObjectId* a3) => default;
+    internal static global::System.IntPtr DbObjectTransientReactorAt(global::ZcDbObject* a0, int a1) => default;
+    internal static int DbObjectTransientReactorCount(global::ZcDbObject* a0) => default;
+    internal static void delete(global::ZcDbVoidPtrArray* a0) { }
     internal static void delete(long a0, ulong a1) { }
     internal static void delete(void* a0, int a1) { }
     internal static void delete(void* a0, ulong a1) { }
+    internal static int DimensionDimalttz(global::ZcDbDimension* a0) => default;
+    internal static int DimensionDimaltz(global::ZcDbDimension* a0) => default;
+    internal static char* DimensionDimapost(global::ZcDbDimension* a0) => default;
+    internal static int DimensionDimazin(global::ZcDbDimension* a0) => default;
+    internal static double DimensionDimcen(global::ZcDbDimension* a0) => default;
+    internal static char* DimensionDimpost(global::ZcDbDimension* a0) => default;
+    internal static int DimensionDimtzin(global::ZcDbDimension* a0) => default;
+    internal static int DimensionDimzin(global::ZcDbDimension* a0) => default;
+    internal static int DimensionSetDimalttz(global::ZcDbDimension* a0, int a1) => default;
+    internal static int DimensionSetDimaltz(global::ZcDbDimension* a0, int a1) => default;
+    internal static int DimensionSetDimapost(global::ZcDbDimension* a0, char* a1) => default;
+    internal static int DimensionSetDimazin(global::ZcDbDimension* a0, int a1) => default;
+    internal static int DimensionSetDimcen(global::ZcDbDimension* a0, double a1) => default;
+    internal static int DimensionSetDimpost(global::ZcDbDimension* a0, char* a1) => default;
+    internal static int DimensionSetDimtzin(global::ZcDbDimension* a0, int a1) => default;
+    internal static int DimensionSetDimzin(global::ZcDbDimension* a0, int a1) => default;
     internal static int dummyString() => default;
+    internal static void DynamicLinkerReactorAddEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
+    internal static global::ZcMgDynamicLinkerReactor* DynamicLinkerReactorCreate(global::ZcRxDynamicLinker* a0, global::System.IntPtr a1) => default;
+    internal static void DynamicLinkerReactorRemoveEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
+    internal static int EntityGetSubentPathsAtGsMarker(global::ZcDbEntity* a0, int a1, global::System.IntPtr a2, global::ZcGePoint3d* a3, global::ZcGeMatrix3d* a4, global::ZcDbObjectId* a5, int a6, global::ZcDbFullSubentPath** a7, int* a8) => default;
     internal static string ExtensionLoaderCheckFilePath(string a0) => default;
+    internal static int FieldChildCount(global::ZcDbField* a0) => default;
+    internal static global::System.IntPtr FieldGetChild(global::ZcDbField* a0, int a1) => default;
+    internal static char* FieldGetFieldCode(global::ZcDbField* a0, int a1) => default;
+    internal static int FieldSetData(global::ZcDbField* a0, char* a1, global::resbuf* a2, bool a3) => default;
+    internal static int FieldSetFieldCode(global::ZcDbField* a0, char* a1, int a2, int a3, global::ZcDbField** a4) => default;
     internal static string FindFullPathName(string a0) => default;
     internal static global::HRSRC__* FindResourceW(global::HINSTANCE__* a0, ulong a1, long a2) => default;
+    internal static void FullSubentPathAppendId(global::ZcDbFullSubentPath* a0, global::System.IntPtr a1) { }
+    internal static global::System.IntPtr FullSubentPathAt(global::ZcDbFullSubentPath* a0, int a1) => default;
+    internal static global::System.IntPtr FullSubentPathIdAt(global::ZcDbFullSubentPath* a0, int a1) => default;
+    internal static int FullSubentPathIdCount(global::ZcDbFullSubentPath* a0) => default;
+    internal static global::System.IntPtr FullSubentPathIndex(global::ZcDbFullSubentPath* a0) => default;
+    internal static void FullSubentPathSetSubent(global::ZcDbFullSubentPath* a0, int a1, global::System.IntPtr a2) { }
+    internal static void FullSubentPathsFree(global::ZcDbFullSubentPath* a0) { }
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.SubentityType FullSubentPathType(global::ZcDbFullSubentPath* a0) => default;
+    internal static double GeCurve3dGetArea(global::ZcGeCurve3d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
+    internal static global::System.IntPtr GeCurve3dGetNormalPoint(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeCurve3dGetOrthoProjectEntity(global::ZcGeCurve3d* a0, global::ZcGePlane* a1, global::ZcGeTol* a2) => default;
+    internal static double GeCurve3dGetParameterOf(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeCurve3dGetProjectedClosestPointTo(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
+    internal static int GeCurve3dGetProjectedClosestPointTo(global::ZcGeCurve3d* a0, global::ZcGePointOnCurve3d*** a1, global::ZcGeCurve3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) => default;
+    internal static global::System.IntPtr GeCurve3dGetProjectedEntity(global::ZcGeCurve3d* a0, global::ZcGePlane* a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
+    internal static int GeCurve3dGetTrimmedOffset(global::ZcGeCurve3d* a0, global::ZcGeCurve3d*** a1, double a2, global::ZcGeVector3d* a3, int a4, global::ZcGeTol* a5) => default;
+    internal static bool GeCurve3dIsClosed(global::ZcGeCurve3d* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeCurve3dIsCoplanarWith(global::ZcGeCurve3d* a0, global::ZcGeCurve3d* a1, global::ZcGePlane** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCurve3dIsDegenerate(global::ZcGeCurve3d* a0, global::ZcGeEntity3d** a1, global::ZcGeTol* a2) => default;
+    internal static bool GeCurve3dIsLinear(global::ZcGeCurve3d* a0, global::ZcGeLine3d** a1, global::ZcGeTol* a2) => default;
+    internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, double a1, global::ZcGeTol* a2) => default;
+    internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, double* a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeCurve3dIsPlanar(global::ZcGeCurve3d* a0, global::ZcGePlane** a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeEntity2dCopy(global::ZcGeEntity2d* a0) => default;
+    internal static global::System.IntPtr GeEntity3dCopy(global::ZcGeEntity3d* a0) => default;
+    internal static char* GeEntityClassName(void* a0) => default;
+    internal static void GeFreeArray(global::ZcGeCurve3d** a0) { }
+    internal static void GeFreeArray(global::ZcGePoint3d* a0) { }
+    internal static void GeFreeArray(global::ZcGePointOnCurve3d** a0) { }
+    internal static global::System.IntPtr GeIntervalNew() => default;
+    internal static int GeLinearEntity3dIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
+    internal static int GeLinearEntity3dIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
+    internal static bool GeLinearEntity3dIsColinearTo(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsOn(global::ZcGeLinearEnt3d* a0, global::ZcGePlane* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsParallelTo(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsParallelTo(global::ZcGeLinearEnt3d* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsPerpendicularTo(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsPerpendicularTo(global::ZcGeLinearEnt3d* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeLinearEntity3dOverlap(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeLinearEntity3dProjectedIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) => default;
+    internal static int GePlanarEntityClosestPointToLinearEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
+    internal static int GePlanarEntityClosestPointToPlanarEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
+    internal static int GePlanarEntityIntersectWith(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
+    internal static bool GePlanarEntityIsCoplanarTo(global::ZcGePlanarEnt* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePlanarEntityIsParallelTo(global::ZcGePlanarEnt* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePlanarEntityIsParallelTo(global::ZcGePlanarEnt* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePlanarEntityIsPerpendicularTo(global::ZcGePlanarEnt* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePlanarEntityIsPerpendicularTo(global::ZcGePlanarEnt* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePointOnCurve3dIsSingular(global::ZcGePointOnCurve3d* a0, global::ZcGeTol* a1) => default;
+    internal static void GeSurfaceClosestPointTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
+    internal static double GeSurfaceDistanceTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeSurfaceGetClosestPointTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeSurfaceIsClosedInU(global::ZcGeSurface* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeSurfaceIsClosedInV(global::ZcGeSurface* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeSurfaceIsOn(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGePoint2d* a2, global::ZcGeTol* a3) => default;
+    internal static void GeSurfaceParameterOf(global::ZcGeSurface* a0, global::ZcGePoint2d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
     internal static void* getAppId(bool a0, global::System.Reflection.Assembly a1) => default;
+    internal static bool GraphIsXrefGraph(global::ZcDbGraph* a0) => default;
     internal static void hqb(global::br* a0, int a1) { }
     internal static void hqh(global::bo* a0, int a1) { }
     internal static int hqw(global::br* a0, void** a1, int a2) => default;
@@ -39,11 +131,21 @@ internal unsafe partial class Module1
     internal static void hvl(global::std.fq* a0, long a1) { }
     internal static void hxo(int a0) { }
     internal static global::ATL.ATLSTRINGRESOURCEIMAGE* hxq(global::HINSTANCE__* a0, global::HRSRC__* a1, uint a2) => default;
+    internal static void HyperlinkCollectionAddAt(global::ZcDbHyperlinkCollection* a0, int a1, char* a2, char* a3, char* a4) { }
+    internal static int HyperlinkCollectionCount(global::ZcDbHyperlinkCollection* a0) => default;
+    internal static char* HyperlinkCollectionItemDescription(global::ZcDbHyperlinkCollection* a0, int a1) => default;
+    internal static char* HyperlinkCollectionItemName(global::ZcDbHyperlinkCollection* a0, int a1) => default;
+    internal static char* HyperlinkCollectionItemSubLocation(global::ZcDbHyperlinkCollection* a0, int a1) => default;
+    internal static void HyperlinkCollectionRemoveAt(global::ZcDbHyperlinkCollection* a0, int a1) { }
     internal static void hzc() { }
     internal static void ibd(global::ATL.fy* a0) { }
     internal static global::Zcad.ErrorStatus ics(global::ZcDbDatabase* a0, char* a1, bool a2, global::ZcDb.ZcDbDwgVersion a3, global::SecurityParams* a4) => default;
     internal static void idg(global::ip* a0, int a1) { }
     internal static int idh(global::ip* a0, global::ZcDbDataCell* a1, int a2) => default;
+    internal static bool IdMappingIterDone(global::ZcDbIdMappingIter* a0) => default;
+    internal static void IdMappingIterGetMap(global::ZcDbIdMappingIter* a0, global::ZcDbObjectId* a1, global::ZcDbObjectId* a2, bool* a3, bool* a4, bool* a5) { }
+    internal static void IdMappingIterNext(global::ZcDbIdMappingIter* a0) { }
+    internal static void IdMappingIterStart(global::ZcDbIdMappingIter* a0) { }
     internal static void ied(global::ix* a0) { }
     internal static void ier(global::iz* a0) { }
     internal static void ijj(object a0, long a1) { }
@@ -102,6 +204,13 @@ internal unsafe partial class Module1
     internal static object kll(global::ZcValue* a0) => default;
     internal static object klm(global::ZcValue* a0) => default;
     internal static bool kph(global::ZcDbAssocDependency* a0) => default;
+    internal static void LayerStateManagerReactorAddRef(global::LayerStateManagerReactorImpl* a0, long a1) { }
+    internal static global::LayerStateManagerReactorImpl* LayerStateManagerReactorCreate(global::ZcDbLayerStateManager* a0, global::System.IntPtr a1) => default;
+    internal static void LayerStateManagerReactorRelease(global::LayerStateManagerReactorImpl* a0, long a1) { }
+    internal static void LayoutManagerReactorAddRef(global::LayoutManagerReactorImpl* a0, long a1) { }
+    internal static global::LayoutManagerReactorImpl* LayoutManagerReactorCreate(global::ZcDbLayoutManager* a0, global::System.IntPtr a1) => default;
+    internal static void LayoutManagerReactorRelease(global::LayoutManagerReactorImpl* a0, long a1) { }
+    internal static global::System.IntPtr LinkedTableDataNew() => default;
     internal static object LwConvertToString(int a0) => default;
     internal static void memmove(void* a0, void* a1, ulong a2) { }
     internal static void mfh(global::std.FactoryPointerVector* a0) { }
@@ -126,10 +235,17 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static int @new(int a0) => default;
+    internal static void* @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
+    internal static void nodrrc_47005(global::ZcDbTableIterator* a0) { }
+    internal static int nodrrc_47009(global::ZcDbTable* a0) => default;
+    internal static void nodrrc_47011(global::ZcDbTableIterator* a0) { }
+    internal static void nodrrc_47019(global::ZcDbTableIterator* a0) { }
+    internal static bool nodrrc_47041(global::ZcDbTableIterator* a0) => default;
+    internal static void nodrrc_47401(global::ZcDbTable* a0, int a1, int a2) { }
+    internal static void nodrrc_47474(global::ZcDbTable* a0, int a1, int a2) { }
     internal static int nqa(global::ZcCmColor* a0) => default;
     internal static bool nqc(global::ZcCmColor* a0) => default;
     internal static global::System.IntPtr nqd(global::ZcCmColor* a0) => default;
@@ -193,7 +309,7 @@ internal unsafe partial class Module1
     internal static int omz(global::ZcDbDatabase* a0, uint a1) => default;
     internal static void ona(global::ZcDbDatabase* a0, bool a1) { }
     internal static int ond(global::ZcDbDatabase* a0, uint a1) => default;
-    internal static int onk(global::ZcDbDatabase* a0) => default;
+    internal static global::SecurityParams* onk(global::ZcDbDatabase* a0) => default;
     internal static int onl(global::ZcDbDatabase* a0, void* a1) => default;
     internal static int ono(global::ZcDbDatabase* a0) => default;
     internal static int onp(global::ZcDbDatabase* a0, global::ZcDbAnnotationScale* a1) => default;
@@ -267,8 +383,23 @@ internal unsafe partial class Module1
     internal static bool pnr(global::ZcDbGeoPositionMarker* a0) => default;
     internal static void pns(global::ZcDbGeoPositionMarker* a0, global::ZcDbGeoPositionMarker.TextAlignmentType a1) { }
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextAlignment pnu(global::ZcDbGeoPositionMarker* a0) => default;
+    internal static void Point2dArrayAppend(global::ZcGePoint2dArray* a0, global::ZcGePoint2d* a1) { }
+    internal static global::EvnoTec.ZaldeLix.Geometry.Point2d* Point2dArrayAt(global::ZcGePoint2dArray* a0, int a1) => default;
+    internal static void Point2dArrayInsertAt(global::ZcGePoint2dArray* a0, int a1, global::ZcGePoint2d* a2) { }
+    internal static int Point2dArrayLength(global::ZcGePoint2dArray* a0) => default;
+    internal static global::System.IntPtr Point2dArrayNew() => default;
+    internal static void Point2dArrayRemoveAt(global::ZcGePoint2dArray* a0, int a1) { }
+    internal static void Point2dArraySetLogicalLength(global::ZcGePoint2dArray* a0, int a1) { }
+    internal static void Point3dArrayAppend(global::ZcGePoint3dArray* a0, global::ZcGePoint3d* a1) { }
+    internal static global::EvnoTec.ZaldeLix.Geometry.Point3d* Point3dArrayAt(global::ZcGePoint3dArray* a0, int a1) => default;
+    internal static void Point3dArrayInsertAt(global::ZcGePoint3dArray* a0, int a1, global::ZcGePoint3d* a2) { }
+    internal static int Point3dArrayLength(global::ZcGePoint3dArray* a0) => default;
+    internal static global::System.IntPtr Point3dArrayNew() => default;
+    internal static void Point3dArrayRemoveAt(global::ZcGePoint3dArray* a0, int a1) { }
+    internal static void Point3dArraySetLogicalLength(global::ZcGePoint3dArray* a0, int a1) { }
     internal static int pre(global::ZcDbHatch* a0) => default;
     internal static global::ZcGe.EntityId ptk(global::ZcGeEntity2d* a0) => default;
+    internal static global::System.IntPtr ptu(global::System.IntPtr a0) => default;
     internal static void ptv(global::System.IntPtr a0, global::ZcDbDatabase* a1) { }
     internal static void qof(global::ZcGeLineSeg2d* a0, global::ZcGeLineSeg2d* a1) { }
     internal static char* qpu() => default;
@@ -381,11 +512,18 @@ internal unsafe partial class Module1
     internal static void som(global::ZcGeEntity2d* a0) { }
     internal static void srn(global::ZcGeCurveBoundary* a0) { }
     internal static void ssg(global::ZcGeInterval* a0) { }
+    internal static int SymbolTableIteratorGetRecordId(global::ZcDbSymbolTableIterator* a0, global::ZcDbObjectId* a1) => default;
+    internal static int SymbolTableNewIterator(global::ZcDbSymbolTable* a0, global::ZcDbSymbolTableIterator** a1, bool a2, bool a3) => default;
+    internal static void TableIteratorGetCell(global::ZcDbTableIterator* a0, int* a1, int* a2) { }
+    internal static int TableNumColumns(global::ZcDbTable* a0) => default;
+    internal static int TableNumContents(global::ZcDbTable* a0, int a1, int a2) => default;
+    internal static int TableNumRows(global::ZcDbTable* a0) => default;
     internal static bool tbe(global::ZcGeNurbCurve2d* a0) => default;
     internal static bool tcl(global::ZcGeNurbCurve3d* a0) => default;
     internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VariantType tna(global::ZcGiVisualStyleProperties.Property a0) => default;
     internal static void tnb(global::ZcGiVisualStyle* a0, global::ZcGiVisualStyle.Type a1) { }
     internal static void tnd(void* a0, void* a1) { }
+    internal static int TransactionManagerGetObject(global::ZcDbTransactionManager* a0, global::ZcDbObject** a1, global::ZcDbObjectId a2, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a3, bool a4, bool a5) => default;
     internal static global::ZcRxVariablesDictionary* tzh() => default;
     internal static int tzl(global::ZcRxVariable* a0, bool a1, void* a2, int a3) => default;
     internal static bool tzm(global::ZcRxVariable* a0, int a1) => default;
@@ -439,7 +577,7 @@ internal unsafe partial class Module1
     internal static int ZcDbBlockLookupAction_NumberOfRows(global::ZcDbBlockLookupAction* a0) => default;
     internal static void ZcDbBlockTagPropertyDescriptorArray_Destruct(global::ZcDbBlockTagPropertyDescriptorArray* a0, int a1) { }
     internal static void zcdbCleanUp() { }
-    internal static void* zcdbCreateTextEditor(global::ZcDbMText* a0) => default;
+    internal static void zcdbFree(byte* a0) { }
     internal static void zcdbFree(char* a0) { }
     internal static int zcdbGetDataAdapterManager() => default;
     internal static void* zcdbGetFieldEngine() => default;
@@ -448,6 +586,7 @@ internal unsafe partial class Module1
     internal static short zcdbGroupCodeToType(short a0) => default;
     internal static global::System.IntPtr zcdbHostApplicationServices() => default;
     internal static bool zcdbIsModelerStarted() => default;
+    internal static int ZcDbLeader_SetDimstyleData(global::ZcDbLeader* a0, global::ZcDbDimStyleTableRecord* a1) => default;
     internal static uint ZcDbLookupColumnDesc_GetConnectableId(global::ZcDbLookupColumnDesc* a0) => default;
     internal static bool ZcDbLookupColumnDesc_GetIsInvertible(global::ZcDbLookupColumnDesc* a0) => default;
     internal static bool ZcDbLookupColumnDesc_GetIsOutputColumn(global::ZcDbLookupColumnDesc* a0) => default;
@@ -460,122 +599,36 @@ internal unsafe partial class Module1
     internal static void zcdbModelerEnd() { }
     internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a2, bool a3) => default;
     internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::ZcDb.OpenMode a2, bool a3, void* a4) => default;
+    internal static bool ZcDbPlotSettings_PlotTransparency_Get(global::ZcDbPlotSettings* a0) => default;
+    internal static void ZcDbPlotSettings_PlotTransparency_Set(global::ZcDbPlotSettings* a0, bool a1) { }
     internal static int zcdbResolveCurrentXRefs(global::ZcDbDatabase* a0, bool a1, bool a2) => default;
-    internal static double zcdbTextEditorActualHeight(global::ZcDbTextEditor* a0) => default;
-    internal static double zcdbTextEditorActualWidth(global::ZcDbTextEditor* a0) => default;
-    internal static bool zcdbTextEditorAutoCAPS(global::ZcDbTextEditor* a0) => default;
-    internal static bool zcdbTextEditorAutoListEnabled(global::ZcDbTextEditor* a0) => default;
-    internal static bool zcdbTextEditorBackgroundFillEnabled(global::ZcDbTextEditorWipeout* a0) => default;
-    internal static double zcdbTextEditorBackgroundScaleFactor(global::ZcDbTextEditorWipeout* a0) => default;
-    internal static bool zcdbTextEditorCanChangeCase(global::ZcDbTextEditorSelection* a0) => default;
-    internal static bool zcdbTextEditorCanStack(global::ZcDbTextEditorSelection* a0) => default;
-    internal static bool zcdbTextEditorChangeToLowercase(global::ZcDbTextEditorSelection* a0) => default;
-    internal static bool zcdbTextEditorChangeToUppercase(global::ZcDbTextEditorSelection* a0) => default;
-    internal static int zcdbTextEditorClearSelection(global::ZcDbTextEditor* a0) => default;
-    internal static void zcdbTextEditorColumnDelete(global::ZcDbTextEditorColumn* a0) { }
+    internal static int ZcDbTagLookupAction_numberOfInputColumns(global::ZcDbTagLookupAction* a0) => default;
+    internal static int ZcDbTagLookupAction_numberOfOutputColumns(global::ZcDbTagLookupAction* a0) => default;
+    internal static int ZcDbTagLookupAction_numberOfRows(global::ZcDbTagLookupAction* a0) => default;
+    internal static uint ZcDbTagLookupColumnDesc_getConnectableId(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static short ZcDbTagLookupColumnDesc_getPropType(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.Internal.DatabaseServices.TagUnitsType ZcDbTagLookupColumnDesc_getPropUnits(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static bool ZcDbTagLookupColumnDesc_isInvertible(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static bool ZcDbTagLookupColumnDesc_isOutputColumn(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static void ZcDbTagLookupColumnDesc_setConnectableId(global::ZcDbTagLookupColumnDesc* a0, uint a1) { }
+    internal static void ZcDbTagLookupColumnDesc_setIsInvertible(global::ZcDbTagLookupColumnDesc* a0, bool a1) { }
+    internal static void ZcDbTagLookupColumnDesc_setIsOutputColumn(global::ZcDbTagLookupColumnDesc* a0, bool a1) { }
+    internal static void ZcDbTagLookupColumnDesc_setPropType(global::ZcDbTagLookupColumnDesc* a0, short a1) { }
     internal static global::System.IntPtr zcdbTextEditorColumnEndOfText(global::ZcDbTextEditorColumn* a0) => default;
-    internal static double zcdbTextEditorColumnHeight(global::ZcDbTextEditorColumn* a0) => default;
-    internal static void* zcdbTextEditorColumns(global::ZcDbTextEditor* a0) => default;
-    internal static void* zcdbTextEditorColumnsAt(global::ZcDbTextEditorColumns* a0, int a1) => default;
-    internal static bool zcdbTextEditorColumnsAutoHeight(global::ZcDbTextEditorColumns* a0) => default;
-    internal static int zcdbTextEditorColumnscount(global::ZcDbTextEditorColumns* a0) => default;
-    internal static int zcdbTextEditorColumnSetHeight(global::ZcDbTextEditorColumn* a0, double a1) => default;
-    internal static double zcdbTextEditorColumnsGutter(global::ZcDbTextEditorColumns* a0) => default;
-    internal static bool zcdbTextEditorColumnsIsFlowReversed(global::ZcDbTextEditorColumns* a0) => default;
-    internal static int zcdbTextEditorColumnsMaxCount() => default;
-    internal static int zcdbTextEditorColumnsSetAutoHeight(global::ZcDbTextEditorColumns* a0, bool a1) => default;
-    internal static int zcdbTextEditorColumnsSetCount(global::ZcDbTextEditorColumns* a0, int a1) => default;
-    internal static int zcdbTextEditorColumnsSetGutter(global::ZcDbTextEditorColumns* a0, double a1) => default;
-    internal static int zcdbTextEditorColumnsSetIsFlowReversed(global::ZcDbTextEditorColumns* a0, bool a1) => default;
-    internal static int zcdbTextEditorColumnsSetTotalWidth(global::ZcDbTextEditorColumns* a0, double a1) => default;
-    internal static int zcdbTextEditorColumnsSetType(global::ZcDbTextEditorColumns* a0, global::ZcDbMText.ColumnType a1) => default;
-    internal static int zcdbTextEditorColumnsSetWidth(global::ZcDbTextEditorColumns* a0, double a1) => default;
     internal static global::System.IntPtr zcdbTextEditorColumnStartOfText(global::ZcDbTextEditorColumn* a0) => default;
-    internal static double zcdbTextEditorColumsTotalWidth(global::ZcDbTextEditorColumns* a0) => default;
-    internal static global::EvnoTec.ZaldeLix.DatabaseServices.ColumnType zcdbTextEditorColumsType(global::ZcDbTextEditorColumns* a0) => default;
-    internal static double zcdbTextEditorColumsWidth(global::ZcDbTextEditorColumns* a0) => default;
-    internal static int zcdbTextEditorCombineParagraphs(global::ZcDbTextEditorSelection* a0) => default;
-    internal static int zcdbTextEditorConvertToPlainText(global::ZcDbTextEditorSelection* a0) => default;
-    internal static int zcdbTextEditorCurrentStyle(global::ZcDbTextEditor* a0) => default;
-    internal static int zcdbTextEditorCursorSetLocation(global::ZcDbTextEditorCursor* a0, global::ZcDbTextEditorLocation* a1) => default;
-    internal static double zcdbTextEditorDefaultStackScale(global::ZcDbTextEditor* a0) => default;
-    internal static double zcdbTextEditorDefinedHeight(global::ZcDbTextEditor* a0) => default;
-    internal static double zcdbTextEditorDefinedWidth(global::ZcDbTextEditor* a0) => default;
-    internal static void zcdbTextEditorDeleteLoaction(global::ZcDbTextEditorLocation* a0) { }
     internal static global::System.IntPtr zcdbTextEditorEndOfText(global::ZcDbTextEditor* a0) => default;
-    internal static double zcdbTextEditorFirstIndent(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static int zcdbTextEditorFontCount(global::ZcDbTextEditor* a0) => default;
-    internal static global::EvnoTec.ZaldeLix.DatabaseServices.AttachmentPoint zcdbTextEditorGetAttachment(global::ZcDbTextEditor* a0) => default;
-    internal static void* zcdbTextEditorGetFieldObject(global::ZcDbTextEditorSelection* a0) => default;
-    internal static bool zcdbTextEditorIsVerticalSHX(global::ZcDbTextEditor* a0) => default;
-    internal static bool zcdbTextEditorIsVerticalTTF(global::ZcDbTextEditor* a0) => default;
-    internal static double zcdbTextEditorLeftIndent(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static double zcdbTextEditorLineSpaceFactor(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static int zcdbTextEditorMakeSelection(global::ZcDbTextEditor* a0, global::ZcDbTextEditorLocation* a1, global::ZcDbTextEditorLocation* a2) => default;
-    internal static double zcdbTextEditorMaxBackgroundScaleFactor() => default;
-    internal static double zcdbTextEditorMaxStackScale() => default;
-    internal static double zcdbTextEditorMinBackgroundScaleFactor() => default;
-    internal static double zcdbTextEditorMinStackScale() => default;
-    internal static bool zcdbTextEditorNumberingEnabled(global::ZcDbTextEditor* a0) => default;
-    internal static int zcdbTextEditorParaContinueNumbering(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static void zcdbTextEditorParaDelete(global::ZcDbTextEditorParagraph* a0) { }
     internal static global::System.IntPtr zcdbTextEditorParagraphEndOfText(global::ZcDbTextEditorParagraph* a0) => default;
     internal static global::System.IntPtr zcdbTextEditorParagraphStartOfText(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static double zcdbTextEditorParaMaxLineSpacingFactor(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static double zcdbTextEditorParaMaxSpacingValue(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static double zcdbTextEditorParaMinLineSpacingFactor(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static double zcdbTextEditorParaMinSpacingValue(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static int zcdbTextEditorParaRestartNumbering(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static int zcdbTextEditorParaTabsCount(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static void zcdbTextEditorRedraw(global::ZcDbTextEditor* a0) { }
-    internal static int zcdbTextEditorRemoveAllFormatting(global::ZcDbTextEditorSelection* a0) => default;
-    internal static int zcdbTextEditorRemoveCharacterFormatting(global::ZcDbTextEditorSelection* a0) => default;
-    internal static int zcdbTextEditorRemoveParagraphFormatting(global::ZcDbTextEditorSelection* a0) => default;
-    internal static double zcdbTextEditorRightIndent(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static int zcdbTextEditorSelectAll(global::ZcDbTextEditor* a0) => default;
-    internal static void zcdbTextEditorSetAlignment(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.AlignmentType a1) { }
-    internal static int zcdbTextEditorSetAttachment(global::ZcDbTextEditor* a0, global::ZcDbMText.AttachmentPoint a1) => default;
-    internal static int zcdbTextEditorSetAutoCAPS(global::ZcDbTextEditor* a0, bool a1) => default;
-    internal static int zcdbTextEditorSetAutoListEnabled(global::ZcDbTextEditor* a0, bool a1) => default;
-    internal static int zcdbTextEditorSetBackgroundFillEnabled(global::ZcDbTextEditorWipeout* a0, bool a1) => default;
-    internal static int zcdbTextEditorSetBackgroundScaleFactor(global::ZcDbTextEditorWipeout* a0, double a1) => default;
-    internal static int zcdbTextEditorSetDefaultStackAlignment(global::ZcDbTextEditor* a0, global::ZcDbTextEditorSelectionBase.FlowAlign a1) => default;
-    internal static int zcdbTextEditorSetDefaultStackScale(global::ZcDbTextEditor* a0, double a1) => default;
-    internal static int zcdbTextEditorSetDefinedHeight(global::ZcDbTextEditor* a0, double a1) => default;
-    internal static int zcdbTextEditorSetDefinedWidth(global::ZcDbTextEditor* a0, double a1) => default;
-    internal static int zcdbTextEditorSetFirstIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
-    internal static int zcdbTextEditorSetLeftIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
-    internal static int zcdbTextEditorSetLineSpaceFactor(global::ZcDbTextEditorParagraph* a0, double a1) => default;
-    internal static int zcdbTextEditorSetLineSpaceStyle(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.LineSpacingStyle a1) => default;
-    internal static int zcdbTextEditorSetNumberingEnabled(global::ZcDbTextEditor* a0, bool a1) => default;
-    internal static int zcdbTextEditorSetParaNumberingType(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.NumberingType a1) => default;
-    internal static int zcdbTextEditorSetRightIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
-    internal static int zcdbTextEditorSetSpaceAfter(global::ZcDbTextEditorParagraph* a0, double a1) => default;
-    internal static int zcdbTextEditorSetSpaceBefore(global::ZcDbTextEditorParagraph* a0, double a1) => default;
-    internal static int zcdbTextEditorSetTabOnlyDelimiter(global::ZcDbTextEditor* a0, bool a1) => default;
-    internal static int zcdbTextEditorSetTextHeight(global::ZcDbTextEditor* a0, double a1) => default;
-    internal static int zcdbTextEditorSetUseBackgroundColor(global::ZcDbTextEditorWipeout* a0, bool a1) => default;
-    internal static bool zcdbTextEditorSingleFieldSelected(global::ZcDbTextEditorSelection* a0) => default;
-    internal static bool zcdbTextEditorSingleStackSelected(global::ZcDbTextEditorSelection* a0) => default;
-    internal static double zcdbTextEditorSpaceAfter(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static double zcdbTextEditorSpaceBefore(global::ZcDbTextEditorParagraph* a0) => default;
-    internal static int zcdbTextEditorStack(global::ZcDbTextEditorSelection* a0) => default;
-    internal static int zcdbTextEditorStackCount(global::ZcDbTextEditor* a0) => default;
     internal static global::System.IntPtr zcdbTextEditorStartOfText(global::ZcDbTextEditor* a0) => default;
-    internal static bool zcdbTextEditorStyleAnnotative(global::ZcDbTextEditor* a0, int a1) => default;
-    internal static int zcdbTextEditorStyleCount(global::ZcDbTextEditor* a0) => default;
-    internal static bool zcdbTextEditorTabOnlyDelimiter(global::ZcDbTextEditor* a0) => default;
-    internal static double zcdbTextEditorTextHeight(global::ZcDbTextEditor* a0) => default;
-    internal static int zcdbTextEditorUnStack(global::ZcDbTextEditorSelection* a0) => default;
-    internal static int zcdbTextEditorUpdateField(global::ZcDbTextEditorSelection* a0) => default;
-    internal static bool zcdbTextEditorUseBackgroundColor(global::ZcDbTextEditorWipeout* a0) => default;
-    internal static void* zcdbTextEditorWipeout(global::ZcDbTextEditor* a0) => default;
-    internal static global::ZcCmColor* zcdbTextEditorWipeoutBackgroundFillColor(global::ZcDbTextEditorWipeout* a0, global::ZcCmColor* a1) => default;
+    internal static void ZcDbVoidPtrArray_clear(global::ZcDbVoidPtrArray* a0, int a1) { }
     internal static void ZcDbVoidPtrArray_Destruct(global::ZcDbVoidPtrArray* a0, int a1) { }
     internal static int zcHeapAlloc(global::System.IntPtr a0, int a1) => default;
     internal static void* zcHeapAlloc(long a0, ulong a1) => default;
     internal static void zcHeapFree(long a0, void* a1) { }
     internal static char* ZcString_kwszPtr(long a0) => default;
     internal static void zcutDelBuffer(void** a0) { }
-    internal enum ErrorStatus { OK = 0 }
+    internal static void zcutDelString(char* a0) { }
+    internal static global::resbuf* zcutNewRb(int a0) => default;
+    internal static global::resbuf* zcutNewRb(short a0) => default;
+    internal static void zcutRelRb(global::resbuf* a0) { }
 }

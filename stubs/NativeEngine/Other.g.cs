@@ -39,7 +39,6 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ProfileCurve2d { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ProgressCallbackRoot { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct RXClassRoot { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct SecurityParams { }
 internal enum SplineType {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ToZcCellRange { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct UnmanagedPointCloudColorSchemeCollectionReactor { }
@@ -47,6 +46,121 @@ internal enum SplineType {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct VariableRoot { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct VariablesRoot { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct Zc3PointAngleConstraint { }
+internal static unsafe partial class ZcadTextEditor
+{
+    public static void delete(global::ZcCmColor* a0, int a1) { }
+    public static int @new(int a0) => default;
+    public static void* zcdbCreateTextEditor(global::ZcDbMText* a0) => default;
+    public static double zcdbTextEditorActualHeight(global::ZcDbTextEditor* a0) => default;
+    public static double zcdbTextEditorActualWidth(global::ZcDbTextEditor* a0) => default;
+    public static bool zcdbTextEditorAutoCAPS(global::ZcDbTextEditor* a0) => default;
+    public static bool zcdbTextEditorAutoListEnabled(global::ZcDbTextEditor* a0) => default;
+    public static bool zcdbTextEditorBackgroundFillEnabled(global::ZcDbTextEditorWipeout* a0) => default;
+    public static double zcdbTextEditorBackgroundScaleFactor(global::ZcDbTextEditorWipeout* a0) => default;
+    public static bool zcdbTextEditorCanChangeCase(global::ZcDbTextEditorSelection* a0) => default;
+    public static bool zcdbTextEditorCanStack(global::ZcDbTextEditorSelection* a0) => default;
+    public static bool zcdbTextEditorCanSupportLanguage(global::ZcDbTextEditorSelection* a0, global::Charset a1) => default;
+    public static bool zcdbTextEditorChangeToLowercase(global::ZcDbTextEditorSelection* a0) => default;
+    public static bool zcdbTextEditorChangeToUppercase(global::ZcDbTextEditorSelection* a0) => default;
+    public static int zcdbTextEditorClearSelection(global::ZcDbTextEditor* a0) => default;
+    public static void zcdbTextEditorColumnDelete(global::ZcDbTextEditorColumn* a0) { }
+    public static double zcdbTextEditorColumnHeight(global::ZcDbTextEditorColumn* a0) => default;
+    public static void* zcdbTextEditorColumns(global::ZcDbTextEditor* a0) => default;
+    public static void* zcdbTextEditorColumnsAt(global::ZcDbTextEditorColumns* a0, int a1) => default;
+    public static bool zcdbTextEditorColumnsAutoHeight(global::ZcDbTextEditorColumns* a0) => default;
+    public static int zcdbTextEditorColumnscount(global::ZcDbTextEditorColumns* a0) => default;
+    public static int zcdbTextEditorColumnSetHeight(global::ZcDbTextEditorColumn* a0, double a1) => default;
+    public static double zcdbTextEditorColumnsGutter(global::ZcDbTextEditorColumns* a0) => default;
+    public static bool zcdbTextEditorColumnsIsFlowReversed(global::ZcDbTextEditorColumns* a0) => default;
+    public static int zcdbTextEditorColumnsMaxCount() => default;
+    public static int zcdbTextEditorColumnsSetAutoHeight(global::ZcDbTextEditorColumns* a0, bool a1) => default;
+    public static int zcdbTextEditorColumnsSetCount(global::ZcDbTextEditorColumns* a0, int a1) => default;
+    public static int zcdbTextEditorColumnsSetGutter(global::ZcDbTextEditorColumns* a0, double a1) => default;
+    public static int zcdbTextEditorColumnsSetIsFlowReversed(global::ZcDbTextEditorColumns* a0, bool a1) => default;
+    public static int zcdbTextEditorColumnsSetTotalWidth(global::ZcDbTextEditorColumns* a0, double a1) => default;
+    public static int zcdbTextEditorColumnsSetType(global::ZcDbTextEditorColumns* a0, global::ZcDbMText.ColumnType a1) => default;
+    public static int zcdbTextEditorColumnsSetWidth(global::ZcDbTextEditorColumns* a0, double a1) => default;
+    public static double zcdbTextEditorColumsTotalWidth(global::ZcDbTextEditorColumns* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.ColumnType zcdbTextEditorColumsType(global::ZcDbTextEditorColumns* a0) => default;
+    public static double zcdbTextEditorColumsWidth(global::ZcDbTextEditorColumns* a0) => default;
+    public static int zcdbTextEditorCombineParagraphs(global::ZcDbTextEditorSelection* a0) => default;
+    public static int zcdbTextEditorConvertToPlainText(global::ZcDbTextEditorSelection* a0) => default;
+    public static int zcdbTextEditorCurrentStyle(global::ZcDbTextEditor* a0) => default;
+    public static int zcdbTextEditorCursorSetLocation(global::ZcDbTextEditorCursor* a0, global::ZcDbTextEditorLocation* a1) => default;
+    public static double zcdbTextEditorDefaultStackScale(global::ZcDbTextEditor* a0) => default;
+    public static double zcdbTextEditorDefinedHeight(global::ZcDbTextEditor* a0) => default;
+    public static double zcdbTextEditorDefinedWidth(global::ZcDbTextEditor* a0) => default;
+    public static void zcdbTextEditorDeleteLoaction(global::ZcDbTextEditorLocation* a0) { }
+    public static double zcdbTextEditorFirstIndent(global::ZcDbTextEditorParagraph* a0) => default;
+    public static int zcdbTextEditorFontCount(global::ZcDbTextEditor* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.AttachmentPoint zcdbTextEditorGetAttachment(global::ZcDbTextEditor* a0) => default;
+    public static void* zcdbTextEditorGetFieldObject(global::ZcDbTextEditorSelection* a0) => default;
+    public static bool zcdbTextEditorIsVerticalSHX(global::ZcDbTextEditor* a0) => default;
+    public static bool zcdbTextEditorIsVerticalTTF(global::ZcDbTextEditor* a0) => default;
+    public static double zcdbTextEditorLeftIndent(global::ZcDbTextEditorParagraph* a0) => default;
+    public static double zcdbTextEditorLineSpaceFactor(global::ZcDbTextEditorParagraph* a0) => default;
+    public static int zcdbTextEditorMakeSelection(global::ZcDbTextEditor* a0, global::ZcDbTextEditorLocation* a1, global::ZcDbTextEditorLocation* a2) => default;
+    public static double zcdbTextEditorMaxBackgroundScaleFactor() => default;
+    public static double zcdbTextEditorMaxStackScale() => default;
+    public static double zcdbTextEditorMinBackgroundScaleFactor() => default;
+    public static double zcdbTextEditorMinStackScale() => default;
+    public static bool zcdbTextEditorNumberingEnabled(global::ZcDbTextEditor* a0) => default;
+    public static int zcdbTextEditorParaContinueNumbering(global::ZcDbTextEditorParagraph* a0) => default;
+    public static void zcdbTextEditorParaDelete(global::ZcDbTextEditorParagraph* a0) { }
+    public static double zcdbTextEditorParaMaxLineSpacingFactor(global::ZcDbTextEditorParagraph* a0) => default;
+    public static double zcdbTextEditorParaMaxSpacingValue(global::ZcDbTextEditorParagraph* a0) => default;
+    public static double zcdbTextEditorParaMinLineSpacingFactor(global::ZcDbTextEditorParagraph* a0) => default;
+    public static double zcdbTextEditorParaMinSpacingValue(global::ZcDbTextEditorParagraph* a0) => default;
+    public static int zcdbTextEditorParaRestartNumbering(global::ZcDbTextEditorParagraph* a0) => default;
+    public static int zcdbTextEditorParaTabsCount(global::ZcDbTextEditorParagraph* a0) => default;
+    public static void zcdbTextEditorRedraw(global::ZcDbTextEditor* a0) { }
+    public static int zcdbTextEditorRemoveAllFormatting(global::ZcDbTextEditorSelection* a0) => default;
+    public static int zcdbTextEditorRemoveCharacterFormatting(global::ZcDbTextEditorSelection* a0) => default;
+    public static int zcdbTextEditorRemoveParagraphFormatting(global::ZcDbTextEditorSelection* a0) => default;
+    public static double zcdbTextEditorRightIndent(global::ZcDbTextEditorParagraph* a0) => default;
+    public static int zcdbTextEditorSelectAll(global::ZcDbTextEditor* a0) => default;
+    public static void zcdbTextEditorSetAlignment(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.AlignmentType a1) { }
+    public static int zcdbTextEditorSetAttachment(global::ZcDbTextEditor* a0, global::ZcDbMText.AttachmentPoint a1) => default;
+    public static int zcdbTextEditorSetAutoCAPS(global::ZcDbTextEditor* a0, bool a1) => default;
+    public static int zcdbTextEditorSetAutoListEnabled(global::ZcDbTextEditor* a0, bool a1) => default;
+    public static int zcdbTextEditorSetBackgroundFillEnabled(global::ZcDbTextEditorWipeout* a0, bool a1) => default;
+    public static int zcdbTextEditorSetBackgroundScaleFactor(global::ZcDbTextEditorWipeout* a0, double a1) => default;
+    public static int zcdbTextEditorSetDefaultStackAlignment(global::ZcDbTextEditor* a0, global::ZcDbTextEditorSelectionBase.FlowAlign a1) => default;
+    public static int zcdbTextEditorSetDefaultStackScale(global::ZcDbTextEditor* a0, double a1) => default;
+    public static int zcdbTextEditorSetDefinedHeight(global::ZcDbTextEditor* a0, double a1) => default;
+    public static int zcdbTextEditorSetDefinedWidth(global::ZcDbTextEditor* a0, double a1) => default;
+    public static int zcdbTextEditorSetFirstIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    public static int zcdbTextEditorSetLeftIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    public static int zcdbTextEditorSetLineSpaceFactor(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    public static int zcdbTextEditorSetLineSpaceStyle(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.LineSpacingStyle a1) => default;
+    public static int zcdbTextEditorSetNumberingEnabled(global::ZcDbTextEditor* a0, bool a1) => default;
+    public static int zcdbTextEditorSetParaNumberingType(global::ZcDbTextEditorParagraph* a0, global::ZcDbTextEditorParagraph.NumberingType a1) => default;
+    public static int zcdbTextEditorSetRightIndent(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    public static int zcdbTextEditorSetSpaceAfter(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    public static int zcdbTextEditorSetSpaceBefore(global::ZcDbTextEditorParagraph* a0, double a1) => default;
+    public static int zcdbTextEditorSetTabOnlyDelimiter(global::ZcDbTextEditor* a0, bool a1) => default;
+    public static int zcdbTextEditorSetTextHeight(global::ZcDbTextEditor* a0, double a1) => default;
+    public static int zcdbTextEditorSetUseBackgroundColor(global::ZcDbTextEditorWipeout* a0, bool a1) => default;
+    public static bool zcdbTextEditorSingleFieldSelected(global::ZcDbTextEditorSelection* a0) => default;
+    public static bool zcdbTextEditorSingleStackSelected(global::ZcDbTextEditorSelection* a0) => default;
+    public static double zcdbTextEditorSpaceAfter(global::ZcDbTextEditorParagraph* a0) => default;
+    public static double zcdbTextEditorSpaceBefore(global::ZcDbTextEditorParagraph* a0) => default;
+    public static int zcdbTextEditorStack(global::ZcDbTextEditorSelection* a0) => default;
+    public static int zcdbTextEditorStackCount(global::ZcDbTextEditor* a0) => default;
+    public static bool zcdbTextEditorStyleAnnotative(global::ZcDbTextEditor* a0, int a1) => default;
+    public static int zcdbTextEditorStyleCount(global::ZcDbTextEditor* a0) => default;
+    public static bool zcdbTextEditorTabOnlyDelimiter(global::ZcDbTextEditor* a0) => default;
+    public static double zcdbTextEditorTextHeight(global::ZcDbTextEditor* a0) => default;
+    public static int zcdbTextEditorUnStack(global::ZcDbTextEditorSelection* a0) => default;
+    public static int zcdbTextEditorUpdateField(global::ZcDbTextEditorSelection* a0) => default;
+    public static bool zcdbTextEditorUseBackgroundColor(global::ZcDbTextEditorWipeout* a0) => default;
+    public static void* zcdbTextEditorWipeout(global::ZcDbTextEditor* a0) => default;
+    public static global::ZcCmColor* zcdbTextEditorWipeoutBackgroundFillColor(global::ZcDbTextEditorWipeout* a0, global::ZcCmColor* a1) => default;
+    internal static unsafe partial class ErrorStatus
+    {
+        public static int OK;
+    }
+}
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcAngleConstraint { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcArray<T0> { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcAutoConstrainEvaluationCallback { }
@@ -182,21 +296,3 @@ internal enum SplineType {  }
     internal enum DataType { k3dPoint = 1, kBuffer = 2, kColor = 3, kDate = 4, kDouble = 5, kGeneral = 6, kLong = 7, kObjectId = 8, kPoint = 9, kResbuf = 10, kString = 11, kUnknown = 12 }
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcVerticalConstraint { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZwDatabaseMgdPINVOKE
-{
-    public static void CXX11_HatchPatternDefinition_operator_delete(global::ZcGiHatchPatternDefinition* a0) { }
-    public static void delete_HatchPatternDefinition(global::ZcGiHatchPatternDefinition* a0) { }
-    public static double GradientFill_GradientAngle_get(global::ZcGiGradientFill* a0) => default;
-    public static void GradientFill_GradientAngle_set(global::ZcGiGradientFill* a0, double a1) { }
-    public static double GradientFill_GradientShift_get(global::ZcGiGradientFill* a0) => default;
-    public static void GradientFill_GradientShift_set(global::ZcGiGradientFill* a0, double a1) { }
-    public static bool GradientFill_IsAdjustAspect_get(global::ZcGiGradientFill* a0) => default;
-    public static void GradientFill_IsAdjustAspect_set(global::ZcGiGradientFill* a0, bool a1) { }
-    public static global::ZcGiGradientFill.GradientType GradientFill_Type_get(global::ZcGiGradientFill* a0) => default;
-    public static void GradientFill_Type_set(global::ZcGiGradientFill* a0, global::ZcGiGradientFill.GradientType a1) { }
-    public static double HatchPatternDefinition_Angle_get(global::ZcGiHatchPatternDefinition* a0) => default;
-    public static double HatchPatternDefinition_BaseX_get(global::ZcGiHatchPatternDefinition* a0) => default;
-    public static double HatchPatternDefinition_BaseY_get(global::ZcGiHatchPatternDefinition* a0) => default;
-    public static double HatchPatternDefinition_OffsetX_get(global::ZcGiHatchPatternDefinition* a0) => default;
-    public static double HatchPatternDefinition_OffsetY_get(global::ZcGiHatchPatternDefinition* a0) => default;
-}

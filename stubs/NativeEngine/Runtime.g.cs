@@ -11,7 +11,7 @@ namespace EvnoTec.ZaldeLix.Runtime
         internal static char* getcharp(int a0) => default;
         internal static void operatorDelete(void* a0, uint a1) { }
         internal static int operatorNew(uint a0) => default;
-        internal static int pointOnCurve2dCurve(global::ZcGePointOnCurve2d* a0) => default;
+        internal static global::ZcGeCurve2d* pointOnCurve2dCurve(global::ZcGePointOnCurve2d* a0) => default;
         internal static double pointOnCurve2dParameter(global::ZcGePointOnCurve2d* a0) => default;
         internal static global::ZcDbXrecordIterator* xrecIterationCreate(global::ZcDbXrecordIterator* a0, global::ZcDbXrecord* a1) => default;
         internal static int xrecIterationDelete(global::ZcDbXrecordIterator* a0) => default;

@@ -126,9 +126,95 @@ internal enum ZcDbAssocStatus {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDimStyleTableRecord { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDwfDefinition { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDwfReference { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDwgFiler { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDwgFiler
+{
+    public global::EvnoTec.ZaldeLix.Runtime.ErrorStatus filerStatus() => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.FilerType filerType() => default;
+    public int readAddress(void** a0) => default;
+    public int readBinaryChunk(byte** a0, int* a1) => default;
+    public int readBoolean(bool* a0) => default;
+    public int readByte(byte* a0) => default;
+    public int readBytes(byte* a0, int a1) => default;
+    public int readDouble(double* a0) => default;
+    public int readHandle(global::ZcDbHandle* a0) => default;
+    public int readHardOwnershipId(global::ZcDbObjectId* a0) => default;
+    public int readHardPointerId(global::ZcDbObjectId* a0) => default;
+    public int readInt16(short* a0) => default;
+    public int readInt32(int* a0) => default;
+    public int readInt64(long* a0) => default;
+    public int readPoint2d(global::ZcGePoint2d* a0) => default;
+    public int readPoint3d(global::ZcGePoint3d* a0) => default;
+    public int readScale3d(global::ZcGeScale3d* a0) => default;
+    public int readSoftOwnershipId(global::ZcDbObjectId* a0) => default;
+    public int readSoftPointerId(global::ZcDbObjectId* a0) => default;
+    public int readString(char** a0) => default;
+    public int readUInt16(ushort* a0) => default;
+    public int readUInt32(uint* a0) => default;
+    public int readUInt64(ulong* a0) => default;
+    public int readVector2d(global::ZcGeVector2d* a0) => default;
+    public int readVector3d(global::ZcGeVector3d* a0) => default;
+    public void resetFilerStatus() { }
+    public int seek(long a0, int a1) => default;
+    public void setFilerStatus(int a0) { }
+    public long tell() => default;
+    public int writeAddress(void* a0) => default;
+    public int writeBinaryChunk(byte* a0, int a1) => default;
+    public int writeBoolean(bool a0) => default;
+    public int writeByte(byte a0) => default;
+    public int writeBytes(byte* a0, int a1) => default;
+    public int writeDouble(double a0) => default;
+    public int writeHandle(global::ZcDbHandle* a0) => default;
+    public int writeHardOwnershipId(global::ZcDbObjectId* a0) => default;
+    public int writeHardPointerId(global::ZcDbObjectId* a0) => default;
+    public int writeInt16(short a0) => default;
+    public int writeInt32(int a0) => default;
+    public int writeInt64(long a0) => default;
+    public int writePoint2d(global::ZcGePoint2d* a0) => default;
+    public int writePoint3d(global::ZcGePoint3d* a0) => default;
+    public int writeScale3d(global::ZcGeScale3d* a0) => default;
+    public int writeSoftOwnershipId(global::ZcDbObjectId* a0) => default;
+    public int writeSoftPointerId(global::ZcDbObjectId* a0) => default;
+    public int writeString(char* a0) => default;
+    public int writeUInt16(ushort a0) => default;
+    public int writeUInt32(uint a0) => default;
+    public int writeUInt64(ulong a0) => default;
+    public int writeVector2d(global::ZcGeVector2d* a0) => default;
+    public int writeVector3d(global::ZcGeVector3d* a0) => default;
+}
 internal enum ZcDbDwgVersion {  }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDxfFiler { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDxfFiler
+{
+    public bool atEndOfObject() => default;
+    public bool atEOF() => default;
+    public bool atExtendedData() => default;
+    public bool atSubclassData(char* a0) => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.FilerType filerType() => default;
+    public int precision() => default;
+    public void pushBackItem() { }
+    public int readResBuf(global::resbuf* a0) => default;
+    public void resetFilerStatus() { }
+    public void setPrecision(int a0) { }
+    public long tell() => default;
+    public int writeBoolean(int a0, bool a1) => default;
+    public int writeByte(int a0, byte a1) => default;
+    public int writeBytes(int a0, byte* a1, int a2) => default;
+    public int writeDouble(int a0, double a1, int a2) => default;
+    public int writeHandle(int a0, global::ZcDbHandle* a1) => default;
+    public int writeInt16(int a0, short a1) => default;
+    public int writeInt32(int a0, int a1) => default;
+    public int writeInt64(int a0, long a1) => default;
+    public int writeObjectId(int a0, global::ZcDbObjectId* a1) => default;
+    public int writePoint2d(int a0, global::ZcGePoint2d* a1, int a2) => default;
+    public int writePoint3d(int a0, global::ZcGePoint3d* a1, int a2) => default;
+    public int writeResBuf(global::resbuf* a0) => default;
+    public int writeScale3d(int a0, global::ZcGeScale3d* a1, int a2) => default;
+    public int writeString(int a0, char* a1) => default;
+    public int writeUInt16(int a0, ushort a1) => default;
+    public int writeUInt32(int a0, uint a1) => default;
+    public int writeUInt64(int a0, ulong a1) => default;
+    public int writeVector2d(int a0, global::ZcGeVector2d* a1, int a2) => default;
+    public int writeVector3d(int a0, global::ZcGeVector3d* a1, int a2) => default;
+}
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDynBlockReferenceProperty { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbEdgeRef { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbEllipse { }
@@ -179,6 +265,7 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbGripOverrule { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbGroundPlaneBackground { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbGroup { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbHatch
 {
     internal enum HatchEdgeType { CircArc = 1, EllipseArc = 2, Line = 3, Spline = 4 }

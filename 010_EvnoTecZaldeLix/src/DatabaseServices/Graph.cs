@@ -11,7 +11,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// graph.
     /// </summary>
     [Wrapper("ZcDbGraph")]
-    public class Graph : DisposableWrapper
+    public partial class Graph : DisposableWrapper
     {
         /// <summary>
         /// Returns null when the wrapper is null or disposed.

@@ -31,6 +31,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
         public static unsafe Database WorkingDatabase
         {
+            get => Database.Create((IntPtr)Module1.ptu(Module1.zcdbHostApplicationServices()), false);
             set
             {
                 ZcDbDatabase* dbPtr;

@@ -146,6 +146,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// </summary>
     public HyperLink this[int index]
     {
+      get => GetItem(index);
       set
       {
         this.RemoveAt(index);

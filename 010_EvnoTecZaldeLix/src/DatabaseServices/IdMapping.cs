@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using EvnoTec.ZaldeLix.Runtime;
 using ZcDbObjectIdAPI;
 using ZcDbObjectId = System.IntPtr; //IntegralAPI.ZdbObjectId
+using static global::Module1;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

@@ -7,6 +7,7 @@ using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Runtime;
 using ZcDbObjectIdAPI;
 using ZcDbObjectId = System.IntPtr; //IntegralAPI.ZdbObjectId
+using static global::Module1;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

@@ -10,7 +10,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// Plain managed value holder for digital-signature settings; it holds no native pointer.
     /// </summary>
     [Wrapper("SecurityParams")]
-    public sealed class SecurityParameters
+    public sealed partial class SecurityParameters
     {
         private SecurityActions m_actions;
 

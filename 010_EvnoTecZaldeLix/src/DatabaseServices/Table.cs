@@ -6,6 +6,7 @@ using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.Runtime;
 using static EvnoTec.ZaldeLix.Runtime.Interop;
 using static EvnoTec.ZaldeLix.Runtime.Marshaler;
+using static global::Module1;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

@@ -5,7 +5,7 @@ using EvnoTec.ZaldeLix.Runtime;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-    using Zcad = global::Module1; // the native text editor functions, on the native engine's module
+    using Zcad = global::ZcadTextEditor; // the native text editor functions (the native engine's)
     [Wrapper("ZcDbTextEditor")]
     unsafe public partial class TextEditor : DisposableWrapper, ITextEditorSelectable
     {

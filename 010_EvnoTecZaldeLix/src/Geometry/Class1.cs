@@ -9,11 +9,13 @@ using EvnoTec.ZaldeLix.ComponentModel;
 using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.GraphicsInterface;
 using EvnoTec.ZaldeLix.GraphicsSystem;
+using ErrorStatus = EvnoTec.ZaldeLix.Runtime.ErrorStatus;
+using static global::Module1;
 
 namespace EvnoTec.ZaldeLix.Geometry
 {
 	[Wrapper("ZcGeVector3dArray")]
-	public sealed class 
+	public sealed partial class 
 Vector3dCollection
 :	System.Collections.IList
 {
@@ -217,6 +219,7 @@ this
   {
     return this[index];
   }
+  set { throw new NotSupportedException(); }
 }
 
 public Int32 
@@ -694,7 +697,7 @@ internal class HyperLinkEnumerator
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
     [Wrapper("ZcDbIdMappingIter")]
-    internal sealed class 
+    internal sealed partial class 
     IdMappingEnumerator 
     :	
     EvnoTec.ZaldeLix.Runtime.RXObject
@@ -723,7 +726,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-    class 
+    partial class 
     ImpDxfFiler
     : 
     DxfFiler

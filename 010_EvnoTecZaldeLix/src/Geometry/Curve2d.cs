@@ -5,7 +5,7 @@ using EvnoTec.ZaldeLix.Runtime;
 namespace EvnoTec.ZaldeLix.Geometry
 {
     [Wrapper("ZcGeCurve2d")]
-    public abstract class Curve2d : Entity2d
+    public abstract partial class Curve2d : Entity2d
     {
         /// <summary>
         /// Returns null for a null wrapper; the native type is assumed to be a 2D curve.

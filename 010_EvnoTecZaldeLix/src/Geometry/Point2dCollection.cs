@@ -114,6 +114,7 @@ namespace EvnoTec.ZaldeLix.Geometry
           {
             return this[index];
           }
+          set { this[index] = (Point2d)value; }
         }
 
         /// <summary>

@@ -28,6 +28,15 @@ namespace EvnoTec.ZaldeLix.Runtime
 
         public IntPtr UnmanagedObject => m_imp;
 
+        /// <summary>
+        /// Takes over a native object (for a wrapper built empty).
+        /// </summary>
+        protected internal void Attach(IntPtr unmanagedPointer, bool autoDelete)
+        {
+            m_imp = unmanagedPointer;
+            m_autoDelete = autoDelete;
+        }
+
         public bool AutoDelete
         {
             get { return m_autoDelete; }

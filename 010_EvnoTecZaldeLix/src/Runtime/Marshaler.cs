@@ -11,6 +11,7 @@ using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Geometry;
 using static EvnoTec.ZaldeLix.Runtime.Interop;
+using static global::Module1;
 
 namespace EvnoTec.ZaldeLix.Runtime
 {

@@ -45,6 +45,27 @@ namespace EvnoTec.ZaldeLix.Runtime
             return null;
         }
 
+        /// <summary>
+        /// For a class derived outside this assembly and made with no native object: makes the
+        /// native object of its wrapped class that calls back into this one, owned by the wrapper.
+        /// </summary>
+        protected unsafe void InitUnmanagedObject()
+        {
+            if (UnmanagedObject != IntPtr.Zero)
+            {
+                return;
+            }
+            WrapperAttribute wrapper = null;
+            for (Type type = GetType(); type != null && wrapper == null; type = type.BaseType)
+            {
+                wrapper = (WrapperAttribute)Attribute.GetCustomAttribute(type, typeof(WrapperAttribute), false);
+            }
+            fixed (char* nativeClass = wrapper?.WrappedClass)
+            {
+                Attach((IntPtr)Module1.CreateManagedObjectPeer(nativeClass, System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak))), true);
+            }
+        }
+
         protected override unsafe void DeleteUnmanagedObject()
         {
             ZcRxObject.delete((ZcRxObject*)UnmanagedObject.ToPointer());

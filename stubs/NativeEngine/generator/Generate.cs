@@ -40,6 +40,11 @@ static class G
         int iters = int.Parse(args[2]);
         if (File.Exists(ModelFile)) Model = JsonSerializer.Deserialize<Dictionary<string, TypeM>>(File.ReadAllText(ModelFile));
         { var m1 = GetOrAdd("", "Module1", "module"); m1.Members["_atexit_m(int*)"] = Overrides["Module1|_atexit_m(int*)"]; m1.Members["hzc"] = Overrides["Module1|hzc"]; }
+        GetOrAdd("", "ZcadTextEditor", "class"); // what TextEditor.cs calls as Zcad.X (an alias there)
+        // Glue classes to the native engine that callers name and nobody defines: native entry points.
+        foreach (var g in new[] { "NativeMethods", "UnsafeNativeMethods", "NativeAttribute", "OverruleWrapper", "NativeRXObjectMethods", "NativeHeap", "ImpMethods", "ImpDbEntity", "ImpDbObject" })
+            GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", g, "class");
+        GetOrAdd("EvnoTec.ZaldeLix.GraphicsInterface", "ZwDatabaseMgdPINVOKE", "class");
         for (int it = 0; it < iters; it++)
         {
             Report.Clear();
@@ -69,6 +74,7 @@ static class G
     {
         ["Module1|hzc"] = "internal static void hzc() { }",
         ["Module1|_atexit_m(int*)"] = "internal static int _atexit_m(delegate*<void> a0) => default;",
+        ["Module1|onk(global::ZcDbDatabase*)"] = "internal static global::SecurityParams* onk(global::ZcDbDatabase* a0) => default;",
         ["Module1|zcadErrorStatusText(global::Zcad.ErrorStatus)"] = "internal static char* zcadErrorStatusText(global::Zcad.ErrorStatus a0) => default;",
     };
     static HashSet<string> Retyped = new();
@@ -249,7 +255,7 @@ static class G
                     ExpressionSyntax recv = null; SyntaxNode access = null;
                     var n = node;
                     while (n != null && n is not MemberAccessExpressionSyntax) n = n.Parent;
-                    if (n is MemberAccessExpressionSyntax mae && mae.Name.Identifier.Text == member) { recv = mae.Expression; access = mae; }
+                    if (n is MemberAccessExpressionSyntax mae && mae.Name.Identifier.ValueText == member) { recv = mae.Expression; access = mae; }
                     else { Report.Add(Fmt(d)); return; }
                     ITypeSymbol rt;
                     var si = sm.GetSymbolInfo(recv).Symbol;
@@ -270,7 +276,7 @@ static class G
                     if (NativeNs.Contains(name)) { GetOrAdd(name, "", "namespace"); return; }
                     if (node.Parent is MemberAccessExpressionSyntax pma && pma.Expression == node && IsNativeName(name) && name.Length > 3) { GetOrAdd("", name, TypeKind(name, node, false)); return; }
                     if (node.Parent is MemberAccessExpressionSyntax pm2 && pm2.Expression == node && !IsNativeName(name)) { Report.Add(Fmt(d)); return; }
-                    bool usesModule = tree.ToString().Contains("using static global::Module1;") && char.IsLower(name.TrimStart('_')[0]);
+                    bool usesModule = tree.ToString().Contains("using static global::Module1;") && (char.IsLower(name.TrimStart('_')[0]) || IsNativeName(name));
                     if (cls == null || (cls.Identifier.Text != "Module1" && !usesModule)) { Report.Add(Fmt(d)); return; }
                     var tm = GetOrAdd("", "Module1", "module");
                     AddMember(tm, name, node, sm, true, d);

@@ -1,5 +1,6 @@
 using EvnoTec.ZaldeLix.Runtime;
 using System;
+using static global::Module1;
 
 namespace EvnoTec.ZaldeLix.Internal.DatabaseServices
 {

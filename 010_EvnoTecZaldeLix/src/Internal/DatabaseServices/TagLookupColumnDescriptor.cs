@@ -2,6 +2,7 @@ using System;
 
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Runtime;
+using static global::Module1;
 
 namespace EvnoTec.ZaldeLix.Internal.DatabaseServices {
     [Wrapper("ZcDbTagLookupColumnDesc")]

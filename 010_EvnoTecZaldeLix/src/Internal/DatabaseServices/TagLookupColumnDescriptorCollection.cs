@@ -3,6 +3,7 @@ using System.Collections;
 
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Runtime;
+using static global::Module1;
 
 namespace EvnoTec.ZaldeLix.Internal.DatabaseServices
 {

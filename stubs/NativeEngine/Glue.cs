@@ -1,0 +1,52 @@
+// Stand-in for the CAD product's native engine (the host, not part of this project): native types
+// the generator cannot tell from managed ones by name, written by hand.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+// The security parameters of a drawing (80 bytes).
+[StructLayout(LayoutKind.Sequential)][NativeCppClass]
+internal unsafe struct SecurityParams
+{
+    public uint cbSize;
+    public uint ulFlags;
+    public char* wszPassword;
+    public uint ulProvType;
+    public char* wszProvName;
+    public uint ulAlgId;
+    public uint ulKeyLength;
+    public char* wszCertSubject;
+    public char* wszCertIssuer;
+    public char* wszCertSerialNum;
+    public char* wszComment;
+    public char* wszTimeServer;
+}
+
+// The character sets a text editor can be asked about.
+internal enum Charset { }
+
+// A result buffer item: its group code and value, and the next item.
+internal unsafe partial struct resbuf
+{
+    public resbuf* next;
+    public short restype;
+    public resval resval;
+}
+
+[StructLayout(LayoutKind.Explicit)]
+internal unsafe struct resval
+{
+    [FieldOffset(0)] public double rreal;
+    [FieldOffset(0)] public fixed double rpoint[3];
+    [FieldOffset(0)] public short rint;
+    [FieldOffset(0)] public char* rstring;
+    [FieldOffset(0)] public fixed long rlname[2];
+    [FieldOffset(0)] public int rlong;
+    [FieldOffset(0)] public long mnInt64;
+    [FieldOffset(0)] public ads_binary rbinary;
+}
+
+internal unsafe struct ads_binary
+{
+    public short clen;
+    public byte* buf;
+}
