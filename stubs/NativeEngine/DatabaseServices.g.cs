@@ -10,11 +10,14 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     internal static unsafe partial class ImpDbObject { }
     internal static unsafe partial class ImpMethods
     {
+        public static void delete_ZcDbDynBlockReferencePropertyArray(global::ZcDbDynBlockReferencePropertyArray* a0) { }
         public static void delete(global::ZcDbArray_GraphNode_* a0) { }
+        public static void delete(global::ZcDbDynBlockReferencePropertyArray* a0) { }
         public static void deleteZcRxClass(global::ZcRxClass* a0) { }
         public static void ZcDbArray_GraphNode__remove(global::ZcDbArray_GraphNode_* a0, int a1) { }
         public static void ZcDbArray_GraphNode_n(global::ZcDbArray_GraphNode_* a0) { }
         public static bool ZcDbBlockTableRecordIterator_done(global::ZcDbBlockTableRecordIterator* a0) => default;
+        public static int ZcDbBlockTableRecordIterator_getEntityId(global::ZcDbBlockTableRecordIterator* a0, global::ZcDbObjectId* a1) => default;
         public static void ZcDbBlockTableRecordIterator_start(global::ZcDbBlockTableRecordIterator* a0, bool a1, bool a2) { }
         public static void ZcDbBlockTableRecordIterator_step(global::ZcDbBlockTableRecordIterator* a0, bool a1, bool a2) { }
     }
@@ -42,7 +45,6 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static void delete(global::ZcDbPointCloudClassificationColorRamp* a0, ulong a1) { }
         public static void delete(global::ZcDbPointCloudColorRamp* a0, ulong a1) { }
         public static void Delete(void* a0, int a1) { }
-        public static void DestroyDynamicBlockPropertyArray(global::NativeDynamicBlockPropertyArray* a0, int a1) { }
         public static void DestroyPointCloudClassificationColorRamp(global::ZcDbPointCloudClassificationColorRamp* a0) { }
         public static void DestroyPointCloudColorRamp(global::ZcDbPointCloudColorRamp* a0) { }
         public static void DestroySmartBlockPropertyArray(global::NativeSmartBlockPropertyArray* a0, int a1) { }
@@ -59,6 +61,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static double GetImageWidth(global::ZcDbGeoMap* a0) => default;
         public static uint GetLOD(global::ZcDbGeoMap* a0) => default;
         public static int GetMapType(global::ZcDbGeoMap* a0) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.MapLayerType GetMapType(global::ZcDbGISMapLayer* a0) => default;
         public static double GetNorthDirection(global::ZcDbGeoLocation* a0) => default;
         public static global::EvnoTec.ZaldeLix.DatabaseServices.UnitsValue GetVerticalUnits(global::ZcDbGeoLocation* a0) => default;
         public static double GetVerticalUnitsScale(global::ZcDbGeoLocation* a0) => default;
@@ -94,9 +97,11 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static void SetWhitePoint(global::ZcGiPhotographicExposureParameters* a0, double a1) { }
         public static void SetWithAnnotation(global::ZcDbGISMapLayer* a0, bool a1) { }
         public static bool SurfaceTrimInfoIsCurve(global::ZcDbSurfaceTrimInfo* a0) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.SurfaceTrimInfo.TrimRelation SurfaceTrimInfoRelation(global::ZcDbSurfaceTrimInfo* a0) => default;
         public static void SurfaceTrimInfoSetRelation(global::ZcDbSurfaceTrimInfo* a0, global::ZcDbSurfaceTrimInfo.TrimRelation a1) { }
         public static void SurfaceTrimInfoSetToolBodyId(global::ZcDbSurfaceTrimInfo* a0, global::ZcDbCompoundObjectId* a1) { }
         public static global::ZcCmColor* TextEditorSelectionColor(global::ZcDbTextEditorSelectionBase* a0, global::ZcCmColor* a1) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.TextEditorSelectionbase.FlowAlign TextEditorSelectionFlowAlign(global::ZcDbTextEditorSelectionBase* a0) => default;
         public static double TextEditorSelectionHeight(global::ZcDbTextEditorSelectionBase* a0) => default;
         public static int TextEditorSelectionInputSpecialChar(global::ZcDbTextEditorSelectionBase* a0, char a1) => default;
         public static int TextEditorSelectionInsertColumnBreak(global::ZcDbTextEditorSelectionBase* a0) => default;
@@ -138,10 +143,21 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static int DictionaryNumEntries(global::ZcDbDictionary* a0) => default;
         public static void DictionarySetTreatElementsAsHard(global::ZcDbDictionary* a0, bool a1) { }
     }
+    public unsafe partial class ObjectSnapContext
+    {
+        internal global::ZcDbEntity* PickedObject_Get(ref global::ObjectSnapContext_Params a0) => default;
+    }
+    public unsafe partial class ObjectSnapInfo
+    {
+        internal global::Point3d_Params* SnapPoints_Get(ref global::ObjectSnapInfo_Params a0) => default;
+    }
     [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct OdMgDwgFiler { }
     internal static unsafe partial class OverruleWrapper
     {
         public static int SetAttributes(global::ZcGiDrawableOverrule* a0, global::ZcGiDrawable* a1, global::ZcGiDrawableTraits* a2) => default;
+        public static void SetIdFilter(global::NativeDrawableOverrule* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
+        public static void SetIdFilter(global::NativeSubentityOverrule* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
+        public static void SetIdFilter(global::NativeTransformOverrule* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
         public static void ViewportDraw(global::ZcGiDrawableOverrule* a0, global::ZcGiDrawable* a1, global::ZcGiViewportDraw* a2) { }
         public static int ViewportDrawLogicalFlags(global::ZcGiDrawableOverrule* a0, global::ZcGiDrawable* a1, global::ZcGiViewportDraw* a2) => default;
         public static bool WorldDraw(global::ZcGiDrawableOverrule* a0, global::ZcGiDrawable* a1, global::ZcGiWorldDraw* a2) => default;

@@ -9,8 +9,22 @@ internal unsafe partial class Module1
     internal static int _atexit_m(delegate*<void> a0) => default;
     internal static int* _errno() => default;
     internal static void _invalid_parameter_noinfo() { }
+    internal static void BlockInsertionPointsHook(bool a0) { }
+    internal static int BlockReferenceGeometryExtentsBestFit(global::ZcDbBlockReference* a0, global::ZcDbExtents* a1, global::ZcGeMatrix3d* a2) => default;
+    internal static int BlockTableRecordNewIterator(global::ZcDbBlockTableRecord* a0, global::ZcDbBlockTableRecordIterator** a1, bool a2, bool a3) => default;
     internal static bool c5ObjIdIsEqualTo(global::ZcDbStub* a0, global::ZcDbStub* a1) => default;
     internal static global::System.IntPtr CreateManagedObjectPeer(char* a0, global::System.IntPtr a1) => default;
+    internal static global::ZcGeCurve2d* Curve2dArrayAt(global::km* a0, int a1) => default;
+    internal static void Curve2dArrayInsertAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
+    internal static int Curve2dArrayLength(global::km* a0) => default;
+    internal static void Curve2dArrayRemoveAt(global::km* a0, int a1) { }
+    internal static void Curve2dArraySetAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
+    internal static void Curve2dArraySetLogicalLength(global::km* a0, int a1) { }
+    internal static int CurveCreateFromGeCurve(global::ZcGeCurve3d* a0, global::ZcDbCurve** a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
+    internal static int CurveCreateFromGeCurve(global::ZcGeCurve3d* a0, global::ZcDbCurve** a1, void* a2, global::ZcGeTol* a3) => default;
+    internal static int CurveGetGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d** a1, global::ZcGeTol* a2) => default;
+    internal static int CurveSetFromGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d* a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
+    internal static int CurveSetFromGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d* a1, void* a2, global::ZcGeTol* a3) => default;
     internal static int DatabaseEvaluateFields(global::ZcDbDatabase* a0, int a1, char* a2, int* a3, int* a4) => default;
     internal static int DatabaseSaveAs(global::ZcDbDatabase* a0, char* a1, int a2, int a3, bool a4, int a5) => default;
     internal static int DbObjectCancel(global::ZcDbObject* a0) => default;
@@ -28,6 +42,8 @@ internal unsafe partial class Module1
     internal static void delete(long a0, ulong a1) { }
     internal static void delete(void* a0, int a1) { }
     internal static void delete(void* a0, ulong a1) { }
+    internal static global::System.IntPtr DimDataPtrArrayAt(global::ZcDbDimDataPtrArray* a0, int a1) => default;
+    internal static int DimDataPtrArrayLength(global::ZcDbDimDataPtrArray* a0) => default;
     internal static int DimensionDimalttz(global::ZcDbDimension* a0) => default;
     internal static int DimensionDimaltz(global::ZcDbDimension* a0) => default;
     internal static char* DimensionDimapost(global::ZcDbDimension* a0) => default;
@@ -116,6 +132,12 @@ internal unsafe partial class Module1
     internal static void GeSurfaceParameterOf(global::ZcGeSurface* a0, global::ZcGePoint2d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
     internal static void* getAppId(bool a0, global::System.Reflection.Assembly a1) => default;
     internal static bool GraphIsXrefGraph(global::ZcDbGraph* a0) => default;
+    internal static global::jp* GripDataManagedHandle(global::ZcDbGripData* a0) => default;
+    internal static void GripDataPtrArrayAppend(global::ZcDbGripDataPtrArray* a0, global::ZcDbGripData* a1) { }
+    internal static global::ZcDbGripData* GripDataPtrArrayAt(global::ZcDbGripDataPtrArray* a0, int a1) => default;
+    internal static int GripDataPtrArrayLength(global::ZcDbGripDataPtrArray* a0) => default;
+    internal static void GripDataPtrArrayRemoveAt(global::ZcDbGripDataPtrArray* a0, int a1) { }
+    internal static void GripDataPtrArraySetLogicalLength(global::ZcDbGripDataPtrArray* a0, int a1) { }
     internal static void hqb(global::br* a0, int a1) { }
     internal static void hqh(global::bo* a0, int a1) { }
     internal static int hqw(global::br* a0, void** a1, int a2) => default;
@@ -142,12 +164,16 @@ internal unsafe partial class Module1
     internal static global::Zcad.ErrorStatus ics(global::ZcDbDatabase* a0, char* a1, bool a2, global::ZcDb.ZcDbDwgVersion a3, global::SecurityParams* a4) => default;
     internal static void idg(global::ip* a0, int a1) { }
     internal static int idh(global::ip* a0, global::ZcDbDataCell* a1, int a2) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.DeepCloneType IdMapping_get_deepCloneContext(global::ZcDbIdMapping* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.DuplicateRecordCloning IdMapping_get_isDRCMode(global::ZcDbIdMapping* a0) => default;
+    internal static int IdMapping_set_destinationDb(global::ZcDbIdMapping* a0, global::ZcDbDatabase* a1) => default;
     internal static bool IdMappingIterDone(global::ZcDbIdMappingIter* a0) => default;
     internal static void IdMappingIterGetMap(global::ZcDbIdMappingIter* a0, global::ZcDbObjectId* a1, global::ZcDbObjectId* a2, bool* a3, bool* a4, bool* a5) { }
     internal static void IdMappingIterNext(global::ZcDbIdMappingIter* a0) { }
     internal static void IdMappingIterStart(global::ZcDbIdMappingIter* a0) { }
     internal static void ied(global::ix* a0) { }
     internal static void ier(global::iz* a0) { }
+    internal static void iex(global::iz* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void ijj(object a0, long a1) { }
     internal static void ijx(void* a0, ulong a1, void* a2, ulong a3) { }
     internal static void iky(void* a0, ulong a1, void* a2, ulong a3) { }
@@ -172,6 +198,7 @@ internal unsafe partial class Module1
     internal static void jez(global::ZcDbNurbSurface** a0, ulong a1, global::ZcDbNurbSurface** a2, ulong a3) { }
     internal static void jfm(global::ZcDbTextEditorParagraph** a0, ulong a1, global::ZcDbTextEditorParagraph** a2, ulong a3) { }
     internal static void jge(global::mk* a0) { }
+    internal static void jgk(global::mk* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void jhe(global::ZcGeVector2d* a0, ulong a1, global::ZcGeVector2d* a2, ulong a3) { }
     internal static void jhm(global::km* a0, int a1) { }
     internal static int jhn(global::km* a0, global::ZcGeCurve2d** a1, int a2) => default;
@@ -217,9 +244,12 @@ internal unsafe partial class Module1
     internal static void mgi(global::ZcMgObjectFactoryBase** a0, global::ZcMgObjectFactoryBase** a1, global::ZcMgObjectFactoryBase** a2, global::std.FactoryPointerAllocator* a3) { }
     internal static void mhl(void* a0, ulong a1, void* a2, ulong a3) { }
     internal static void mjv(global::NativeGeometryOverrule* a0) { }
+    internal static void mkb(global::aee* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void mkz(global::NativeGripOverrule* a0) { }
     internal static void mlu(global::NativeHighlightOverrule* a0) { }
+    internal static void mma(global::aei* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void mmx(global::NativeObjectOverrule* a0) { }
+    internal static void mnd(global::aen* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void mnv(global::NativeOsnapOverrule* a0) { }
     internal static int mxe(global::ZcCmColor* a0, char* a1, char* a2) => default;
     internal static char* mxf(global::ZcCmColor* a0) => default;
@@ -306,6 +336,7 @@ internal unsafe partial class Module1
     internal static int omk(global::ZcDbDatabase* a0) => default;
     internal static bool omn(int a0) => default;
     internal static int omp(global::ZcDbDatabase* a0, global::ZcDbObjectIdArray* a1, bool a2) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.LineWeight omr(int a0) => default;
     internal static int omz(global::ZcDbDatabase* a0, uint a1) => default;
     internal static void ona(global::ZcDbDatabase* a0, bool a1) { }
     internal static int ond(global::ZcDbDatabase* a0, uint a1) => default;
@@ -431,6 +462,7 @@ internal unsafe partial class Module1
     internal static bool rlv() => default;
     internal static global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* rlw(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* a0) => default;
     internal static void rmp(global::ZcDbSpline* a0, global::SplineType a1) { }
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.SplineType rmq(global::ZcDbSpline* a0) => default;
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus rnc(global::ZcDbSpline* a0, int a1) => default;
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus rnd(global::ZcDbSpline* a0, int a1, int a2) => default;
     internal static double rni(global::EvnoTec.ZaldeLix.ZcDbAssocEdgeFilletActionBody* a0, int a1, int a2) => default;
@@ -454,6 +486,12 @@ internal unsafe partial class Module1
     internal static int rsl(global::EvnoTec.ZaldeLix.ZcDbAssocTrimSurfaceActionBody* a0) => default;
     internal static int rsn(global::EvnoTec.ZaldeLix.ZcDbAssocTrimSurfaceActionBody* a0) => default;
     internal static int rss(global::EvnoTec.ZaldeLix.ZcDbAssocValueDependency* a0) => default;
+    internal static global::System.IntPtr RxDictionaryAt(global::ZcRxDictionary* a0, char* a1) => default;
+    internal static global::System.IntPtr RxDictionaryAtPut(global::ZcRxDictionary* a0, char* a1, global::ZcRxObject* a2) => default;
+    internal static bool RxDictionaryHas(global::ZcRxDictionary* a0, char* a1) => default;
+    internal static nint RxDictionaryNewIterator(global::ZcRxDictionary* a0) => default;
+    internal static int RxDictionaryNumEntries(global::ZcRxDictionary* a0) => default;
+    internal static global::System.IntPtr RxDictionaryRemove(global::ZcRxDictionary* a0, char* a1) => default;
     internal static void rxx(double a0) { }
     internal static double rxy() => default;
     internal static bool rzm(global::ZcDbAssocAction* a0) => default;
@@ -505,6 +543,7 @@ internal unsafe partial class Module1
     internal static void sde(global::ZcDbAssocDependency* a0) { }
     internal static void sdt(global::ZcUnderlayLayer* a0) { }
     internal static global::ZcUnderlayLayer* sdu(global::ZcUnderlayLayer* a0, global::ZcUnderlayLayer* a1) => default;
+    internal static void SetIdFilter(global::ZcRxOverrule* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static int sfr(global::ZcDbViewportTableRecord* a0) => default;
     internal static global::Zcad.ErrorStatus shz(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1, global::ZcDb.Visibility a2, bool a3) => default;
     internal static global::ZcDb.Visibility sia(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1) => default;
@@ -523,7 +562,12 @@ internal unsafe partial class Module1
     internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VariantType tna(global::ZcGiVisualStyleProperties.Property a0) => default;
     internal static void tnb(global::ZcGiVisualStyle* a0, global::ZcGiVisualStyle.Type a1) { }
     internal static void tnd(void* a0, void* a1) { }
+    internal static int TransactionAbort(global::ZcTransaction* a0) => default;
+    internal static int TransactionCommit(global::ZcTransaction* a0) => default;
+    internal static int TransactionGetObject(global::ZcTransaction* a0, global::ZcDbObject** a1, global::ZcDbObjectId a2, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a3, bool a4, bool a5) => default;
+    internal static int TransactionManagerAddNewlyCreatedDBObject(global::ZcDbTransactionManager* a0, global::ZcDbObject* a1, bool a2) => default;
     internal static int TransactionManagerGetObject(global::ZcDbTransactionManager* a0, global::ZcDbObject** a1, global::ZcDbObjectId a2, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a3, bool a4, bool a5) => default;
+    internal static global::System.IntPtr TransactionManagerStartTransaction(global::ZcDbTransactionManager* a0) => default;
     internal static global::ZcRxVariablesDictionary* tzh() => default;
     internal static int tzl(global::ZcRxVariable* a0, bool a1, void* a2, int a3) => default;
     internal static bool tzm(global::ZcRxVariable* a0, int a1) => default;
@@ -599,6 +643,7 @@ internal unsafe partial class Module1
     internal static void zcdbModelerEnd() { }
     internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a2, bool a3) => default;
     internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::ZcDb.OpenMode a2, bool a3, void* a4) => default;
+    internal static void ZcDbOverrule_SetIdFilter(global::ZcDbVisibilityOverrule* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static bool ZcDbPlotSettings_PlotTransparency_Get(global::ZcDbPlotSettings* a0) => default;
     internal static void ZcDbPlotSettings_PlotTransparency_Set(global::ZcDbPlotSettings* a0, bool a1) { }
     internal static int zcdbResolveCurrentXRefs(global::ZcDbDatabase* a0, bool a1, bool a2) => default;

@@ -15,11 +15,14 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct HighlightOverruleRoot { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct HINSTANCE__ { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct HRSRC__ { }
+internal static unsafe partial class IdMappingIter
+{
+    public static global::ZcDbIdMappingIter* idMappingIter_new_ZcDbIdMapping(global::ZcDbIdMappingIter* a0, global::ZcDbIdMapping* a1) => default;
+}
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct LayerStateManagerReactorImpl { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct LayoutManagerReactorImpl { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeCurve3dArray { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeDrawableOverrule { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeDynamicBlockPropertyArray { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeEntry { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeGeometryOverrule { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct NativeGripOverrule { }
@@ -87,18 +90,22 @@ internal static unsafe partial class ZcadTextEditor
     public static int zcdbTextEditorConvertToPlainText(global::ZcDbTextEditorSelection* a0) => default;
     public static int zcdbTextEditorCurrentStyle(global::ZcDbTextEditor* a0) => default;
     public static int zcdbTextEditorCursorSetLocation(global::ZcDbTextEditorCursor* a0, global::ZcDbTextEditorLocation* a1) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.TextEditorSelectionbase.FlowAlign zcdbTextEditorDefaultStackAlignment(global::ZcDbTextEditor* a0) => default;
     public static double zcdbTextEditorDefaultStackScale(global::ZcDbTextEditor* a0) => default;
     public static double zcdbTextEditorDefinedHeight(global::ZcDbTextEditor* a0) => default;
     public static double zcdbTextEditorDefinedWidth(global::ZcDbTextEditor* a0) => default;
     public static void zcdbTextEditorDeleteLoaction(global::ZcDbTextEditorLocation* a0) { }
     public static double zcdbTextEditorFirstIndent(global::ZcDbTextEditorParagraph* a0) => default;
     public static int zcdbTextEditorFontCount(global::ZcDbTextEditor* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.TextEditorParagraph.AlignmentType zcdbTextEditorGetAlignment(global::ZcDbTextEditorParagraph* a0) => default;
     public static global::EvnoTec.ZaldeLix.DatabaseServices.AttachmentPoint zcdbTextEditorGetAttachment(global::ZcDbTextEditor* a0) => default;
     public static void* zcdbTextEditorGetFieldObject(global::ZcDbTextEditorSelection* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.TextEditorParagraph.NumberingType zcdbTextEditorGetParaNumberingType(global::ZcDbTextEditorParagraph* a0) => default;
     public static bool zcdbTextEditorIsVerticalSHX(global::ZcDbTextEditor* a0) => default;
     public static bool zcdbTextEditorIsVerticalTTF(global::ZcDbTextEditor* a0) => default;
     public static double zcdbTextEditorLeftIndent(global::ZcDbTextEditorParagraph* a0) => default;
     public static double zcdbTextEditorLineSpaceFactor(global::ZcDbTextEditorParagraph* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.TextEditorParagraph.LineSpacingStyle zcdbTextEditorLineSpaceStyle(global::ZcDbTextEditorParagraph* a0) => default;
     public static int zcdbTextEditorMakeSelection(global::ZcDbTextEditor* a0, global::ZcDbTextEditorLocation* a1, global::ZcDbTextEditorLocation* a2) => default;
     public static double zcdbTextEditorMaxBackgroundScaleFactor() => default;
     public static double zcdbTextEditorMaxStackScale() => default;

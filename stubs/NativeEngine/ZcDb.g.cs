@@ -216,6 +216,7 @@ internal enum ZcDbDwgVersion {  }
     public int writeVector3d(int a0, global::ZcGeVector3d* a1, int a2) => default;
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDynBlockReferenceProperty { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDynBlockReferencePropertyArray { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbEdgeRef { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbEllipse { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbEntity { }
@@ -419,11 +420,14 @@ internal enum ZcDbDwgVersion {  }
     public static global::ZcPointCloudItem* findRegionItem(global::ZcDbPointCloudEx* a0, int a1) => default;
     public static void* getCropping(global::ZcDbPointCloudEx* a0, int a1) => default;
     public static int getCroppingCount(global::ZcDbPointCloudEx* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudDispOptionOutOfRange getElevationOutOfRangeBehavior(global::ZcDbPointCloudEx* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudDispOptionOutOfRange getIntensityOutOfRangeBehavior(global::ZcDbPointCloudEx* a0) => default;
     public static double getMaxElevation(global::ZcDbPointCloudEx* a0) => default;
     public static int getMaxIntensity(global::ZcDbPointCloudEx* a0) => default;
     public static double getMinElevation(global::ZcDbPointCloudEx* a0) => default;
     public static int getMinIntensity(global::ZcDbPointCloudEx* a0) => default;
     public static global::System.IntPtr getPointCloudDataList(global::ZcDbPointCloudEx* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudStylizationType getStylization(global::ZcDbPointCloudEx* a0) => default;
     public static bool isLockScan(global::ZcDbPointCloudEx* a0) => default;
     public static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus removeLastCropping(global::ZcDbPointCloudEx* a0) => default;
     public static void setAllRegionsVisibility(global::ZcDbPointCloudEx* a0, bool a1, bool a2) { }
@@ -458,6 +462,7 @@ internal enum ZcDbDwgVersion {  }
     public static float getFilterWidth(global::ZcDbRapidRTRenderSettings* a0) => default;
     public static global::EvnoTec.ZaldeLix.GraphicsInterface.RapidRTLightingMode getLightingModel(global::ZcDbRapidRTRenderSettings* a0) => default;
     public static int getRenderLevel(global::ZcDbRapidRTRenderSettings* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.RapidRTRenderTarget getRenderTarget(global::ZcDbRapidRTRenderSettings* a0) => default;
     public static int getRenderTime(global::ZcDbRapidRTRenderSettings* a0) => default;
     public static void setFilterHeight(global::ZcDbRapidRTRenderSettings* a0, float a1) { }
     public static int setFilterType(global::ZcDbRapidRTRenderSettings* a0, global::ZcGiFilterType a1) => default;
@@ -494,6 +499,7 @@ internal enum ZcDbDwgVersion {  }
     public double arrowSymbolExtensionLength() => default;
     public double arrowSymbolSize() => default;
     public double bendLineLength() => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.LineWeight bendLineWeight() => default;
     public double endLineLength() => default;
     public double endLineOvershoot() => default;
     public char* hatchPattern() => default;
@@ -503,6 +509,7 @@ internal enum ZcDbDwgVersion {  }
     public double identifierOffset() => default;
     public global::EvnoTec.ZaldeLix.DatabaseServices.SectionViewIdentifierPosition identifierPosition() => default;
     public bool isContinuousLabeling() => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.LineWeight planeLineWeight() => default;
     public int setArrowPosition(global::ZcDbSectionViewStyle.ArrowDirection a0) => default;
     public int setArrowSymbolColor(global::ZcCmColor* a0) => default;
     public int setArrowSymbolExtensionLength(double a0) => default;

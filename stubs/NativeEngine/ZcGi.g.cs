@@ -25,9 +25,11 @@ using System.Runtime.InteropServices;
     public global::EvnoTec.ZaldeLix.GraphicsInterface.Linetype linePattern() => default;
     public global::System.IntPtr lineTypeId() => default;
     public double lineTypeScale() => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.LineWeight lineWeight() => default;
     public global::System.IntPtr mapper() => default;
     public global::System.IntPtr materialId() => default;
     public bool sectionable() => default;
+    public global::EvnoTec.ZaldeLix.GraphicsInterface.SelectionFlags selectionFlags() => default;
     public bool selectionOnlyGeometry() => default;
     public void setColor(ushort a0) { }
     public void setDrawFlags(uint a0) { }
@@ -114,6 +116,7 @@ internal enum ZcGiLightingMode {  }
     public global::System.IntPtr layerId() => default;
     public global::System.IntPtr lineTypeId() => default;
     public double lineTypeScale() => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.LineWeight lineWeight() => default;
     public global::System.IntPtr mapper() => default;
     public global::System.IntPtr materialId() => default;
     public bool sectionable() => default;

@@ -13,7 +13,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// Wraps a native block table record iterator and adapts it to IEnumerator.
     /// </summary>
     [Wrapper("AcDbBlockTableRecordIterator")]
-    internal class BlockTableRecordIterator: DisposableWrapper, IEnumerator
+    internal partial class BlockTableRecordIterator: DisposableWrapper, IEnumerator
     {
         private bool m_bBeforeFirst;
 

@@ -30,39 +30,5 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         }
     }
 
-    public partial class Graph
-    {
-        /// <summary>
-        /// Wraps a native graph: an xref graph as XrefGraph, any other as Graph.
-        /// </summary>
-        internal static unsafe Graph Create(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
-        {
-            if (Module1.GraphIsXrefGraph((ZcDbGraph*)unmanagedPointer.ToPointer()))
-            {
-                return new XrefGraph(unmanagedPointer, autoDelete);
-            }
-            return new Graph(unmanagedPointer, autoDelete);
-        }
-    }
 
-    public sealed partial class SecurityParameters
-    {
-        /// <summary>
-        /// A copy of the native security parameters.
-        /// </summary>
-        internal unsafe SecurityParameters(SecurityParams* pParams)
-        {
-            this.m_actions = (SecurityActions)pParams->ulFlags;
-            this.m_password = new string(pParams->wszPassword);
-            this.m_providerType = pParams->ulProvType;
-            this.m_providerName = new string(pParams->wszProvName);
-            this.m_algorithm = (SecurityAlgorithm)pParams->ulAlgId;
-            this.m_keyLength = pParams->ulKeyLength;
-            this.m_subject = new string(pParams->wszCertSubject);
-            this.m_issuer = new string(pParams->wszCertIssuer);
-            this.m_serialNumber = new string(pParams->wszCertSerialNum);
-            this.m_comment = new string(pParams->wszComment);
-            this.m_timeServer = new string(pParams->wszTimeServer);
-        }
-    }
 }

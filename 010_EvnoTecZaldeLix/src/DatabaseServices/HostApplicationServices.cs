@@ -27,7 +27,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         /// leaves the native object alive.
         /// </summary>
         public static unsafe HostApplicationServices Current =>
-            RXObject.Create((IntPtr) Module1.zcdbHostApplicationServices(), false);
+            (HostApplicationServices)RXObject.Create((IntPtr) Module1.zcdbHostApplicationServices(), false);
 
         public static unsafe Database WorkingDatabase
         {

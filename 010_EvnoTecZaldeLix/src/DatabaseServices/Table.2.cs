@@ -39,18 +39,6 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         }
     }
 
-    public sealed partial class RowsCollection
-    {
-        public unsafe int Count => Module1.TableNumRows(m_table.GetUnmanagedObject());
-    }
 
-    public sealed partial class ColumnsCollection
-    {
-        public unsafe int Count => Module1.TableNumColumns(m_table.GetUnmanagedObject());
-    }
 
-    public sealed partial class CellContentsCollection
-    {
-        public unsafe int Count => Module1.TableNumContents(m_cell.m_table.GetUnmanagedObject(), m_cell.mnTopRow, m_cell.mnLeftColumn);
-    }
 }

@@ -409,34 +409,6 @@ namespace EvnoTec.ZaldeLix.Geometry
 		}
 	}
 
-	public abstract partial class Curve2d
-	{
-		internal static unsafe Curve2d Create(ZcGeCurve2d* unmanagedPointer)
-		{
-			return (Curve2d)GeometryWrappers.Create((IntPtr)unmanagedPointer, false);
-		}
-	}
 
-	public sealed partial class PointOnCurve3d
-	{
-		public unsafe bool IsSingular(Tolerance tolerance)
-		{
-			return Module1.GePointOnCurve3dIsSingular((ZcGePointOnCurve3d*)UnmanagedObject.ToPointer(), (ZcGeTol*)&tolerance);
-		}
-	}
 
-	public sealed partial class Point2dCollection
-	{
-		/// <summary>
-		/// Replaces the points with the first count of newArray.
-		/// </summary>
-		internal void SetInternalArray(Point2d[] newArray, int count)
-		{
-			Clear();
-			for (int i = 0; i < count; i++)
-			{
-				Add(newArray[i]);
-			}
-		}
-	}
 }

@@ -45,6 +45,11 @@ static class G
         foreach (var g in new[] { "NativeMethods", "UnsafeNativeMethods", "NativeAttribute", "OverruleWrapper", "NativeRXObjectMethods", "NativeHeap", "ImpMethods", "ImpDbEntity", "ImpDbObject" })
             GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", g, "class");
         GetOrAdd("EvnoTec.ZaldeLix.GraphicsInterface", "ZwDatabaseMgdPINVOKE", "class");
+        GetOrAdd("", "IdMappingIter", "class");
+        // Managed classes that call native entry points as their own static members.
+        GetOrAdd("EvnoTec.ZaldeLix.Geometry", "KnotCollection", "partialclass");
+        GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapContext", "partialclass");
+        GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapInfo", "partialclass");
         for (int it = 0; it < iters; it++)
         {
             Report.Clear();
@@ -82,6 +87,7 @@ static class G
     static void Closure()
     {
         var reasons = new Dictionary<string, string>();
+        int round = 0;
         for (int i = 0; i < 40; i++)
         {
             var (c, _) = Compile();
@@ -105,8 +111,9 @@ static class G
             {
                 if (g.Key.Contains("stubs/")) continue;
                 var rel = Path.GetRelativePath(Path.Combine(Root, "010_EvnoTecZaldeLix"), g.Key);
-                if (Auto.Add(rel)) reasons[rel] = $"[{i}] " + Fmt(g.First());
+                if (Auto.Add(rel)) reasons[rel] = $"[{round}] " + Fmt(g.First());
             }
+            round++; // rounds that left files out; a round spent on stand-in errors does not count
         }
         File.WriteAllLines(Path.Combine(Work, "closure.txt"), reasons.OrderBy(k => k.Value).Select(k => k.Key + "\t" + k.Value));
         Console.Error.WriteLine($"excluded {Auto.Count}");
@@ -276,7 +283,7 @@ static class G
                     if (NativeNs.Contains(name)) { GetOrAdd(name, "", "namespace"); return; }
                     if (node.Parent is MemberAccessExpressionSyntax pma && pma.Expression == node && IsNativeName(name) && name.Length > 3) { GetOrAdd("", name, TypeKind(name, node, false)); return; }
                     if (node.Parent is MemberAccessExpressionSyntax pm2 && pm2.Expression == node && !IsNativeName(name)) { Report.Add(Fmt(d)); return; }
-                    bool usesModule = tree.ToString().Contains("using static global::Module1;") && (char.IsLower(name.TrimStart('_')[0]) || IsNativeName(name));
+                    bool usesModule = tree.ToString().Contains("using static global::Module1;") && (char.IsLower(name.TrimStart('_')[0]) || IsNativeName(name) || name.Contains('_'));
                     if (cls == null || (cls.Identifier.Text != "Module1" && !usesModule)) { Report.Add(Fmt(d)); return; }
                     var tm = GetOrAdd("", "Module1", "module");
                     AddMember(tm, name, node, sm, true, d);

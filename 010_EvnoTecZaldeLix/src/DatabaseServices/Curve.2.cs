@@ -1,0 +1,42 @@
+using System;
+using EvnoTec.ZaldeLix.Geometry;
+using EvnoTec.ZaldeLix.Runtime;
+
+namespace EvnoTec.ZaldeLix.DatabaseServices
+{
+	// The conversions between database curves and geometry curves (Curve.cs) with a tolerance;
+	// vec is the normal for curves that need one.
+	public abstract partial class Curve
+	{
+		public static unsafe Curve CreateFromGeCurve(Curve3d geCurve, Vector3d vec, Tolerance tol)
+		{
+			ZcDbCurve* pCurve = null;
+			Interop.Check((int)Module1.CurveCreateFromGeCurve(geCurve.GetUnmanagedObject(), &pCurve, (ZcGeVector3d*)&vec, (ZcGeTol*)&tol));
+			return (Curve)RXObject.Create((IntPtr)pCurve, true);
+		}
+
+		public static unsafe Curve CreateFromGeCurve(Curve3d geCurve, Tolerance tol)
+		{
+			ZcDbCurve* pCurve = null;
+			Interop.Check((int)Module1.CurveCreateFromGeCurve(geCurve.GetUnmanagedObject(), &pCurve, null, (ZcGeTol*)&tol));
+			return (Curve)RXObject.Create((IntPtr)pCurve, true);
+		}
+
+		public unsafe Curve3d GetGeCurve(Tolerance tol)
+		{
+			ZcGeCurve3d* pGeCurve = null;
+			Interop.Check((int)Module1.CurveGetGeCurve(GetUnmanagedObject(), &pGeCurve, (ZcGeTol*)&tol));
+			return (Curve3d)Entity3d.Create((IntPtr)pGeCurve, true);
+		}
+
+		public unsafe void SetFromGeCurve(Curve3d geCurve, Vector3d vec, Tolerance tol)
+		{
+			Interop.Check((int)Module1.CurveSetFromGeCurve(GetUnmanagedObject(), geCurve.GetUnmanagedObject(), (ZcGeVector3d*)&vec, (ZcGeTol*)&tol));
+		}
+
+		public unsafe void SetFromGeCurve(Curve3d geCurve, Tolerance tol)
+		{
+			Interop.Check((int)Module1.CurveSetFromGeCurve(GetUnmanagedObject(), geCurve.GetUnmanagedObject(), null, (ZcGeTol*)&tol));
+		}
+	}
+}
