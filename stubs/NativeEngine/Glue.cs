@@ -50,3 +50,17 @@ internal unsafe struct ads_binary
     public short clen;
     public byte* buf;
 }
+
+// Named as object's static Equals is, so the generator cannot add it.
+internal unsafe partial struct ZcGiMaterialMap
+{
+    public static bool Equals(ZcGiMaterialMap* a0, ZcGiMaterialMap* a1) => default;
+}
+
+// An object id: the id itself, 64 bits.
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass]
+internal unsafe partial struct ZcDbObjectId
+{
+    public long m_val;
+    public static System.IntPtr database(ZcDbObjectId* a0) => default;
+}

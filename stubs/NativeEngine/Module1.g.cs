@@ -9,6 +9,17 @@ internal unsafe partial class Module1
     internal static int _atexit_m(delegate*<void> a0) => default;
     internal static int* _errno() => default;
     internal static void _invalid_parameter_noinfo() { }
+    internal static void ActionsToEvaluateCallbackDelete(global::ZcDbActionsToEvaluateCallback* a0) { }
+    internal static void AssocActionBodyEvaluateOverride(global::ZcDbAssocSurfaceActionBody* a0) { }
+    internal static void AssocArrayGetActionBody(global::ZcDbObjectId* a0, global::ZcDbObjectId* a1) { }
+    internal static void AssocEvaluationCallbackBeginActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
+    internal static void AssocEvaluationCallbackBeginActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, bool a3, bool a4, global::ZcDbObject* a5) { }
+    internal static bool AssocEvaluationCallbackCancelActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0) => default;
+    internal static void AssocEvaluationCallbackDelete(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0) { }
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.AssocDraggingState AssocEvaluationCallbackDraggingState(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0) => default;
+    internal static void AssocEvaluationCallbackEndActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
+    internal static void AssocEvaluationCallbackEndActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, global::ZcDbObject* a3) { }
+    internal static void AssocEvaluationCallbackSetActionEvaluationErrorStatus(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, int a2, global::System.IntPtr a3, global::ZcDbObject* a4, void* a5) { }
     internal static void BlockInsertionPointsHook(bool a0) { }
     internal static int BlockReferenceGeometryExtentsBestFit(global::ZcDbBlockReference* a0, global::ZcDbExtents* a1, global::ZcGeMatrix3d* a2) => default;
     internal static int BlockTableRecordNewIterator(global::ZcDbBlockTableRecord* a0, global::ZcDbBlockTableRecordIterator** a1, bool a2, bool a3) => default;
@@ -38,6 +49,10 @@ internal unsafe partial class Module1
     internal static int DbObjectSetField(global::ZcDbObject* a0, char* a1, global::ZcDbField* a2, global::ZcDbObjectId* a3) => default;
     internal static global::System.IntPtr DbObjectTransientReactorAt(global::ZcDbObject* a0, int a1) => default;
     internal static int DbObjectTransientReactorCount(global::ZcDbObject* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextHorizontalMode DBTextHorizontalMode(global::ZcDbText* a0) => default;
+    internal static int DBTextSetHorizontalMode(global::ZcDbText* a0, int a1) => default;
+    internal static int DBTextSetVerticalMode(global::ZcDbText* a0, int a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextVerticalMode DBTextVerticalMode(global::ZcDbText* a0) => default;
     internal static void delete(global::ZcDbVoidPtrArray* a0) { }
     internal static void delete(long a0, ulong a1) { }
     internal static void delete(void* a0, int a1) { }
@@ -60,6 +75,7 @@ internal unsafe partial class Module1
     internal static int DimensionSetDimpost(global::ZcDbDimension* a0, char* a1) => default;
     internal static int DimensionSetDimtzin(global::ZcDbDimension* a0, int a1) => default;
     internal static int DimensionSetDimzin(global::ZcDbDimension* a0, int a1) => default;
+    internal static double DoubleArrayAt(global::ZcGeDoubleArray* a0, int a1) => default;
     internal static int dummyString() => default;
     internal static void DynamicLinkerReactorAddEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
     internal static global::ZcMgDynamicLinkerReactor* DynamicLinkerReactorCreate(global::ZcRxDynamicLinker* a0, global::System.IntPtr a1) => default;
@@ -123,6 +139,8 @@ internal unsafe partial class Module1
     internal static bool GePlanarEntityIsPerpendicularTo(global::ZcGePlanarEnt* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
     internal static bool GePlanarEntityIsPerpendicularTo(global::ZcGePlanarEnt* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
     internal static bool GePointOnCurve3dIsSingular(global::ZcGePointOnCurve3d* a0, global::ZcGeTol* a1) => default;
+    internal static int GeSplineEnt2dContinuityAtKnot(global::ZcGeSplineEnt2d* a0, int a1, global::ZcGeTol* a2) => default;
+    internal static int GeSplineEnt3dContinuityAtKnot(global::ZcGeSplineEnt3d* a0, int a1, global::ZcGeTol* a2) => default;
     internal static void GeSurfaceClosestPointTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
     internal static double GeSurfaceDistanceTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
     internal static global::System.IntPtr GeSurfaceGetClosestPointTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
@@ -239,6 +257,7 @@ internal unsafe partial class Module1
     internal static void LayoutManagerReactorRelease(global::LayoutManagerReactorImpl* a0, long a1) { }
     internal static global::System.IntPtr LinkedTableDataNew() => default;
     internal static object LwConvertToString(int a0) => default;
+    internal static nint MaterialMapCopy(global::ZcGiMaterialMap* a0) => default;
     internal static void memmove(void* a0, void* a1, ulong a2) { }
     internal static void mfh(global::std.FactoryPointerVector* a0) { }
     internal static void mgi(global::ZcMgObjectFactoryBase** a0, global::ZcMgObjectFactoryBase** a1, global::ZcMgObjectFactoryBase** a2, global::std.FactoryPointerAllocator* a3) { }
@@ -265,7 +284,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static void* @new(int a0) => default;
+    internal static int @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
@@ -489,6 +508,10 @@ internal unsafe partial class Module1
     internal static global::System.IntPtr RxDictionaryAt(global::ZcRxDictionary* a0, char* a1) => default;
     internal static global::System.IntPtr RxDictionaryAtPut(global::ZcRxDictionary* a0, char* a1, global::ZcRxObject* a2) => default;
     internal static bool RxDictionaryHas(global::ZcRxDictionary* a0, char* a1) => default;
+    internal static bool RxDictionaryIteratorDone(global::ZcRxDictionaryIterator* a0) => default;
+    internal static char* RxDictionaryIteratorKey(global::ZcRxDictionaryIterator* a0) => default;
+    internal static void RxDictionaryIteratorNext(global::ZcRxDictionaryIterator* a0) { }
+    internal static global::System.IntPtr RxDictionaryIteratorObject(global::ZcRxDictionaryIterator* a0) => default;
     internal static nint RxDictionaryNewIterator(global::ZcRxDictionary* a0) => default;
     internal static int RxDictionaryNumEntries(global::ZcRxDictionary* a0) => default;
     internal static global::System.IntPtr RxDictionaryRemove(global::ZcRxDictionary* a0, char* a1) => default;

@@ -367,11 +367,6 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectContextCollection { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectContextCollectionIterator { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectContextManager { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectId
-{
-    public static global::System.IntPtr database(global::ZcDbObjectId* a0) => default;
-    public long m_val;
-}
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectIdArray
 {
     public static global::System.IntPtr create() => default;
@@ -394,6 +389,7 @@ internal enum ZcDbDwgVersion {  }
 {
     public bool isEqualTo(global::ZcGeCurve3d* a0) => default;
     public bool isReferencePath() => default;
+    public void setRefs(global::System.IntPtr[] a0) { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbPdfDefinition { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbPdfReference { }
@@ -595,6 +591,7 @@ internal enum ZcDbDwgVersion {  }
 {
     public static void ZcDbTableIterator_delete(global::ZcDbTableIterator* a0) { }
     public static bool ZcDbTableIterator_done(global::ZcDbTableIterator* a0) => default;
+    public static global::ZcDbTableIterator* ZcDbTableIterator_new(global::ZcDbTable* a0, int a1, int a2, int a3, int a4) => default;
     public static void ZcDbTableIterator_next(global::ZcDbTableIterator* a0) { }
     public static void ZcDbTableIterator_start(global::ZcDbTableIterator* a0) { }
 }

@@ -10,7 +10,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 	/// </summary>
 	[TypeDescriptionProviderAttribute ("Autodesk.AutoCAD.ComponentModel.TypeDescriptionProvider`1[[Autodesk.AutoCAD.DatabaseServices.AssocSurfaceActionBody, acdbmgd]], acdbmgd")] 
 	[Wrapper("AcDbAssocSurfaceActionBody")]
-	public class AssocSurfaceActionBody : AssocParamBasedActionBody
+	public partial class AssocSurfaceActionBody : AssocParamBasedActionBody
 	{
 		#region Internals
 

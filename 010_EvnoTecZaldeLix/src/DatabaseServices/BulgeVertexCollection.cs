@@ -8,7 +8,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// Typed wrappers write to InnerList directly, which skips the CollectionBase hooks; only the
     /// untyped IList path through the base runs OnValidate.
     /// </summary>
-    public class BulgeVertexCollection : CollectionBase, IList
+    public partial class BulgeVertexCollection : CollectionBase, IList
     {
         public BulgeVertexCollection()
         {

@@ -8,7 +8,7 @@ namespace EvnoTec.ZaldeLix.Geometry
     /// Walks a Curve2dCollection by index. The position starts at -1, so MoveNext must be called
     /// once before the first element is valid.
     /// </summary>
-    internal class Curve2dCollectionEnumerator : IEnumerator
+    internal partial class Curve2dCollectionEnumerator : IEnumerator
     {
         private Curve2dCollection m_col;
         private int m_i;

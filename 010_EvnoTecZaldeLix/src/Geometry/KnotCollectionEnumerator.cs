@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.Geometry
     /// <summary>
     /// Walks a KnotCollection by index, starting at -1.
     /// </summary>
-    internal class KnotCollectionEnumerator : IEnumerator
+    internal partial class KnotCollectionEnumerator : IEnumerator
     {
         private KnotCollection m_col;
         private int m_i;

@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.Geometry
     /// Abstract base for 2D spline-like curves.
     /// </summary>
     [Wrapper("ZcGeSplineEnt2d")]
-    public abstract class SplineEntity2d : Curve2d
+    public abstract partial class SplineEntity2d : Curve2d
     {
         private protected SplineEntity2d(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

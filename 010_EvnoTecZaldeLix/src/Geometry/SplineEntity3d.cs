@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.Geometry
     /// Abstract base for 3D spline-like curves.
     /// </summary>
     [Wrapper("ZcGeSplineEnt3d")]
-    public abstract class SplineEntity3d : Curve3d
+    public abstract partial class SplineEntity3d : Curve3d
     {
         internal unsafe ZcGeSplineEnt3d* GetUnmanagedObject()
         {

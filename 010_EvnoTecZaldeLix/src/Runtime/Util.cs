@@ -2,7 +2,7 @@ using System;
 
 namespace EvnoTec.ZaldeLix.Runtime
 {
-	internal sealed class Util
+	internal sealed partial class Util
 	{
 		private Util()
 		{
