@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 112)]
 [System.Runtime.CompilerServices.NativeCppClass()]
-internal struct ZcDbBlkParamPropertyDescriptor
+internal partial struct ZcDbBlkParamPropertyDescriptor
 {
     private System.Int64 unmngPointer;
 }

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 112)]
 [System.Runtime.CompilerServices.NativeCppClass()]
-internal struct ZcDbBlockTagPropertyDescriptor
+internal partial struct ZcDbBlockTagPropertyDescriptor
 {
     private System.Int64 unmngPointer;
 }

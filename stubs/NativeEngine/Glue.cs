@@ -64,3 +64,14 @@ internal unsafe partial struct ZcDbObjectId
     public long m_val;
     public static System.IntPtr database(ZcDbObjectId* a0) => default;
 }
+
+// The units of a block property (the native descriptors themselves are declared in 010).
+internal partial struct ZcDbBlkParamPropertyDescriptor
+{
+    internal enum UnitsType { }
+}
+
+internal partial struct ZcDbBlockTagPropertyDescriptor
+{
+    internal enum UnitsType { }
+}

@@ -12,6 +12,7 @@ internal unsafe partial class Module1
     internal static void ActionsToEvaluateCallbackDelete(global::ZcDbActionsToEvaluateCallback* a0) { }
     internal static void AssocActionBodyEvaluateOverride(global::ZcDbAssocSurfaceActionBody* a0) { }
     internal static void AssocArrayGetActionBody(global::ZcDbObjectId* a0, global::ZcDbObjectId* a1) { }
+    internal static int AssocCompoundActionParamParamAtIndex(global::ZcDbAssocCompoundActionParam* a0, int a1, global::ZcDbObjectId* a2) => default;
     internal static void AssocEvaluationCallbackBeginActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
     internal static void AssocEvaluationCallbackBeginActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, bool a3, bool a4, global::ZcDbObject* a5) { }
     internal static bool AssocEvaluationCallbackCancelActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0) => default;
@@ -20,6 +21,7 @@ internal unsafe partial class Module1
     internal static void AssocEvaluationCallbackEndActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
     internal static void AssocEvaluationCallbackEndActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, global::ZcDbObject* a3) { }
     internal static void AssocEvaluationCallbackSetActionEvaluationErrorStatus(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, int a2, global::System.IntPtr a3, global::ZcDbObject* a4, void* a5) { }
+    internal static void AssocVariableCallbackRelease(global::ZcDbAssocVariableCallback* a0) { }
     internal static void BlockInsertionPointsHook(bool a0) { }
     internal static int BlockReferenceGeometryExtentsBestFit(global::ZcDbBlockReference* a0, global::ZcDbExtents* a1, global::ZcGeMatrix3d* a2) => default;
     internal static int BlockTableRecordNewIterator(global::ZcDbBlockTableRecord* a0, global::ZcDbBlockTableRecordIterator** a1, bool a2, bool a3) => default;
@@ -130,6 +132,7 @@ internal unsafe partial class Module1
     internal static bool GeLinearEntity3dIsPerpendicularTo(global::ZcGeLinearEnt3d* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
     internal static global::System.IntPtr GeLinearEntity3dOverlap(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
     internal static int GeLinearEntity3dProjectedIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) => default;
+    internal static double GeLineSeg2dLength(global::ZcGeLineSeg2d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityClosestPointToLinearEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityClosestPointToPlanarEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityIntersectWith(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
@@ -284,7 +287,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static int @new(int a0) => default;
+    internal static void* @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
@@ -314,6 +317,7 @@ internal unsafe partial class Module1
     internal static int nta(global::ZcDbDimension* a0, global::ZcDbDimStyleTableRecord* a1) => default;
     internal static bool nuc(global::ZcDbDimStyleTableRecord* a0) => default;
     internal static void oan(global::ZcDbAuditInfo* a0) { }
+    internal static global::System.IntPtr ObjectContextCollectionNewIterator(global::ZcDbObjectContextCollection* a0) => default;
     internal static void oeb(global::ZcValue* a0) { }
     internal static void ohx(global::ZcDbCompoundObjectId* a0) { }
     internal static bool ohz(global::ZcDbCompoundObjectId* a0, global::ZcDbIdMapping* a1) => default;
@@ -574,6 +578,17 @@ internal unsafe partial class Module1
     internal static void som(global::ZcGeEntity2d* a0) { }
     internal static void srn(global::ZcGeCurveBoundary* a0) { }
     internal static void ssg(global::ZcGeInterval* a0) { }
+    internal static char* SummaryInfoAuthor(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoComments(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoCustomKey(global::ZcDbDatabaseSummaryInfo* a0, int a1) => default;
+    internal static char* SummaryInfoCustomValue(global::ZcDbDatabaseSummaryInfo* a0, int a1) => default;
+    internal static char* SummaryInfoHyperlinkBase(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoKeywords(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoLastSavedBy(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static int SummaryInfoNumCustomInfo(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoRevisionNumber(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoSubject(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoTitle(global::ZcDbDatabaseSummaryInfo* a0) => default;
     internal static int SymbolTableIteratorGetRecordId(global::ZcDbSymbolTableIterator* a0, global::ZcDbObjectId* a1) => default;
     internal static int SymbolTableNewIterator(global::ZcDbSymbolTable* a0, global::ZcDbSymbolTableIterator** a1, bool a2, bool a3) => default;
     internal static void TableIteratorGetCell(global::ZcDbTableIterator* a0, int* a1, int* a2) { }
@@ -634,6 +649,8 @@ internal unsafe partial class Module1
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus ueg(global::ZcRxClass* a0, global::ZcRxOverrule* a1) => default;
     internal static bool ueh(global::ZcRxObject* a0, global::ZcRxClass* a1) => default;
     internal static void uei(global::ZcRxClass* a0, global::ZcRxOverrule* a1, bool a2) { }
+    internal static nint UnderlayFileGetItem(global::ZcDbUnderlayFile* a0, int a1) => default;
+    internal static int UnderlayFileItemCount(global::ZcDbUnderlayFile* a0) => default;
     internal static global::OdMgObjectReactor* uws(global::ZcDbObject* a0, global::System.IntPtr a1) => default;
     internal static void uwt(global::OdMgObjectReactor* a0) { }
     internal static char* zcadErrorStatusText(global::Zcad.ErrorStatus a0) => default;
@@ -663,6 +680,7 @@ internal unsafe partial class Module1
     internal static void ZcDbLookupColumnDesc_SetIsInvertible(global::ZcDbLookupColumnDesc* a0, bool a1) { }
     internal static void ZcDbLookupColumnDesc_SetIsOutputColumn(global::ZcDbLookupColumnDesc* a0, bool a1) { }
     internal static void ZcDbLookupColumnDesc_SetPropertyType(global::ZcDbLookupColumnDesc* a0, short a1) { }
+    internal static void ZcDbLookupColumnDesc_SetPropertyUnits(global::ZcDbLookupColumnDesc* a0, global::ZcDbBlkParamPropertyDescriptor.UnitsType a1) { }
     internal static void zcdbModelerEnd() { }
     internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a2, bool a3) => default;
     internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::ZcDb.OpenMode a2, bool a3, void* a4) => default;
@@ -682,6 +700,7 @@ internal unsafe partial class Module1
     internal static void ZcDbTagLookupColumnDesc_setIsInvertible(global::ZcDbTagLookupColumnDesc* a0, bool a1) { }
     internal static void ZcDbTagLookupColumnDesc_setIsOutputColumn(global::ZcDbTagLookupColumnDesc* a0, bool a1) { }
     internal static void ZcDbTagLookupColumnDesc_setPropType(global::ZcDbTagLookupColumnDesc* a0, short a1) { }
+    internal static void ZcDbTagLookupColumnDesc_setPropUnits(global::ZcDbTagLookupColumnDesc* a0, global::ZcDbBlockTagPropertyDescriptor.UnitsType a1) { }
     internal static global::System.IntPtr zcdbTextEditorColumnEndOfText(global::ZcDbTextEditorColumn* a0) => default;
     internal static global::System.IntPtr zcdbTextEditorColumnStartOfText(global::ZcDbTextEditorColumn* a0) => default;
     internal static global::System.IntPtr zcdbTextEditorEndOfText(global::ZcDbTextEditor* a0) => default;

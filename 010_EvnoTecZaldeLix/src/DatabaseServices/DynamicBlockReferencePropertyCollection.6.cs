@@ -15,7 +15,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// on demand by index.
     /// </summary>
     [Wrapper("ZcDbDynBlockReferencePropertyArray")]
-    public sealed class DynamicBlockReferencePropertyCollection: DisposableWrapper, ICollection
+    public sealed partial class DynamicBlockReferencePropertyCollection: DisposableWrapper, ICollection
     {
         unsafe internal ZcDbDynBlockReferencePropertyArray* GetImpObj()
         {

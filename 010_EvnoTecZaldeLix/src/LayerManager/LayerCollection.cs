@@ -69,10 +69,9 @@ namespace EvnoTec.ZaldeLix.LayerManager
 			{
 				do
 				{
-					// Reads the first 8 bytes of the array header as a base and adds 8 per item;
-					// for num 2 the value is base + 16. The result is the address of the slot, not
-					// the id it holds.
-					ObjectId value = new ObjectId(num * 8 + *(long*)m_coll);
+					// Reads the first 8 bytes of the array header as the base of the ids and reads
+					// the id in slot num, 8 bytes each; for num 2 the slot is base + 16.
+					ObjectId value = new ObjectId((ZcDbObjectId*)(num * 8 + *(long*)m_coll));
 					array[num + index] = value;
 					num++;
 				}
