@@ -14,7 +14,11 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static void delete(global::ZcDbArray_GraphNode_* a0) { }
         public static void delete(global::ZcDbDynBlockReferencePropertyArray* a0) { }
         public static void deleteZcRxClass(global::ZcRxClass* a0) { }
+        public static void ZcDbArray_GraphNode__append(global::ZcDbArray_GraphNode_* a0, global::ZcDbGraphNode* a1) { }
+        public static global::System.IntPtr ZcDbArray_GraphNode__at(global::ZcDbArray_GraphNode_* a0, int a1) => default;
+        public static void ZcDbArray_GraphNode__insertAt(global::ZcDbArray_GraphNode_* a0, int a1, global::ZcDbGraphNode* a2) { }
         public static void ZcDbArray_GraphNode__remove(global::ZcDbArray_GraphNode_* a0, int a1) { }
+        public static void ZcDbArray_GraphNode__setAt(global::ZcDbArray_GraphNode_* a0, int a1, global::ZcDbGraphNode* a2) { }
         public static void ZcDbArray_GraphNode_n(global::ZcDbArray_GraphNode_* a0) { }
         public static bool ZcDbBlockTableRecordIterator_done(global::ZcDbBlockTableRecordIterator* a0) => default;
         public static int ZcDbBlockTableRecordIterator_getEntityId(global::ZcDbBlockTableRecordIterator* a0, global::ZcDbObjectId* a1) => default;
@@ -195,11 +199,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         }
         internal static unsafe partial class ZcDbBlockReference
         {
+            public static int AttributeCount(global::ZcDbBlockReference* a0) => default;
             public static int CreateAttributeIterator(global::ZcDbBlockReference* a0) => default;
         }
         internal static unsafe partial class ZcDbObjectIterator
         {
             public static bool Done(global::ZcDbObjectIterator* a0) => default;
+            public static void ObjectId(global::ZcDbObjectIterator* a0, global::ZcDbObjectId* a1) { }
             public static void Step(global::ZcDbObjectIterator* a0, bool a1, bool a2) { }
         }
     }

@@ -10,6 +10,7 @@ internal unsafe partial class Module1
     internal static int* _errno() => default;
     internal static void _invalid_parameter_noinfo() { }
     internal static void ActionsToEvaluateCallbackDelete(global::ZcDbActionsToEvaluateCallback* a0) { }
+    internal static void ActionsToEvaluateCallbackNeedsToEvaluate(global::ZcDbActionsToEvaluateCallback* a0, global::ZcDbObjectId* a1, int a2, bool a3) { }
     internal static void AssocActionBodyEvaluateOverride(global::ZcDbAssocSurfaceActionBody* a0) { }
     internal static void AssocArrayGetActionBody(global::ZcDbObjectId* a0, global::ZcDbObjectId* a1) { }
     internal static int AssocCompoundActionParamParamAtIndex(global::ZcDbAssocCompoundActionParam* a0, int a1, global::ZcDbObjectId* a2) => default;
@@ -21,7 +22,9 @@ internal unsafe partial class Module1
     internal static void AssocEvaluationCallbackEndActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
     internal static void AssocEvaluationCallbackEndActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, global::ZcDbObject* a3) { }
     internal static void AssocEvaluationCallbackSetActionEvaluationErrorStatus(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, int a2, global::System.IntPtr a3, global::ZcDbObject* a4, void* a5) { }
+    internal static bool AssocVariableCallbackCanBeErased(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1) => default;
     internal static void AssocVariableCallbackRelease(global::ZcDbAssocVariableCallback* a0) { }
+    internal static char* AssocVariableCallbackValidateNameAndExpression(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1, char* a2, char* a3) => default;
     internal static void BlockInsertionPointsHook(bool a0) { }
     internal static int BlockReferenceGeometryExtentsBestFit(global::ZcDbBlockReference* a0, global::ZcDbExtents* a1, global::ZcGeMatrix3d* a2) => default;
     internal static int BlockTableRecordNewIterator(global::ZcDbBlockTableRecord* a0, global::ZcDbBlockTableRecordIterator** a1, bool a2, bool a3) => default;
@@ -40,6 +43,10 @@ internal unsafe partial class Module1
     internal static int CurveSetFromGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d* a1, void* a2, global::ZcGeTol* a3) => default;
     internal static int DatabaseEvaluateFields(global::ZcDbDatabase* a0, int a1, char* a2, int* a3, int* a4) => default;
     internal static int DatabaseSaveAs(global::ZcDbDatabase* a0, char* a1, int a2, int a3, bool a4, int a5) => default;
+    internal static bool DbDictionaryIteratorDone(global::ZcDbDictionaryIterator* a0) => default;
+    internal static char* DbDictionaryIteratorName(global::ZcDbDictionaryIterator* a0) => default;
+    internal static void DbDictionaryIteratorNext(global::ZcDbDictionaryIterator* a0, bool a1) { }
+    internal static void DbDictionaryIteratorObjectId(global::ZcDbDictionaryIterator* a0, global::ZcDbObjectId* a1) { }
     internal static int DbObjectCancel(global::ZcDbObject* a0) => default;
     internal static int DbObjectClose(global::ZcDbObject* a0) => default;
     internal static int DbObjectCloseAndPage(global::ZcDbObject* a0, bool a1) => default;
@@ -287,7 +294,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static void* @new(int a0) => default;
+    internal static int @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
@@ -318,6 +325,10 @@ internal unsafe partial class Module1
     internal static bool nuc(global::ZcDbDimStyleTableRecord* a0) => default;
     internal static void oan(global::ZcDbAuditInfo* a0) { }
     internal static global::System.IntPtr ObjectContextCollectionNewIterator(global::ZcDbObjectContextCollection* a0) => default;
+    internal static bool ObjectContextIteratorDone(global::ZcDbObjectContextCollectionIterator* a0) => default;
+    internal static global::System.IntPtr ObjectContextIteratorGetContext(global::ZcDbObjectContextCollectionIterator* a0) => default;
+    internal static void ObjectContextIteratorNext(global::ZcDbObjectContextCollectionIterator* a0) { }
+    internal static void ObjectContextIteratorStart(global::ZcDbObjectContextCollectionIterator* a0) { }
     internal static void oeb(global::ZcValue* a0) { }
     internal static void ohx(global::ZcDbCompoundObjectId* a0) { }
     internal static bool ohz(global::ZcDbCompoundObjectId* a0, global::ZcDbIdMapping* a1) => default;

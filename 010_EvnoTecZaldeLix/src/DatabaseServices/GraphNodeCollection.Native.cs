@@ -1,0 +1,63 @@
+using System;
+
+namespace EvnoTec.ZaldeLix.DatabaseServices
+{
+    // The items of GraphNodeCollection (GraphNodeCollection.5.cs) over the native array of graph
+    // nodes; an item wraps the native node, which the graph keeps owning.
+    public sealed partial class GraphNodeCollection
+    {
+        unsafe public GraphNode this[int index]
+        {
+            get
+            {
+                if (index < 0 || index >= Count)
+                    throw new ArgumentOutOfRangeException();
+                return new GraphNode((IntPtr)ImpMethods.ZcDbArray_GraphNode__at(GetImpObj(), index), false);
+            }
+            set
+            {
+                if (index < 0 || index >= Count)
+                    throw new ArgumentOutOfRangeException();
+                ImpMethods.ZcDbArray_GraphNode__setAt(GetImpObj(), index, value.GetUnmanagedObject());
+            }
+        }
+
+        unsafe public int Add(GraphNode value)
+        {
+            ImpMethods.ZcDbArray_GraphNode__append(GetImpObj(), value.GetUnmanagedObject());
+            return Count - 1;
+        }
+
+        unsafe public void Insert(int index, GraphNode value)
+        {
+            if (index < 0 || index > Count)
+                throw new ArgumentOutOfRangeException();
+            ImpMethods.ZcDbArray_GraphNode__insertAt(GetImpObj(), index, value.GetUnmanagedObject());
+        }
+
+        /// <summary>
+        /// The index of the same native node, or -1.
+        /// </summary>
+        unsafe public int IndexOf(GraphNode value)
+        {
+            for (int i = 0; i < Count; ++i)
+            {
+                if ((ZcDbGraphNode*)ImpMethods.ZcDbArray_GraphNode__at(GetImpObj(), i) == value.GetUnmanagedObject())
+                    return i;
+            }
+            return -1;
+        }
+
+        public bool Contains(GraphNode value)
+        {
+            return IndexOf(value) >= 0;
+        }
+
+        public void Remove(GraphNode value)
+        {
+            int index = IndexOf(value);
+            if (index >= 0)
+                RemoveAt(index);
+        }
+    }
+}
