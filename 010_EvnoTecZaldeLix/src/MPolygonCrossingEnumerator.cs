@@ -10,7 +10,7 @@ using EvnoTec.ZaldeLix.Geometry;
 /// <summary>
 /// Index cursor over MPolygonCrossingCollection that starts at -1.
 /// </summary>
-internal class MPolygonCrossingEnumerator: IEnumerator
+internal partial class MPolygonCrossingEnumerator: IEnumerator
 {
     private MPolygonCrossingCollection m_col;
 	private int m_i;

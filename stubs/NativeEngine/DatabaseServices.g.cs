@@ -142,9 +142,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     }
     internal static unsafe partial class NativeRXObjectMethods
     {
+        public static int DictionaryGetAt(global::ZcDbDictionary* a0, char* a1, global::ZcDbObjectId* a2) => default;
+        public static bool DictionaryHas(global::ZcDbDictionary* a0, char* a1) => default;
         public static bool DictionaryIsTreatElementsAsHard(global::ZcDbDictionary* a0) => default;
         public static int DictionaryNewIterator(global::ZcDbDictionary* a0) => default;
         public static int DictionaryNumEntries(global::ZcDbDictionary* a0) => default;
+        public static int DictionaryRemove(global::ZcDbDictionary* a0, char* a1, global::ZcDbObjectId* a2) => default;
+        public static int DictionarySetAt(global::ZcDbDictionary* a0, char* a1, global::ZcDbObject* a2, global::ZcDbObjectId* a3) => default;
         public static void DictionarySetTreatElementsAsHard(global::ZcDbDictionary* a0, bool a1) { }
     }
     public unsafe partial class ObjectSnapContext
@@ -207,6 +211,18 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             public static bool Done(global::ZcDbObjectIterator* a0) => default;
             public static void ObjectId(global::ZcDbObjectIterator* a0, global::ZcDbObjectId* a1) { }
             public static void Step(global::ZcDbObjectIterator* a0, bool a1, bool a2) { }
+        }
+        internal static unsafe partial class ZcPolyFaceMesh
+        {
+            public static global::System.IntPtr CreateVertexIterator(global::ZcDbPolyFaceMesh* a0) => default;
+        }
+        internal static unsafe partial class ZcPolygonMesh
+        {
+            public static global::System.IntPtr CreateVertexIterator(global::ZcDbPolygonMesh* a0) => default;
+        }
+        internal static unsafe partial class ZcPolyline3d
+        {
+            public static global::System.IntPtr CreateVertexIterator(global::ZcDb3dPolyline* a0) => default;
         }
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcMgDimensionStyleOverrule { }

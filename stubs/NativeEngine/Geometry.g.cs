@@ -18,6 +18,7 @@ namespace EvnoTec.ZaldeLix.Geometry
         internal static bool NativeIsOn(global::ZcGeKnotVector* a0, double a1) => default;
         internal static int NativeLength(global::ZcGeKnotVector* a0) => default;
         internal static int NativeMultiplicityAt(global::ZcGeKnotVector* a0, int a1) => default;
+        internal static global::System.IntPtr NativeNew() => default;
         internal static void NativeRemoveAt(global::ZcGeKnotVector* a0, int a1) { }
         internal static void NativeReverse(global::ZcGeKnotVector* a0) { }
         internal static void NativeSetAt(global::ZcGeKnotVector* a0, int a1, double a2) { }

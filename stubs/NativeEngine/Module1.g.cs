@@ -11,6 +11,7 @@ internal unsafe partial class Module1
     internal static void _invalid_parameter_noinfo() { }
     internal static void ActionsToEvaluateCallbackDelete(global::ZcDbActionsToEvaluateCallback* a0) { }
     internal static void ActionsToEvaluateCallbackNeedsToEvaluate(global::ZcDbActionsToEvaluateCallback* a0, global::ZcDbObjectId* a1, int a2, bool a3) { }
+    internal static void Assoc2dConstraintCallbackDelete(global::ZcDbAssoc2dConstraintCallback* a0) { }
     internal static void AssocActionBodyEvaluateOverride(global::ZcDbAssocSurfaceActionBody* a0) { }
     internal static void AssocArrayGetActionBody(global::ZcDbObjectId* a0, global::ZcDbObjectId* a1) { }
     internal static int AssocCompoundActionParamParamAtIndex(global::ZcDbAssocCompoundActionParam* a0, int a1, global::ZcDbObjectId* a2) => default;
@@ -25,6 +26,7 @@ internal unsafe partial class Module1
     internal static bool AssocVariableCallbackCanBeErased(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1) => default;
     internal static void AssocVariableCallbackRelease(global::ZcDbAssocVariableCallback* a0) { }
     internal static char* AssocVariableCallbackValidateNameAndExpression(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1, char* a2, char* a3) => default;
+    internal static void AutoConstrainEvaluationCallbackDelete(global::ZcAutoConstrainEvaluationCallback* a0) { }
     internal static void BlockInsertionPointsHook(bool a0) { }
     internal static int BlockReferenceGeometryExtentsBestFit(global::ZcDbBlockReference* a0, global::ZcDbExtents* a1, global::ZcGeMatrix3d* a2) => default;
     internal static int BlockTableRecordNewIterator(global::ZcDbBlockTableRecord* a0, global::ZcDbBlockTableRecordIterator** a1, bool a2, bool a3) => default;
@@ -54,8 +56,10 @@ internal unsafe partial class Module1
     internal static int DbObjectGetField(global::ZcDbObject* a0, char* a1, global::ZcDbObjectId* a2) => default;
     internal static bool DbObjectIsCancelling(global::ZcDbObject* a0) => default;
     internal static bool DbObjectIsTransactionResident(global::ZcDbObject* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.DuplicateRecordCloning DbObjectMergeStyle(global::ZcDbObject* a0) => default;
     internal static int DbObjectRemoveField(global::ZcDbObject* a0, char* a1, global::ZcDbObjectId* a2) => default;
     internal static int DbObjectSetField(global::ZcDbObject* a0, char* a1, global::ZcDbField* a2, global::ZcDbObjectId* a3) => default;
+    internal static void DbObjectSetMergeStyle(global::ZcDbObject* a0, int a1) { }
     internal static global::System.IntPtr DbObjectTransientReactorAt(global::ZcDbObject* a0, int a1) => default;
     internal static int DbObjectTransientReactorCount(global::ZcDbObject* a0) => default;
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextHorizontalMode DBTextHorizontalMode(global::ZcDbText* a0) => default;
@@ -84,13 +88,16 @@ internal unsafe partial class Module1
     internal static int DimensionSetDimpost(global::ZcDbDimension* a0, char* a1) => default;
     internal static int DimensionSetDimtzin(global::ZcDbDimension* a0, int a1) => default;
     internal static int DimensionSetDimzin(global::ZcDbDimension* a0, int a1) => default;
+    internal static global::System.IntPtr DisplayStyleCopy(global::ZcGiDisplayStyle* a0) => default;
     internal static double DoubleArrayAt(global::ZcGeDoubleArray* a0, int a1) => default;
     internal static int dummyString() => default;
     internal static void DynamicLinkerReactorAddEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
     internal static global::ZcMgDynamicLinkerReactor* DynamicLinkerReactorCreate(global::ZcRxDynamicLinker* a0, global::System.IntPtr a1) => default;
     internal static void DynamicLinkerReactorRemoveEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
+    internal static global::System.IntPtr EdgeStyleCopy(global::ZcGiEdgeStyle* a0) => default;
     internal static int EntityGetSubentPathsAtGsMarker(global::ZcDbEntity* a0, int a1, global::System.IntPtr a2, global::ZcGePoint3d* a3, global::ZcGeMatrix3d* a4, global::ZcDbObjectId* a5, int a6, global::ZcDbFullSubentPath** a7, int* a8) => default;
     internal static string ExtensionLoaderCheckFilePath(string a0) => default;
+    internal static global::System.IntPtr FaceStyleCopy(global::ZcGiFaceStyle* a0) => default;
     internal static int FieldChildCount(global::ZcDbField* a0) => default;
     internal static global::System.IntPtr FieldGetChild(global::ZcDbField* a0, int a1) => default;
     internal static char* FieldGetFieldCode(global::ZcDbField* a0, int a1) => default;
@@ -140,6 +147,7 @@ internal unsafe partial class Module1
     internal static global::System.IntPtr GeLinearEntity3dOverlap(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
     internal static int GeLinearEntity3dProjectedIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) => default;
     internal static double GeLineSeg2dLength(global::ZcGeLineSeg2d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
+    internal static global::System.IntPtr GenericTextureNew() => default;
     internal static int GePlanarEntityClosestPointToLinearEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityClosestPointToPlanarEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityIntersectWith(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
@@ -267,6 +275,8 @@ internal unsafe partial class Module1
     internal static void LayoutManagerReactorRelease(global::LayoutManagerReactorImpl* a0, long a1) { }
     internal static global::System.IntPtr LinkedTableDataNew() => default;
     internal static object LwConvertToString(int a0) => default;
+    internal static nint MarbleTextureNew() => default;
+    internal static nint MaterialColorCopy(global::ZcGiMaterialColor* a0) => default;
     internal static nint MaterialMapCopy(global::ZcGiMaterialMap* a0) => default;
     internal static void memmove(void* a0, void* a1, ulong a2) { }
     internal static void mfh(global::std.FactoryPointerVector* a0) { }
@@ -294,7 +304,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static int @new(int a0) => default;
+    internal static void* @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
@@ -421,11 +431,12 @@ internal unsafe partial class Module1
     internal static void pes(global::ZcDbSweepOptions* a0) { }
     internal static global::ZcDbSweepOptions* pfl(global::ZcDbSweepOptions* a0, global::ZcDbSweepOptions* a1) => default;
     internal static int pga(global::ZcDbFcf* a0, global::ZcDbDimStyleTableRecord* a1) => default;
-    internal static int pgp(global::ZcFdFieldEngine* a0, int a1) => default;
+    internal static global::ZcFdFieldEvaluatorLoader* pgp(global::ZcFdFieldEngine* a0, int a1) => default;
     internal static char* phd(global::ZcValue* a0) => default;
     internal static object phe(global::ZcValue* a0) => default;
     internal static object phf(global::ZcValue* a0) => default;
     internal static global::ZcValue.DataType phg(global::ZcValue* a0) => default;
+    internal static nint PhotographicExposureParametersNew() => default;
     internal static void plx(global::ZcDbMPolygonCrossing* a0) { }
     internal static bool pmk(global::ZcGiDrawStream* a0) => default;
     internal static void pml(global::ZcGiDrawStream* a0, global::ZcRxObject* a1) { }
@@ -476,12 +487,15 @@ internal unsafe partial class Module1
     internal static char* rdp(int a0) => default;
     internal static void rdr(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGePlane* a1) { }
     internal static int rdu(global::ZcDbAssoc2dConstraintGroup* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.Assoc2dConstraintGroup.SolutionStatusType rea(global::ZcDbAssoc2dConstraintGroup* a0, bool a1) => default;
     internal static void reb(global::ZcDbAssoc2dConstraintCallback* a0) { }
     internal static void rec(global::ZcDbAssoc2dConstraintGroup* a0) { }
-    internal static int ree() => default;
+    internal static global::ZcDbAssoc2dConstraintCallback* ree() => default;
     internal static int reg(global::ZcDbAssoc2dConstraintGroup* a0, uint a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.Assoc2dConstraintGroup.SolutionStatusType rei(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcConstrainedGeometry* a1) => default;
     internal static int rej(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcDbAssocGeomDependency* a1) => default;
     internal static int rek(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGeomConstraint* a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.Assoc2dConstraintGroup.SolutionStatusType rem(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGeomConstraint* a1) => default;
     internal static global::ZcDbCompoundObjectId* rim(global::ZcDbCompoundObjectId* a0) => default;
     internal static bool rkz(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
     internal static int rlb(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0, bool a1) => default;
@@ -602,6 +616,7 @@ internal unsafe partial class Module1
     internal static char* SummaryInfoTitle(global::ZcDbDatabaseSummaryInfo* a0) => default;
     internal static int SymbolTableIteratorGetRecordId(global::ZcDbSymbolTableIterator* a0, global::ZcDbObjectId* a1) => default;
     internal static int SymbolTableNewIterator(global::ZcDbSymbolTable* a0, global::ZcDbSymbolTableIterator** a1, bool a2, bool a3) => default;
+    internal static char* SymbolUtilityServicesRegAppZcadName() => default;
     internal static void TableIteratorGetCell(global::ZcDbTableIterator* a0, int* a1, int* a2) { }
     internal static int TableNumColumns(global::ZcDbTable* a0) => default;
     internal static int TableNumContents(global::ZcDbTable* a0, int a1, int a2) => default;
@@ -664,6 +679,7 @@ internal unsafe partial class Module1
     internal static int UnderlayFileItemCount(global::ZcDbUnderlayFile* a0) => default;
     internal static global::OdMgObjectReactor* uws(global::ZcDbObject* a0, global::System.IntPtr a1) => default;
     internal static void uwt(global::OdMgObjectReactor* a0) { }
+    internal static global::System.IntPtr WoodTextureNew() => default;
     internal static char* zcadErrorStatusText(global::Zcad.ErrorStatus a0) => default;
     internal static char* zcdbAlloc(ulong a0) => default;
     internal static void ZcDbBlkParamPropertyDescriptorArray_Destruct(global::ZcDbBlkParamPropertyDescriptorArray* a0, int a1) { }

@@ -5,7 +5,7 @@ using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.GraphicsInterface;
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-    internal class FieldEvaluatorLoaderImp
+    internal partial class FieldEvaluatorLoaderImp
         : FieldEvaluatorLoader
     {
         /// <summary>

@@ -66,5 +66,14 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 			}
 			return reactors;
 		}
+
+		/// <summary>
+		/// How clashing entries are handled when the object is cloned into another database.
+		/// </summary>
+		public virtual unsafe DuplicateRecordCloning MergeStyle
+		{
+			get => (DuplicateRecordCloning)Module1.DbObjectMergeStyle(GetUnmanagedObject());
+			set => Module1.DbObjectSetMergeStyle(GetUnmanagedObject(), (int)value);
+		}
 	}
 }

@@ -12,7 +12,7 @@ namespace EvnoTec.ZaldeLix.Geometry
 	/// <summary>
 	/// Index cursor over an IntegerCollection that starts before the first element at -1.
 	/// </summary>
-	internal sealed class IntCollectionEnumerator : IEnumerator
+	internal sealed partial class IntCollectionEnumerator : IEnumerator
 	{
 		private IntegerCollection m_col;
 		private int m_i;

@@ -6,6 +6,13 @@ namespace EvnoTec.ZaldeLix.Geometry
     // The count, the indexer and the untyped list members of KnotCollection (KnotCollection.cs).
     public sealed partial class KnotCollection
     {
+        /// <summary>
+        /// A new empty native knot vector of its own, writable.
+        /// </summary>
+        public unsafe KnotCollection() : this((IntPtr)KnotCollection.NativeNew(), false, true)
+        {
+        }
+
         public unsafe int Count => KnotCollection.NativeLength(this.GetUnmanagedObject());
 
         public unsafe double this[int index]

@@ -100,6 +100,33 @@ namespace EvnoTec.ZaldeLix.Geometry
         int IList.IndexOf(object value) => value is Point3d point ? IndexOf(point) : -1;
         void IList.Insert(int index, object value) => Insert(index, (Point3d)value);
         void IList.Remove(object value) => Remove((Point3d)value);
+
+        /// <summary>
+        /// Two null collections are equal, a null and a non-null one never; otherwise the points
+        /// are compared pairwise by position, within the tolerance's point distance.
+        /// </summary>
+        internal static bool IsEqualTo(Point3dCollection a, Point3dCollection b, Tolerance tolerance)
+        {
+            if ((a == null) != (b == null))
+            {
+                return false;
+            }
+            if (a != null)
+            {
+                if (a.Count != b.Count)
+                {
+                    return false;
+                }
+                for (int i = 0; i < a.Count; i++)
+                {
+                    if (a[i].DistanceTo(b[i]) > tolerance.m_equalPoint)
+                    {
+                        return false;
+                    }
+                }
+            }
+            return true;
+        }
     }
 
 }

@@ -6,7 +6,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
   /// <summary>DisplayStyle instances are containers for attribute-overriding</summary>
   [Wrapper("ZcGiDisplayStyle")]
-  public sealed class DisplayStyle : RXObject, ICloneable
+  public sealed partial class DisplayStyle : RXObject, ICloneable
   {
     /// <summary>
     /// Wraps a native display style; the constructor only ties this wrapper to an existing native

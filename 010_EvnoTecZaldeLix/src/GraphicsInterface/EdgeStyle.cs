@@ -9,7 +9,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
   /// Wraps a native edge style; Create makes a new wrapper around an existing native pointer.
   /// </summary>
   [Wrapper("ZcGiEdgeStyle")]
-  public sealed class EdgeStyle : RXObject, ICloneable
+  public sealed partial class EdgeStyle : RXObject, ICloneable
   {
     protected internal EdgeStyle(IntPtr unmanagedPointer, bool autoDelete)
       : base(unmanagedPointer, autoDelete)

@@ -8,7 +8,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
   /// Wraps a native face style; Create makes a new wrapper and never copies native data.
   /// </summary>
   [Wrapper("ZcGiFaceStyle")]
-  public sealed class FaceStyle : RXObject, ICloneable
+  public sealed partial class FaceStyle : RXObject, ICloneable
   {
     protected internal FaceStyle(IntPtr unmanagedPointer, bool autoDelete)
       : base(unmanagedPointer, autoDelete)

@@ -4,7 +4,7 @@ using EvnoTec.ZaldeLix.Runtime;
 namespace EvnoTec.ZaldeLix.GraphicsInterface;
 
 [Wrapper("ZcGiMaterialColor")]
-public sealed class MaterialColor : RXObject
+public sealed partial class MaterialColor : RXObject
 {
 	internal MaterialColor(nint unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
 		: base(unmanagedPointer, autoDelete)
