@@ -25,6 +25,27 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static void ZcDbBlockTableRecordIterator_start(global::ZcDbBlockTableRecordIterator* a0, bool a1, bool a2) { }
         public static void ZcDbBlockTableRecordIterator_step(global::ZcDbBlockTableRecordIterator* a0, bool a1, bool a2) { }
     }
+    public unsafe partial class MLeader
+    {
+        internal static int NativeMText(global::ZcDbMLeader* a0) => default;
+        internal static int NativeSetMText(global::ZcDbMLeader* a0, global::ZcDbMText* a1) => default;
+    }
+    public unsafe partial class Mline
+    {
+        internal static global::EvnoTec.ZaldeLix.DatabaseServices.MlineJustification NativeJustification(global::ZcDbMline* a0) => default;
+        internal static void NativeSetJustification(global::ZcDbMline* a0, sbyte a1) { }
+    }
+    public unsafe partial class MlineStyle
+    {
+        internal static int NativeDescription(global::ZcDbMlineStyle* a0) => default;
+        internal static int NativeElementCount(global::ZcDbMlineStyle* a0) => default;
+        internal static int NativeFillColor(global::ZcDbMlineStyle* a0) => default;
+        internal static int NativeName(global::ZcDbMlineStyle* a0) => default;
+        internal static void NativeRemoveElementAt(global::ZcDbMlineStyle* a0, int a1) { }
+        internal static void NativeReset(global::ZcDbMlineStyle* a0) { }
+        internal static void NativeSet(global::ZcDbMlineStyle* a0, global::ZcDbMlineStyle* a1, bool a2) { }
+        internal static void NativeSetFillColor(global::ZcDbMlineStyle* a0, global::ZcCmColor* a1) { }
+    }
     internal static unsafe partial class NativeAttribute
     {
         public static int GetFieldLength(global::ZcDbAttribute* a0) => default;
@@ -54,7 +75,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static void DestroySmartBlockPropertyArray(global::NativeSmartBlockPropertyArray* a0, int a1) { }
         public static void GenerateUsageData(global::ZcDbLayerTable* a0) { }
         public static int GetActiveResolution(global::ZcDbGeoMap* a0) => default;
-        public static int GetCoordType(global::ZcDbGeoLocation* a0) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.TypeOfCoordinates GetCoordType(global::ZcDbGeoLocation* a0) => default;
         public static double GetExposure(global::ZcGiPhotographicExposureParameters* a0) => default;
         public static global::EvnoTec.ZaldeLix.DatabaseServices.GISLayerType GetGISLayerType(global::ZcDbGISLayerGroup* a0) => default;
         public static double GetHeight(global::ZcDbGeoMap* a0) => default;

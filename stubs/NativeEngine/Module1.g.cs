@@ -40,7 +40,9 @@ internal unsafe partial class Module1
     internal static void Curve2dArraySetLogicalLength(global::km* a0, int a1) { }
     internal static int CurveCreateFromGeCurve(global::ZcGeCurve3d* a0, global::ZcDbCurve** a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
     internal static int CurveCreateFromGeCurve(global::ZcGeCurve3d* a0, global::ZcDbCurve** a1, void* a2, global::ZcGeTol* a3) => default;
+    internal static int CurveGetEndParam(global::ZcDbCurve* a0, double* a1) => default;
     internal static int CurveGetGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d** a1, global::ZcGeTol* a2) => default;
+    internal static int CurveGetStartParam(global::ZcDbCurve* a0, double* a1) => default;
     internal static int CurveSetFromGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d* a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
     internal static int CurveSetFromGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d* a1, void* a2, global::ZcGeTol* a3) => default;
     internal static int DatabaseEvaluateFields(global::ZcDbDatabase* a0, int a1, char* a2, int* a3, int* a4) => default;
@@ -113,6 +115,8 @@ internal unsafe partial class Module1
     internal static void FullSubentPathSetSubent(global::ZcDbFullSubentPath* a0, int a1, global::System.IntPtr a2) { }
     internal static void FullSubentPathsFree(global::ZcDbFullSubentPath* a0) { }
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.SubentityType FullSubentPathType(global::ZcDbFullSubentPath* a0) => default;
+    internal static int GeConeIntersectWith(global::ZcGeCone* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeConeIsClosed(global::ZcGeCone* a0, global::ZcGeTol* a1) => default;
     internal static double GeCurve3dGetArea(global::ZcGeCurve3d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
     internal static global::System.IntPtr GeCurve3dGetNormalPoint(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
     internal static global::System.IntPtr GeCurve3dGetOrthoProjectEntity(global::ZcGeCurve3d* a0, global::ZcGePlane* a1, global::ZcGeTol* a2) => default;
@@ -129,6 +133,8 @@ internal unsafe partial class Module1
     internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, double* a2, global::ZcGeTol* a3) => default;
     internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
     internal static bool GeCurve3dIsPlanar(global::ZcGeCurve3d* a0, global::ZcGePlane** a1, global::ZcGeTol* a2) => default;
+    internal static int GeCylinderIntersectWith(global::ZcGeCylinder* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCylinderIsClosed(global::ZcGeCylinder* a0, global::ZcGeTol* a1) => default;
     internal static global::System.IntPtr GeEntity2dCopy(global::ZcGeEntity2d* a0) => default;
     internal static global::System.IntPtr GeEntity3dCopy(global::ZcGeEntity3d* a0) => default;
     internal static char* GeEntityClassName(void* a0) => default;
@@ -157,6 +163,8 @@ internal unsafe partial class Module1
     internal static bool GePlanarEntityIsPerpendicularTo(global::ZcGePlanarEnt* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
     internal static bool GePlanarEntityIsPerpendicularTo(global::ZcGePlanarEnt* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
     internal static bool GePointOnCurve3dIsSingular(global::ZcGePointOnCurve3d* a0, global::ZcGeTol* a1) => default;
+    internal static int GeSphereIntersectWith(global::ZcGeSphere* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeSphereIsClosed(global::ZcGeSphere* a0, global::ZcGeTol* a1) => default;
     internal static int GeSplineEnt2dContinuityAtKnot(global::ZcGeSplineEnt2d* a0, int a1, global::ZcGeTol* a2) => default;
     internal static int GeSplineEnt3dContinuityAtKnot(global::ZcGeSplineEnt3d* a0, int a1, global::ZcGeTol* a2) => default;
     internal static void GeSurfaceClosestPointTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
@@ -167,6 +175,7 @@ internal unsafe partial class Module1
     internal static bool GeSurfaceIsOn(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGePoint2d* a2, global::ZcGeTol* a3) => default;
     internal static void GeSurfaceParameterOf(global::ZcGeSurface* a0, global::ZcGePoint2d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
     internal static void* getAppId(bool a0, global::System.Reflection.Assembly a1) => default;
+    internal static int GeTorusIntersectWith(global::ZcGeTorus* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
     internal static bool GraphIsXrefGraph(global::ZcDbGraph* a0) => default;
     internal static global::jp* GripDataManagedHandle(global::ZcDbGripData* a0) => default;
     internal static void GripDataPtrArrayAppend(global::ZcDbGripDataPtrArray* a0, global::ZcDbGripData* a1) { }
@@ -304,7 +313,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static void* @new(int a0) => default;
+    internal static int @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;

@@ -15,6 +15,7 @@ namespace EvnoTec.ZaldeLix.Runtime
         internal static double pointOnCurve2dParameter(global::ZcGePointOnCurve2d* a0) => default;
         internal static global::ZcDbXrecordIterator* xrecIterationCreate(global::ZcDbXrecordIterator* a0, global::ZcDbXrecord* a1) => default;
         internal static int xrecIterationDelete(global::ZcDbXrecordIterator* a0) => default;
+        internal static global::resbuf* xrecIterationGet(global::ZcDbXrecordIterator* a0) => default;
         internal static int xrecIterationInsert(global::ZcDbXrecordIterator* a0, global::resbuf* a1) => default;
         internal static void xrecIterationNext(global::ZcDbXrecordIterator* a0) { }
         internal static int xrecIterationSet(global::ZcDbXrecordIterator* a0, global::resbuf* a1) => default;

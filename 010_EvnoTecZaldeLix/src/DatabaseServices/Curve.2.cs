@@ -38,5 +38,35 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		{
 			Interop.Check((int)Module1.CurveSetFromGeCurve(GetUnmanagedObject(), geCurve.GetUnmanagedObject(), null, (ZcGeTol*)&tol));
 		}
+
+		/// <summary>
+		/// The parameter at the start of the curve; only a curve that can move its start (an
+		/// ellipse) can set it.
+		/// </summary>
+		public virtual unsafe double StartParam
+		{
+			get
+			{
+				double param = 0;
+				Interop.Check((int)Module1.CurveGetStartParam(GetUnmanagedObject(), &param));
+				return param;
+			}
+			set { throw new NotSupportedException(); }
+		}
+
+		/// <summary>
+		/// The parameter at the end of the curve; only a curve that can move its end (an ellipse)
+		/// can set it.
+		/// </summary>
+		public virtual unsafe double EndParam
+		{
+			get
+			{
+				double param = 0;
+				Interop.Check((int)Module1.CurveGetEndParam(GetUnmanagedObject(), &param));
+				return param;
+			}
+			set { throw new NotSupportedException(); }
+		}
 	}
 }

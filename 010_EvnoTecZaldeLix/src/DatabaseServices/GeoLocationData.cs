@@ -5,6 +5,7 @@ using EvnoTec.ZaldeLix.Runtime;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
+	using CoordinateType = TypeOfCoordinates; // the coordinate types are declared under this name
 	/// <summary>
 	/// Geographic location object stored in the drawing; every property reads or writes the native
 	/// object directly.

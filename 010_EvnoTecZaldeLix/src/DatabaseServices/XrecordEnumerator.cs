@@ -53,6 +53,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
         public unsafe TypedValue Current
         {
+            get
+            {
+                resbuf* item = Interop.xrecIterationGet(this.GetUnmanagedObject());
+                TypedValue value = ResultBuffer.ResbufToTypedValue(item);
+                Interop.zcutRelRb(item);
+                return value;
+            }
             set
             {
                 // The value is converted into a temporary native resbuf. That buffer is released

@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.Geometry
     /// Wraps a native cone surface.
     /// </summary>
     [Wrapper("ZcGeCone")]
-    public sealed class Cone : Surface
+    public sealed partial class Cone : Surface
     {
         internal unsafe ZcGeCone* GetUnmanagedObject()
         {
