@@ -37,10 +37,10 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     }
     public unsafe partial class MlineStyle
     {
-        internal static int NativeDescription(global::ZcDbMlineStyle* a0) => default;
+        internal static char* NativeDescription(global::ZcDbMlineStyle* a0) => default;
         internal static int NativeElementCount(global::ZcDbMlineStyle* a0) => default;
         internal static int NativeFillColor(global::ZcDbMlineStyle* a0) => default;
-        internal static int NativeName(global::ZcDbMlineStyle* a0) => default;
+        internal static char* NativeName(global::ZcDbMlineStyle* a0) => default;
         internal static void NativeRemoveElementAt(global::ZcDbMlineStyle* a0, int a1) { }
         internal static void NativeReset(global::ZcDbMlineStyle* a0) { }
         internal static void NativeSet(global::ZcDbMlineStyle* a0, global::ZcDbMlineStyle* a1, bool a2) { }
@@ -240,6 +240,10 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         internal static unsafe partial class ZcPolygonMesh
         {
             public static global::System.IntPtr CreateVertexIterator(global::ZcDbPolygonMesh* a0) => default;
+        }
+        internal static unsafe partial class ZcPolyline2d
+        {
+            public static global::System.IntPtr CreateVertexIterator(global::ZcDb2dPolyline* a0) => default;
         }
         internal static unsafe partial class ZcPolyline3d
         {

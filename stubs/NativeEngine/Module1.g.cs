@@ -38,6 +38,12 @@ internal unsafe partial class Module1
     internal static void Curve2dArrayRemoveAt(global::km* a0, int a1) { }
     internal static void Curve2dArraySetAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
     internal static void Curve2dArraySetLogicalLength(global::km* a0, int a1) { }
+    internal static global::ZcGeCurve3d* Curve3dArrayAt(global::NativeCurve3dArray* a0, int a1) => default;
+    internal static void Curve3dArrayInsertAt(global::NativeCurve3dArray* a0, int a1, global::ZcGeCurve3d* a2) { }
+    internal static int Curve3dArrayLength(global::NativeCurve3dArray* a0) => default;
+    internal static void Curve3dArrayRemoveAt(global::NativeCurve3dArray* a0, int a1) { }
+    internal static void Curve3dArraySetAt(global::NativeCurve3dArray* a0, int a1, global::ZcGeCurve3d* a2) { }
+    internal static void Curve3dArraySetLogicalLength(global::NativeCurve3dArray* a0, int a1) { }
     internal static int CurveCreateFromGeCurve(global::ZcGeCurve3d* a0, global::ZcDbCurve** a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
     internal static int CurveCreateFromGeCurve(global::ZcGeCurve3d* a0, global::ZcDbCurve** a1, void* a2, global::ZcGeTol* a3) => default;
     internal static int CurveGetEndParam(global::ZcDbCurve* a0, double* a1) => default;
@@ -176,6 +182,14 @@ internal unsafe partial class Module1
     internal static void GeSurfaceParameterOf(global::ZcGeSurface* a0, global::ZcGePoint2d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
     internal static void* getAppId(bool a0, global::System.Reflection.Assembly a1) => default;
     internal static int GeTorusIntersectWith(global::ZcGeTorus* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static global::System.IntPtr GiContextDatabase(global::ZcGiContext* a0) => default;
+    internal static bool GiContextIsBoundaryClipping(global::ZcGiContext* a0) => default;
+    internal static bool GiContextIsPlotGeneration(global::ZcGiContext* a0) => default;
+    internal static bool GiContextIsPostScriptOut(global::ZcGiContext* a0) => default;
+    internal static bool GiGdiDrawObjectDraw(global::ZcGiGdiDrawObject* a0, void* a1, int a2, int a3, int a4, int a5) => default;
+    internal static int GiGdiDrawObjectHeight(global::ZcGiGdiDrawObject* a0) => default;
+    internal static int GiGdiDrawObjectWidth(global::ZcGiGdiDrawObject* a0) => default;
+    internal static void GiGlyphSetLocation(global::ZcGiGlyph* a0, global::ZcGePoint3d* a1) { }
     internal static bool GraphIsXrefGraph(global::ZcDbGraph* a0) => default;
     internal static global::jp* GripDataManagedHandle(global::ZcDbGripData* a0) => default;
     internal static void GripDataPtrArrayAppend(global::ZcDbGripDataPtrArray* a0, global::ZcDbGripData* a1) { }
@@ -282,6 +296,10 @@ internal unsafe partial class Module1
     internal static void LayoutManagerReactorAddRef(global::LayoutManagerReactorImpl* a0, long a1) { }
     internal static global::LayoutManagerReactorImpl* LayoutManagerReactorCreate(global::ZcDbLayoutManager* a0, global::System.IntPtr a1) => default;
     internal static void LayoutManagerReactorRelease(global::LayoutManagerReactorImpl* a0, long a1) { }
+    internal static void LineGetEndPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) { }
+    internal static void LineGetStartPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) { }
+    internal static int LineSetEndPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) => default;
+    internal static int LineSetStartPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) => default;
     internal static global::System.IntPtr LinkedTableDataNew() => default;
     internal static object LwConvertToString(int a0) => default;
     internal static nint MarbleTextureNew() => default;
@@ -313,7 +331,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static int @new(int a0) => default;
+    internal static void* @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
@@ -448,7 +466,7 @@ internal unsafe partial class Module1
     internal static nint PhotographicExposureParametersNew() => default;
     internal static void plx(global::ZcDbMPolygonCrossing* a0) { }
     internal static bool pmk(global::ZcGiDrawStream* a0) => default;
-    internal static void pml(global::ZcGiDrawStream* a0, global::ZcRxObject* a1) { }
+    internal static void pml(global::ZcGiDrawStream* a0, global::ZcGiDrawable* a1) { }
     internal static void* pmm(global::ZcGiDrawStream* a0) => default;
     internal static bool pmn(global::ZcGiDrawable* a0, global::ZcGiWorldDraw* a1) => default;
     internal static int pmo(global::ZcGiDrawable* a0, global::ZcGiViewportDraw* a1) => default;
@@ -482,6 +500,8 @@ internal unsafe partial class Module1
     internal static global::System.IntPtr Point3dArrayNew() => default;
     internal static void Point3dArrayRemoveAt(global::ZcGePoint3dArray* a0, int a1) { }
     internal static void Point3dArraySetLogicalLength(global::ZcGePoint3dArray* a0, int a1) { }
+    internal static bool Polyline2dGetClosed(global::ZcDb2dPolyline* a0) => default;
+    internal static int Polyline2dSetClosed(global::ZcDb2dPolyline* a0, bool a1) => default;
     internal static int pre(global::ZcDbHatch* a0) => default;
     internal static global::ZcGe.EntityId ptk(global::ZcGeEntity2d* a0) => default;
     internal static global::System.IntPtr ptu(global::System.IntPtr a0) => default;
@@ -686,9 +706,15 @@ internal unsafe partial class Module1
     internal static void uei(global::ZcRxClass* a0, global::ZcRxOverrule* a1, bool a2) { }
     internal static nint UnderlayFileGetItem(global::ZcDbUnderlayFile* a0, int a1) => default;
     internal static int UnderlayFileItemCount(global::ZcDbUnderlayFile* a0) => default;
+    internal static nint UnderlayReferenceGetLayer(global::ZcDbUnderlayReference* a0, int a1) => default;
+    internal static int UnderlayReferenceLayerCount(global::ZcDbUnderlayReference* a0) => default;
     internal static global::OdMgObjectReactor* uws(global::ZcDbObject* a0, global::System.IntPtr a1) => default;
     internal static void uwt(global::OdMgObjectReactor* a0) { }
     internal static global::System.IntPtr WoodTextureNew() => default;
+    internal static void XlineGetBasePoint(global::ZcDbXline* a0, global::ZcGePoint3d* a1) { }
+    internal static void XlineGetUnitDir(global::ZcDbXline* a0, global::ZcGeVector3d* a1) { }
+    internal static int XlineSetBasePoint(global::ZcDbXline* a0, global::ZcGePoint3d* a1) => default;
+    internal static int XlineSetUnitDir(global::ZcDbXline* a0, global::ZcGeVector3d* a1) => default;
     internal static char* zcadErrorStatusText(global::Zcad.ErrorStatus a0) => default;
     internal static char* zcdbAlloc(ulong a0) => default;
     internal static void ZcDbBlkParamPropertyDescriptorArray_Destruct(global::ZcDbBlkParamPropertyDescriptorArray* a0, int a1) { }

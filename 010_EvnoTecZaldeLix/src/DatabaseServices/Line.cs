@@ -12,7 +12,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices;
 /// </summary>
 [Wrapper("ZcDbLine")]
 [TypeDescriptionProvider(typeof(TypeDescriptionProvider<Line>))]
-public class Line : Curve
+public partial class Line : Curve
 {
     protected internal Line(IntPtr unmanagedObjPtr, bool autoDelete)
         : base(unmanagedObjPtr, autoDelete)

@@ -11,7 +11,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// </summary>
     [TypeDescriptionProvider(typeof(TypeDescriptionProvider<Xline>))]
     [Wrapper("ZcDbXline")]
-    public class Xline : Curve
+    public partial class Xline : Curve
     {
         internal unsafe ZcDbXline* GetUnmanagedObject()
         {

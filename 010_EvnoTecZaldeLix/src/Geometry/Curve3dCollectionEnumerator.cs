@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.Geometry
     /// <summary>
     /// Walks a Curve3dCollection by index. It starts before the first element, at -1.
     /// </summary>
-    internal class Curve3dCollectionEnumerator : IEnumerator
+    internal partial class Curve3dCollectionEnumerator : IEnumerator
     {
         private Curve3dCollection m_col;
         private int m_i;

@@ -19,6 +19,11 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
         {
         }
 
+        internal new unsafe ZcGiDrawable* GetUnmanagedObject()
+        {
+            return (ZcGiDrawable*)UnmanagedObject.ToPointer();
+        }
+
         public virtual ObjectId Id => new ObjectId();
 
         public virtual bool IsPersistent => false;

@@ -9,7 +9,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     /// Concrete context wrapper that only forwards the native pointer and ownership flag to the
     /// base.
     /// </summary>
-    internal sealed class ImpContext : Context
+    internal sealed partial class ImpContext : Context
     {
         public ImpContext(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

@@ -9,7 +9,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 	/// <summary>
 	/// Concrete class that wraps a native pointer in the abstract GdiDrawObject.
 	/// </summary>
-	internal sealed class ImpGdiDrawObject : GdiDrawObject
+	internal sealed partial class ImpGdiDrawObject : GdiDrawObject
 	{
 		public ImpGdiDrawObject(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{

@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 	/// <summary>
 	/// Concrete class that wraps a native glyph pointer.
 	/// </summary>
-	internal sealed class ImpGlyph : Glyph
+	internal sealed partial class ImpGlyph : Glyph
 	{
 		public ImpGlyph(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{
