@@ -30,6 +30,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         internal static int NativeMText(global::ZcDbMLeader* a0) => default;
         internal static int NativeSetMText(global::ZcDbMLeader* a0, global::ZcDbMText* a1) => default;
     }
+    public unsafe partial class MLeaderStyle
+    {
+        internal static bool NativeExtendLeaderToText(global::ZcDbMLeaderStyle* a0) => default;
+        internal static void NativeSetExtendLeaderToText(global::ZcDbMLeaderStyle* a0, bool a1) { }
+        internal static int NativeSetTextAttachmentType(global::ZcDbMLeaderStyle* a0, int a1, int a2) => default;
+        internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextAttachmentType NativeTextAttachmentType(global::ZcDbMLeaderStyle* a0, int a1) => default;
+    }
     public unsafe partial class Mline
     {
         internal static global::EvnoTec.ZaldeLix.DatabaseServices.MlineJustification NativeJustification(global::ZcDbMline* a0) => default;

@@ -121,6 +121,9 @@ internal unsafe partial class Module1
     internal static void FullSubentPathSetSubent(global::ZcDbFullSubentPath* a0, int a1, global::System.IntPtr a2) { }
     internal static void FullSubentPathsFree(global::ZcDbFullSubentPath* a0) { }
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.SubentityType FullSubentPathType(global::ZcDbFullSubentPath* a0) => default;
+    internal static global::System.IntPtr GeCircularArc2dGetTangent(global::ZcGeCircArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeCircularArc2dIntersectWith(global::ZcGeCircArc2d* a0, global::ZcGeLinearEnt2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCircularArc2dIsInside(global::ZcGeCircArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
     internal static int GeConeIntersectWith(global::ZcGeCone* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
     internal static bool GeConeIsClosed(global::ZcGeCone* a0, global::ZcGeTol* a1) => default;
     internal static double GeCurve3dGetArea(global::ZcGeCurve3d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
@@ -141,10 +144,15 @@ internal unsafe partial class Module1
     internal static bool GeCurve3dIsPlanar(global::ZcGeCurve3d* a0, global::ZcGePlane** a1, global::ZcGeTol* a2) => default;
     internal static int GeCylinderIntersectWith(global::ZcGeCylinder* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
     internal static bool GeCylinderIsClosed(global::ZcGeCylinder* a0, global::ZcGeTol* a1) => default;
+    internal static int GeEllipticalArc2dIntersectWith(global::ZcGeEllipArc2d* a0, global::ZcGeLinearEnt2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeEllipticalArc2dIsCircular(global::ZcGeEllipArc2d* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeEllipticalArc2dIsInside(global::ZcGeEllipArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
     internal static global::System.IntPtr GeEntity2dCopy(global::ZcGeEntity2d* a0) => default;
     internal static global::System.IntPtr GeEntity3dCopy(global::ZcGeEntity3d* a0) => default;
     internal static char* GeEntityClassName(void* a0) => default;
+    internal static void GeFreeArray(double* a0) { }
     internal static void GeFreeArray(global::ZcGeCurve3d** a0) { }
+    internal static void GeFreeArray(global::ZcGePoint2d* a0) { }
     internal static void GeFreeArray(global::ZcGePoint3d* a0) { }
     internal static void GeFreeArray(global::ZcGePointOnCurve3d** a0) { }
     internal static global::System.IntPtr GeIntervalNew() => default;
@@ -160,6 +168,9 @@ internal unsafe partial class Module1
     internal static int GeLinearEntity3dProjectedIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) => default;
     internal static double GeLineSeg2dLength(global::ZcGeLineSeg2d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
     internal static global::System.IntPtr GenericTextureNew() => default;
+    internal static int GeNurbCurve2dC1Discontinuities(global::ZcGeNurbCurve2d* a0, double** a1, global::ZcGeTol* a2) => default;
+    internal static int GeNurbCurve2dG1Discontinuities(global::ZcGeNurbCurve2d* a0, double** a1, global::ZcGeTol* a2) => default;
+    internal static void GeNurbCurve2dSetFitData(global::ZcGeNurbCurve2d* a0, global::ZcGePoint2dArray* a1, global::ZcGeVector2d* a2, global::ZcGeVector2d* a3, global::ZcGeTol* a4) { }
     internal static int GePlanarEntityClosestPointToLinearEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityClosestPointToPlanarEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityIntersectWith(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
@@ -197,6 +208,7 @@ internal unsafe partial class Module1
     internal static int GripDataPtrArrayLength(global::ZcDbGripDataPtrArray* a0) => default;
     internal static void GripDataPtrArrayRemoveAt(global::ZcDbGripDataPtrArray* a0, int a1) { }
     internal static void GripDataPtrArraySetLogicalLength(global::ZcDbGripDataPtrArray* a0, int a1) { }
+    internal static int HostApplicationServicesFindFile(global::ZcDbHostApplicationServices* a0, char** a1, char* a2, global::ZcDbDatabase* a3, int a4) => default;
     internal static void hqb(global::br* a0, int a1) { }
     internal static void hqh(global::bo* a0, int a1) { }
     internal static int hqw(global::br* a0, void** a1, int a2) => default;
@@ -628,7 +640,11 @@ internal unsafe partial class Module1
     internal static int sfr(global::ZcDbViewportTableRecord* a0) => default;
     internal static global::Zcad.ErrorStatus shz(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1, global::ZcDb.Visibility a2, bool a3) => default;
     internal static global::ZcDb.Visibility sia(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1) => default;
+    internal static global::System.IntPtr SkyBackgroundTraitsGetSkyParameters(global::ZcGiSkyBackgroundTraits* a0) => default;
+    internal static void SkyBackgroundTraitsSetSkyParameters(global::ZcGiSkyBackgroundTraits* a0, global::ZcGiSkyParameters* a1) { }
     internal static void soj(global::ZcGeInterval* a0, double a1) { }
+    internal static int SolidBackgroundTraitsGetColor(global::ZcGiSolidBackgroundTraits* a0) => default;
+    internal static void SolidBackgroundTraitsSetColor(global::ZcGiSolidBackgroundTraits* a0, int a1) { }
     internal static void som(global::ZcGeEntity2d* a0) { }
     internal static void srn(global::ZcGeCurveBoundary* a0) { }
     internal static void ssg(global::ZcGeInterval* a0) { }

@@ -110,5 +110,16 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             Interop.Check((int)Module1.SymbolTableNewIterator(GetUnmanagedObject(), &pIterator, true, m_skipDeleted));
             return new SymbolTableEnumerator((IntPtr)pIterator, true, m_skipDeleted);
         }
+
+        /// <summary>
+        /// A second wrapper of the same native table (not owning it) that skips erased records as
+        /// this one does.
+        /// </summary>
+        private protected virtual SymbolTable Copy()
+        {
+            SymbolTable table = (SymbolTable)RXObject.Create(UnmanagedObject, false);
+            table.m_skipDeleted = m_skipDeleted;
+            return table;
+        }
     }
 }

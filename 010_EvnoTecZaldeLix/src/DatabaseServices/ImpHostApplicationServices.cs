@@ -6,7 +6,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     using System.Runtime.InteropServices;
     using System.Windows;
 
-    internal class ImpHostApplicationServices : HostApplicationServices
+    internal partial class ImpHostApplicationServices : HostApplicationServices
     {
         /// <summary>
         /// Ignores autoDelete and always passes false, so this wrapper never frees the shared

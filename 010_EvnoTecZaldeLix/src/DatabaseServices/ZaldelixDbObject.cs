@@ -617,11 +617,11 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		/// raises a corrupted-state exception, so the base disposal is still reached.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// True means an explicit Dispose call; false means the finalizer path, where other
 			// managed objects may already be gone.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.Geometry
     /// Wraps a native 2D elliptical arc.
     /// </summary>
     [Wrapper("ZcGeEllipArc2d")]
-    public sealed class EllipticalArc2d : Curve2d
+    public sealed partial class EllipticalArc2d : Curve2d
     {
         internal unsafe ZcGeEllipArc2d* GetUnmanagedObject()
         {

@@ -9,7 +9,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 	/// <summary>
 	/// Concrete class that wraps a native pointer in the abstract SkyBackgroundTraits.
 	/// </summary>
-	internal sealed class ImpSkyBackgroundTraits : SkyBackgroundTraits
+	internal sealed partial class ImpSkyBackgroundTraits : SkyBackgroundTraits
 	{
 		public ImpSkyBackgroundTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{

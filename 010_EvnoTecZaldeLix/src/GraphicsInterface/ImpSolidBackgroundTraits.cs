@@ -9,7 +9,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 	/// <summary>
 	/// Concrete class that wraps a native pointer in the abstract SolidBackgroundTraits.
 	/// </summary>
-	internal sealed class ImpSolidBackgroundTraits : SolidBackgroundTraits
+	internal sealed partial class ImpSolidBackgroundTraits : SolidBackgroundTraits
 	{
 		public ImpSolidBackgroundTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{

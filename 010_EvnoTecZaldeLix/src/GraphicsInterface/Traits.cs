@@ -9,6 +9,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class NonEntityTraits : DrawableTraits
     {
         private protected NonEntityTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+        private protected NonEntityTraits() { }
         // The native non-entity traits hold none of the entity traits: each of these throws.
         public override void SetSelectionMarker(IntPtr markerId) => throw new NotSupportedException();
         public override short Color { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }

@@ -50,7 +50,7 @@ static class G
         GetOrAdd("EvnoTec.ZaldeLix.Geometry", "KnotCollection", "partialclass");
         GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapContext", "partialclass");
         GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapInfo", "partialclass");
-        foreach (var c in new[] { "MLeader", "Mline", "MlineStyle" }) GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", c, "partialclass");
+        foreach (var c in new[] { "MLeader", "MLeaderStyle", "Mline", "MlineStyle" }) GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", c, "partialclass");
         for (int it = 0; it < iters; it++)
         {
             Report.Clear();
