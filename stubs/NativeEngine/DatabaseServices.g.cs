@@ -81,7 +81,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static void DestroyPointCloudColorRamp(global::ZcDbPointCloudColorRamp* a0) { }
         public static void DestroySmartBlockPropertyArray(global::NativeSmartBlockPropertyArray* a0, int a1) { }
         public static void GenerateUsageData(global::ZcDbLayerTable* a0) { }
-        public static int GetActiveResolution(global::ZcDbGeoMap* a0) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.GeomapResolution GetActiveResolution(global::ZcDbGeoMap* a0) => default;
         public static global::EvnoTec.ZaldeLix.DatabaseServices.TypeOfCoordinates GetCoordType(global::ZcDbGeoLocation* a0) => default;
         public static double GetExposure(global::ZcGiPhotographicExposureParameters* a0) => default;
         public static global::EvnoTec.ZaldeLix.DatabaseServices.GISLayerType GetGISLayerType(global::ZcDbGISLayerGroup* a0) => default;
@@ -92,7 +92,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static int GetImageVertices(global::ZcDbGeoMap* a0, global::ZcGePoint3dArray* a1) => default;
         public static double GetImageWidth(global::ZcDbGeoMap* a0) => default;
         public static uint GetLOD(global::ZcDbGeoMap* a0) => default;
-        public static int GetMapType(global::ZcDbGeoMap* a0) => default;
+        public static global::EvnoTec.ZaldeLix.DatabaseServices.GeomapType GetMapType(global::ZcDbGeoMap* a0) => default;
         public static global::EvnoTec.ZaldeLix.DatabaseServices.MapLayerType GetMapType(global::ZcDbGISMapLayer* a0) => default;
         public static double GetNorthDirection(global::ZcDbGeoLocation* a0) => default;
         public static global::EvnoTec.ZaldeLix.DatabaseServices.UnitsValue GetVerticalUnits(global::ZcDbGeoLocation* a0) => default;

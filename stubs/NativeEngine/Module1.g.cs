@@ -142,6 +142,12 @@ internal unsafe partial class Module1
     internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, double* a2, global::ZcGeTol* a3) => default;
     internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
     internal static bool GeCurve3dIsPlanar(global::ZcGeCurve3d* a0, global::ZcGePlane** a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeCurveBoundaryCopy(global::ZcGeCurveBoundary* a0) => default;
+    internal static void GeCurveBoundarySet(global::ZcGeCurveBoundary* a0, int a1, global::ZcGeEntity3d** a2, global::ZcGeCurve2d** a3, bool a4, bool a5) { }
+    internal static void GeCurveCurveInt2dSet(global::ZcGeCurveCurveInt2d* a0, global::ZcGeCurve2d* a1, global::ZcGeCurve2d* a2, global::ZcGeInterval* a3, global::ZcGeInterval* a4, global::ZcGeTol* a5) { }
+    internal static void GeCurveCurveInt2dSet(global::ZcGeCurveCurveInt2d* a0, global::ZcGeCurve2d* a1, global::ZcGeCurve2d* a2, void* a3, void* a4, global::ZcGeTol* a5) { }
+    internal static void GeCurveCurveInt3dSet(global::ZcGeCurveCurveInt3d* a0, global::ZcGeCurve3d* a1, global::ZcGeCurve3d* a2, global::ZcGeInterval* a3, global::ZcGeInterval* a4, global::ZcGeVector3d* a5, global::ZcGeTol* a6) { }
+    internal static void GeCurveCurveInt3dSet(global::ZcGeCurveCurveInt3d* a0, global::ZcGeCurve3d* a1, global::ZcGeCurve3d* a2, void* a3, void* a4, global::ZcGeVector3d* a5, global::ZcGeTol* a6) { }
     internal static int GeCylinderIntersectWith(global::ZcGeCylinder* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
     internal static bool GeCylinderIsClosed(global::ZcGeCylinder* a0, global::ZcGeTol* a1) => default;
     internal static int GeEllipticalArc2dIntersectWith(global::ZcGeEllipArc2d* a0, global::ZcGeLinearEnt2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
@@ -343,7 +349,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static void* @new(int a0) => default;
+    internal static int @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
@@ -636,6 +642,11 @@ internal unsafe partial class Module1
     internal static void sde(global::ZcDbAssocDependency* a0) { }
     internal static void sdt(global::ZcUnderlayLayer* a0) { }
     internal static global::ZcUnderlayLayer* sdu(global::ZcUnderlayLayer* a0, global::ZcUnderlayLayer* a1) => default;
+    internal static bool SectionManagerIteratorDone(global::ZcDbSectionManagerIterator* a0) => default;
+    internal static void SectionManagerIteratorObjectId(global::ZcDbSectionManagerIterator* a0, global::ZcDbObjectId* a1) { }
+    internal static void SectionManagerIteratorStart(global::ZcDbSectionManagerIterator* a0) { }
+    internal static void SectionManagerIteratorStep(global::ZcDbSectionManagerIterator* a0) { }
+    internal static global::System.IntPtr SectionManagerNewIterator(global::ZcDbSectionManager* a0) => default;
     internal static void SetIdFilter(global::ZcRxOverrule* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static int sfr(global::ZcDbViewportTableRecord* a0) => default;
     internal static global::Zcad.ErrorStatus shz(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1, global::ZcDb.Visibility a2, bool a3) => default;
@@ -643,6 +654,8 @@ internal unsafe partial class Module1
     internal static global::System.IntPtr SkyBackgroundTraitsGetSkyParameters(global::ZcGiSkyBackgroundTraits* a0) => default;
     internal static void SkyBackgroundTraitsSetSkyParameters(global::ZcGiSkyBackgroundTraits* a0, global::ZcGiSkyParameters* a1) { }
     internal static void soj(global::ZcGeInterval* a0, double a1) { }
+    internal static int Solid3dSliceByPlane(global::ZcDb3dSolid* a0, global::ZcGePlane* a1, bool a2, global::ZcDb3dSolid** a3) => default;
+    internal static int Solid3dSliceBySurface(global::ZcDb3dSolid* a0, global::ZcDbSurface* a1, bool a2, global::ZcDb3dSolid** a3) => default;
     internal static int SolidBackgroundTraitsGetColor(global::ZcGiSolidBackgroundTraits* a0) => default;
     internal static void SolidBackgroundTraitsSetColor(global::ZcGiSolidBackgroundTraits* a0, int a1) { }
     internal static void som(global::ZcGeEntity2d* a0) { }

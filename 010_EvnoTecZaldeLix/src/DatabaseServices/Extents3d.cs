@@ -12,5 +12,14 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     {
         internal Point3d m_min;
         internal Point3d m_max;
+
+        /// <summary>
+        /// Back to the zero state: both corners at the origin.
+        /// </summary>
+        internal void init()
+        {
+            m_min = new Point3d();
+            m_max = new Point3d();
+        }
     }
 }
