@@ -31,6 +31,8 @@ internal unsafe partial class Module1
     internal static int BlockReferenceGeometryExtentsBestFit(global::ZcDbBlockReference* a0, global::ZcDbExtents* a1, global::ZcGeMatrix3d* a2) => default;
     internal static int BlockTableRecordNewIterator(global::ZcDbBlockTableRecord* a0, global::ZcDbBlockTableRecordIterator** a1, bool a2, bool a3) => default;
     internal static bool c5ObjIdIsEqualTo(global::ZcDbStub* a0, global::ZcDbStub* a1) => default;
+    internal static void CompositeFilteredBlockIteratorNext(global::ZcDbCompositeFilteredBlockIterator* a0, global::ZcDbObjectId* a1) { }
+    internal static void CompositeFilteredBlockIteratorStart(global::ZcDbCompositeFilteredBlockIterator* a0) { }
     internal static global::System.IntPtr CreateManagedObjectPeer(char* a0, global::System.IntPtr a1) => default;
     internal static global::ZcGeCurve2d* Curve2dArrayAt(global::km* a0, int a1) => default;
     internal static void Curve2dArrayInsertAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
@@ -308,6 +310,8 @@ internal unsafe partial class Module1
     internal static object kll(global::ZcValue* a0) => default;
     internal static object klm(global::ZcValue* a0) => default;
     internal static bool kph(global::ZcDbAssocDependency* a0) => default;
+    internal static global::System.IntPtr LayerFilterNestedAt(global::ZcLyLayerFilter* a0, int a1) => default;
+    internal static int LayerFilterNestedCount(global::ZcLyLayerFilter* a0) => default;
     internal static void LayerStateManagerReactorAddRef(global::LayerStateManagerReactorImpl* a0, long a1) { }
     internal static global::LayerStateManagerReactorImpl* LayerStateManagerReactorCreate(global::ZcDbLayerStateManager* a0, global::System.IntPtr a1) => default;
     internal static void LayerStateManagerReactorRelease(global::LayerStateManagerReactorImpl* a0, long a1) { }

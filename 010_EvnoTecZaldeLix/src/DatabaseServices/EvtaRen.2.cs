@@ -156,7 +156,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 namespace EvnoTec.ZaldeLix.GraphicsInterface
 {
     [Wrapper("ZcGiShadowParameters")]
-    public class ShadowParameters : RXObject
+    public partial class ShadowParameters : RXObject
     {
         protected internal ShadowParameters(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
         {

@@ -102,6 +102,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class ViewportTraits : NonEntityTraits
     {
         private protected ViewportTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiViewportTraits* GetImpObj() => (ZcGiViewportTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiContextualColors")]

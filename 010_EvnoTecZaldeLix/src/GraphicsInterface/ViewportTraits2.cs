@@ -45,6 +45,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 				// Always null, so tone operator parameters are unavailable here.
 				return null;
 			}
+			set
+			{ }
 		}
 
 		public override Transparency Transparency

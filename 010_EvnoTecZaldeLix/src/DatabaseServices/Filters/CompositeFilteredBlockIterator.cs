@@ -11,7 +11,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices.Filters
 	/// flag.
 	/// </summary>
 	[Wrapper("AcDbCompositeFilteredBlockIterator")]
-	public unsafe class CompositeFilteredBlockIterator : DisposableWrapper, IEnumerator
+	public unsafe partial class CompositeFilteredBlockIterator : DisposableWrapper, IEnumerator
 	{
 		internal ZcDbCompositeFilteredBlockIterator* GetImpObj()
 		{

@@ -1,0 +1,17 @@
+using System;
+
+namespace EvnoTec.ZaldeLix.GraphicsInterface
+{
+    // ShadowParameters (DatabaseServices/EvtaRen.2.cs) as ShadowParameters2 reaches it.
+    public partial class ShadowParameters
+    {
+        /// <summary>
+        /// No native object backs a wrapper made this way.
+        /// </summary>
+        protected ShadowParameters()
+        {
+        }
+
+        internal unsafe ZcGiShadowParameters* GetImpObj() => GetUnmanagedObject();
+    }
+}
