@@ -47,6 +47,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         internal static char* NativeDescription(global::ZcDbMlineStyle* a0) => default;
         internal static int NativeElementCount(global::ZcDbMlineStyle* a0) => default;
         internal static int NativeFillColor(global::ZcDbMlineStyle* a0) => default;
+        internal static void NativeGetElementAt(global::ZcDbMlineStyle* a0, int a1, double* a2, global::ZcCmColor* a3, global::ZcDbObjectId* a4) { }
         internal static char* NativeName(global::ZcDbMlineStyle* a0) => default;
         internal static void NativeRemoveElementAt(global::ZcDbMlineStyle* a0, int a1) { }
         internal static void NativeReset(global::ZcDbMlineStyle* a0) { }

@@ -353,7 +353,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static int @new(int a0) => default;
+    internal static void* @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;

@@ -385,6 +385,7 @@ static class G
     static void AddMember(TypeM tm, string name, SyntaxNode access, SemanticModel sm, bool isStatic, Diagnostic d, ITypeSymbol knownRet = null)
     {
         // access: the expression naming the member (MemberAccess or IdentifierName)
+        if (tm.Kind == "partialclass" && (name == "GetUnmanagedObject" || name == "GetImpObj")) return; // the wrapper's own accessors, never native
         var expr = access as ExpressionSyntax;
         while (expr.Parent is MemberAccessExpressionSyntax pm && pm.Name == expr) expr = pm;
         string stat = (isStatic || tm.Kind == "module") ? "static " : "";
