@@ -125,6 +125,7 @@ internal unsafe partial class Module1
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.SubentityType FullSubentPathType(global::ZcDbFullSubentPath* a0) => default;
     internal static global::System.IntPtr GeCircularArc2dGetTangent(global::ZcGeCircArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
     internal static int GeCircularArc2dIntersectWith(global::ZcGeCircArc2d* a0, global::ZcGeLinearEnt2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeCircularArc2dIntersectWithArc(global::ZcGeCircArc2d* a0, global::ZcGeCircArc2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
     internal static bool GeCircularArc2dIsInside(global::ZcGeCircArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
     internal static int GeConeIntersectWith(global::ZcGeCone* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
     internal static bool GeConeIsClosed(global::ZcGeCone* a0, global::ZcGeTol* a1) => default;
@@ -575,6 +576,7 @@ internal unsafe partial class Module1
     internal static int rpx(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, global::ZcDbAssocAction* a1, global::EvnoTec.ZaldeLix.ZcDbAssocStatus a2) => default;
     internal static int rqa(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, global::ZcDbObjectIdArray* a1, bool a2) => default;
     internal static int rqe(global::ZcDbSurface* a0, global::ZcDbSurface.WireframeType a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.Surface.WireframeTypeEnum rqf(global::ZcDbSurface* a0) => default;
     internal static double rqn(global::EvnoTec.ZaldeLix.ZcDbAssocOffsetSurfaceActionBody* a0, int a1, int a2) => default;
     internal static double rrs(global::EvnoTec.ZaldeLix.ZcDbAssocRevolvedSurfaceActionBody* a0, int a1, int a2) => default;
     internal static double rse(global::EvnoTec.ZaldeLix.ZcDbAssocSweptSurfaceActionBody* a0, int a1, int a2) => default;

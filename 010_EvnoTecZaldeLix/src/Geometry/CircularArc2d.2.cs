@@ -27,5 +27,18 @@ namespace EvnoTec.ZaldeLix.Geometry
         {
             return Module1.GeCircularArc2dIsInside(GetUnmanagedObject(), (ZcGePoint2d*)&point, (ZcGeTol*)&tol);
         }
+
+        public unsafe Point2d[] IntersectWith(CircularArc2d arc, Tolerance tol)
+        {
+            ZcGePoint2d* pPoints = null;
+            int count = Module1.GeCircularArc2dIntersectWithArc(GetUnmanagedObject(), arc.GetUnmanagedObject(), &pPoints, (ZcGeTol*)&tol);
+            Point2d[] result = new Point2d[count];
+            for (int i = 0; i < count; i++)
+            {
+                result[i] = ((Point2d*)pPoints)[i];
+            }
+            Module1.GeFreeArray(pPoints);
+            return result;
+        }
     }
 }
