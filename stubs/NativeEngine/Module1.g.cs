@@ -80,6 +80,11 @@ internal unsafe partial class Module1
     internal static void delete(long a0, ulong a1) { }
     internal static void delete(void* a0, int a1) { }
     internal static void delete(void* a0, ulong a1) { }
+    internal static int DimAssocAddToDimensionReactor(global::ZcDbDimAssoc* a0, bool a1) => default;
+    internal static int DimAssocPost(global::ZcDbDimAssoc* a0, global::ZcDbObjectId* a1, global::ZcDbObjectId* a2, bool a3) => default;
+    internal static int DimAssocRemoveAssociativity(global::ZcDbDimAssoc* a0, bool a1) => default;
+    internal static int DimAssocRemovePointRef(global::ZcDbDimAssoc* a0, bool a1) => default;
+    internal static int DimAssocUpdateDimension(global::ZcDbDimAssoc* a0, bool a1, bool a2) => default;
     internal static global::System.IntPtr DimDataPtrArrayAt(global::ZcDbDimDataPtrArray* a0, int a1) => default;
     internal static int DimDataPtrArrayLength(global::ZcDbDimDataPtrArray* a0) => default;
     internal static int DimensionDimalttz(global::ZcDbDimension* a0) => default;
@@ -105,6 +110,7 @@ internal unsafe partial class Module1
     internal static global::ZcMgDynamicLinkerReactor* DynamicLinkerReactorCreate(global::ZcRxDynamicLinker* a0, global::System.IntPtr a1) => default;
     internal static void DynamicLinkerReactorRemoveEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
     internal static global::System.IntPtr EdgeStyleCopy(global::ZcGiEdgeStyle* a0) => default;
+    internal static int EntityGetGeomExtents(global::ZcDbEntity* a0, global::ZcDbExtents* a1) => default;
     internal static int EntityGetSubentPathsAtGsMarker(global::ZcDbEntity* a0, int a1, global::System.IntPtr a2, global::ZcGePoint3d* a3, global::ZcGeMatrix3d* a4, global::ZcDbObjectId* a5, int a6, global::ZcDbFullSubentPath** a7, int* a8) => default;
     internal static string ExtensionLoaderCheckFilePath(string a0) => default;
     internal static global::System.IntPtr FaceStyleCopy(global::ZcGiFaceStyle* a0) => default;
@@ -217,6 +223,11 @@ internal unsafe partial class Module1
     internal static int GripDataPtrArrayLength(global::ZcDbGripDataPtrArray* a0) => default;
     internal static void GripDataPtrArrayRemoveAt(global::ZcDbGripDataPtrArray* a0, int a1) { }
     internal static void GripDataPtrArraySetLogicalLength(global::ZcDbGripDataPtrArray* a0, int a1) { }
+    internal static global::System.IntPtr GsViewClone(global::ZcGsView* a0, bool a1, bool a2) => default;
+    internal static void GsViewEnableDefaultLighting(global::ZcGsView* a0, bool a1, int a2) { }
+    internal static void GsViewGetNumPixelsInUnitSquare(global::ZcGsView* a0, global::ZcGePoint3d* a1, global::ZcGePoint2d* a2, bool a3) { }
+    internal static void GsViewGetViewport(global::ZcGsView* a0, int* a1, int* a2, int* a3, int* a4) { }
+    internal static void GsViewSetView(global::ZcGsView* a0, global::ZcGePoint3d* a1, global::ZcGePoint3d* a2, global::ZcGeVector3d* a3, double a4, double a5, int a6) { }
     internal static int HostApplicationServicesFindFile(global::ZcDbHostApplicationServices* a0, char** a1, char* a2, global::ZcDbDatabase* a3, int a4) => default;
     internal static void hqb(global::br* a0, int a1) { }
     internal static void hqh(global::bo* a0, int a1) { }
@@ -354,7 +365,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static void* @new(int a0) => default;
+    internal static int @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;

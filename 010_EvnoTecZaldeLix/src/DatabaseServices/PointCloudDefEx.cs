@@ -5,6 +5,7 @@ using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.GraphicsInterface;
 using EvnoTec.ZaldeLix.ComponentModel;
 using Zcad;
+using ErrorStatus = EvnoTec.ZaldeLix.Runtime.ErrorStatus;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

@@ -6,6 +6,7 @@ using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.GraphicsInterface;
 using EvnoTec.ZaldeLix.ComponentModel;
 using Zcad;
+using ErrorStatus = EvnoTec.ZaldeLix.Runtime.ErrorStatus;
 using System.Collections.Generic;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
