@@ -133,6 +133,13 @@ internal unsafe partial class Module1
     internal static int GeCircularArc2dIntersectWith(global::ZcGeCircArc2d* a0, global::ZcGeLinearEnt2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
     internal static int GeCircularArc2dIntersectWithArc(global::ZcGeCircArc2d* a0, global::ZcGeCircArc2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
     internal static bool GeCircularArc2dIsInside(global::ZcGeCircArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeCircularArc3dClosestPointToPlane(global::ZcGeCircArc3d* a0, global::ZcGePlanarEnt* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static global::System.IntPtr GeCircularArc3dGetTangent(global::ZcGeCircArc3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeCircularArc3dIntersectWithArc(global::ZcGeCircArc3d* a0, global::ZcGeCircArc3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeCircularArc3dIntersectWithLine(global::ZcGeCircArc3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeCircularArc3dIntersectWithPlane(global::ZcGeCircArc3d* a0, global::ZcGePlanarEnt* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCircularArc3dIsInside(global::ZcGeCircArc3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeCircularArc3dProjectedIntersectWith(global::ZcGeCircArc3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeVector3d* a2, global::ZcGePoint3d** a3, global::ZcGeTol* a4) => default;
     internal static int GeConeIntersectWith(global::ZcGeCone* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
     internal static bool GeConeIsClosed(global::ZcGeCone* a0, global::ZcGeTol* a1) => default;
     internal static double GeCurve3dGetArea(global::ZcGeCurve3d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
@@ -162,6 +169,12 @@ internal unsafe partial class Module1
     internal static int GeEllipticalArc2dIntersectWith(global::ZcGeEllipArc2d* a0, global::ZcGeLinearEnt2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
     internal static bool GeEllipticalArc2dIsCircular(global::ZcGeEllipArc2d* a0, global::ZcGeTol* a1) => default;
     internal static bool GeEllipticalArc2dIsInside(global::ZcGeEllipArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeEllipticalArc3dClosestPointToPlane(global::ZcGeEllipArc3d* a0, global::ZcGePlanarEnt* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeEllipticalArc3dIntersectWithLine(global::ZcGeEllipArc3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeEllipticalArc3dIntersectWithPlane(global::ZcGeEllipArc3d* a0, global::ZcGePlanarEnt* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeEllipticalArc3dIsCircular(global::ZcGeEllipArc3d* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeEllipticalArc3dIsInside(global::ZcGeEllipArc3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeEllipticalArc3dProjectedIntersectWith(global::ZcGeEllipArc3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeVector3d* a2, global::ZcGePoint3d** a3, global::ZcGeTol* a4) => default;
     internal static global::System.IntPtr GeEntity2dCopy(global::ZcGeEntity2d* a0) => default;
     internal static global::System.IntPtr GeEntity3dCopy(global::ZcGeEntity3d* a0) => default;
     internal static char* GeEntityClassName(void* a0) => default;
@@ -186,6 +199,11 @@ internal unsafe partial class Module1
     internal static int GeNurbCurve2dC1Discontinuities(global::ZcGeNurbCurve2d* a0, double** a1, global::ZcGeTol* a2) => default;
     internal static int GeNurbCurve2dG1Discontinuities(global::ZcGeNurbCurve2d* a0, double** a1, global::ZcGeTol* a2) => default;
     internal static void GeNurbCurve2dSetFitData(global::ZcGeNurbCurve2d* a0, global::ZcGePoint2dArray* a1, global::ZcGeVector2d* a2, global::ZcGeVector2d* a3, global::ZcGeTol* a4) { }
+    internal static int GeNurbCurve3dC1Discontinuities(global::ZcGeNurbCurve3d* a0, double** a1, global::ZcGeTol* a2) => default;
+    internal static int GeNurbCurve3dG1Discontinuities(global::ZcGeNurbCurve3d* a0, double** a1, global::ZcGeTol* a2) => default;
+    internal static void GeNurbCurve3dSetFitData(global::ZcGeNurbCurve3d* a0, global::ZcGePoint3dArray* a1, global::ZcGeVector3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) { }
+    internal static void GeNurbCurve3dSetFitDataOfDegree(global::ZcGeNurbCurve3d* a0, int a1, global::ZcGePoint3dArray* a2, global::ZcGeTol* a3) { }
+    internal static void GeNurbCurve3dSetFitDataWithKnots(global::ZcGeNurbCurve3d* a0, global::ZcGeKnotVector* a1, global::ZcGePoint3dArray* a2, global::ZcGeVector3d* a3, global::ZcGeVector3d* a4, global::ZcGeTol* a5, bool a6) { }
     internal static int GePlanarEntityClosestPointToLinearEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityClosestPointToPlanarEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityIntersectWith(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
