@@ -23,6 +23,8 @@ internal unsafe partial class Module1
     internal static void AssocEvaluationCallbackEndActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
     internal static void AssocEvaluationCallbackEndActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, global::ZcDbObject* a3) { }
     internal static void AssocEvaluationCallbackSetActionEvaluationErrorStatus(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, int a2, global::System.IntPtr a3, global::ZcDbObject* a4, void* a5) { }
+    internal static bool AssocPersSubentIdIsNull(global::EvnoTec.ZaldeLix.ZcDbAssocPersSubentId* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.SubentityType AssocPersSubentIdSubentType(global::EvnoTec.ZaldeLix.ZcDbAssocPersSubentId* a0, global::ZcDbEntity* a1) => default;
     internal static bool AssocVariableCallbackCanBeErased(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1) => default;
     internal static void AssocVariableCallbackRelease(global::ZcDbAssocVariableCallback* a0) { }
     internal static char* AssocVariableCallbackValidateNameAndExpression(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1, char* a2, char* a3) => default;
@@ -383,7 +385,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static int @new(int a0) => default;
+    internal static void* @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
@@ -768,10 +770,22 @@ internal unsafe partial class Module1
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus ueg(global::ZcRxClass* a0, global::ZcRxOverrule* a1) => default;
     internal static bool ueh(global::ZcRxObject* a0, global::ZcRxClass* a1) => default;
     internal static void uei(global::ZcRxClass* a0, global::ZcRxOverrule* a1, bool a2) { }
+    internal static char* UnderlayDefinitionGetItemName(global::ZcDbUnderlayDefinition* a0) => default;
+    internal static char* UnderlayDefinitionGetSourceFileName(global::ZcDbUnderlayDefinition* a0) => default;
+    internal static int UnderlayDefinitionLoad(global::ZcDbUnderlayDefinition* a0, char* a1) => default;
+    internal static int UnderlayDefinitionSetItemName(global::ZcDbUnderlayDefinition* a0, char* a1) => default;
+    internal static int UnderlayDefinitionSetSourceFileName(global::ZcDbUnderlayDefinition* a0, char* a1) => default;
+    internal static void UnderlayDefinitionUnload(global::ZcDbUnderlayDefinition* a0) { }
     internal static nint UnderlayFileGetItem(global::ZcDbUnderlayFile* a0, int a1) => default;
     internal static int UnderlayFileItemCount(global::ZcDbUnderlayFile* a0) => default;
+    internal static void UnderlayReferenceGetDefinitionId(global::ZcDbUnderlayReference* a0, global::ZcDbObjectId* a1) { }
     internal static nint UnderlayReferenceGetLayer(global::ZcDbUnderlayReference* a0, int a1) => default;
+    internal static void UnderlayReferenceGetScaleFactors(global::ZcDbUnderlayReference* a0, global::ZcGeScale3d* a1) { }
+    internal static double UnderlayReferenceHeight(global::ZcDbUnderlayReference* a0) => default;
     internal static int UnderlayReferenceLayerCount(global::ZcDbUnderlayReference* a0) => default;
+    internal static int UnderlayReferenceSetDefinitionId(global::ZcDbUnderlayReference* a0, global::ZcDbObjectId* a1) => default;
+    internal static int UnderlayReferenceSetScaleFactors(global::ZcDbUnderlayReference* a0, global::ZcGeScale3d* a1) => default;
+    internal static double UnderlayReferenceWidth(global::ZcDbUnderlayReference* a0) => default;
     internal static global::OdMgObjectReactor* uws(global::ZcDbObject* a0, global::System.IntPtr a1) => default;
     internal static void uwt(global::OdMgObjectReactor* a0) { }
     internal static global::System.IntPtr WoodTextureNew() => default;

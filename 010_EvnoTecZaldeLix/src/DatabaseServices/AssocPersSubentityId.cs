@@ -6,7 +6,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// null check.
     /// </summary>
     [EvnoTec.ZaldeLix.Runtime.Wrapper("AcDbAssocPersSubentId")]
-    public abstract class AssocPersSubentityId :
+    public abstract partial class AssocPersSubentityId :
         EvnoTec.ZaldeLix.Runtime.RXObject
     {
         private bool mbImpObjIsRCW;

@@ -5,7 +5,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// Concrete subentity id wrapper with no added members.
     /// </summary>
     [EvnoTec.ZaldeLix.Runtime.Wrapper("AcDbAssocSimplePersSubentId")]
-    public class AssocSimplePersSubentId : EvnoTec.ZaldeLix.DatabaseServices.AssocPersSubentityId
+    public partial class AssocSimplePersSubentId : EvnoTec.ZaldeLix.DatabaseServices.AssocPersSubentityId
     {
         internal unsafe EvnoTec.ZaldeLix.ZcDbAssocSimplePersSubentId* GetUnmanagedObject()
         {

@@ -5,7 +5,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// Subentity id wrapper for a single edge, with no added members.
     /// </summary>
     [EvnoTec.ZaldeLix.Runtime.Wrapper("AcDbAssocSingleEdgePersSubentId")]
-    public class AssocSingleEdgePersSubentId : EvnoTec.ZaldeLix.DatabaseServices.AssocPersSubentityId
+    public partial class AssocSingleEdgePersSubentId : EvnoTec.ZaldeLix.DatabaseServices.AssocPersSubentityId
     {
         internal unsafe EvnoTec.ZaldeLix.ZcDbAssocSingleEdgePersSubentId* GetUnmanagedObject()
         {

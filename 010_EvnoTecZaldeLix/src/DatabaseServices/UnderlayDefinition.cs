@@ -7,7 +7,7 @@ using EvnoTec.ZaldeLix.Runtime;
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
 	[EvnoTec.ZaldeLix.Runtime.Wrapper("ZcDbUnderlayDefinition")]
-	public abstract class UnderlayDefinition : DBObject
+	public abstract partial class UnderlayDefinition : DBObject
 	{
 		/// <summary>
 		/// Typed view shared by the DWF, DGN and PDF definitions; null for a null wrapper.

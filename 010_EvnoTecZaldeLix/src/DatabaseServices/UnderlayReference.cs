@@ -14,6 +14,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		[UnitType(UnitType.Distance)]
 		public double Height
 		{
+			get => NativeHeight();
 			[Category("Geometry")]
 			set
 			{
@@ -27,6 +28,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		[UnitType(UnitType.Distance)]
 		public double Width
 		{
+			get => NativeWidth();
 			[Category("Geometry")]
 			set
 			{
