@@ -15,6 +15,11 @@ internal unsafe partial class Module1
     internal static void AssocActionBodyEvaluateOverride(global::ZcDbAssocSurfaceActionBody* a0) { }
     internal static void AssocArrayGetActionBody(global::ZcDbObjectId* a0, global::ZcDbObjectId* a1) { }
     internal static int AssocCompoundActionParamParamAtIndex(global::ZcDbAssocCompoundActionParam* a0, int a1, global::ZcDbObjectId* a2) => default;
+    internal static double AssocDimDependencyBodyEntityMeasurement(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0) => default;
+    internal static void AssocDimDependencyBodyEvaluate(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0) { }
+    internal static char* AssocDimDependencyBodyGetEntityText(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0) => default;
+    internal static bool AssocDimDependencyBodyIsEntityAttachmentChanged(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0) => default;
+    internal static int AssocDimDependencyBodySetEntityText(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0, char* a1) => default;
     internal static void AssocEvaluationCallbackBeginActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
     internal static void AssocEvaluationCallbackBeginActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, bool a3, bool a4, global::ZcDbObject* a5) { }
     internal static bool AssocEvaluationCallbackCancelActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0) => default;
@@ -23,6 +28,7 @@ internal unsafe partial class Module1
     internal static void AssocEvaluationCallbackEndActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
     internal static void AssocEvaluationCallbackEndActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, global::ZcDbObject* a3) { }
     internal static void AssocEvaluationCallbackSetActionEvaluationErrorStatus(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, int a2, global::System.IntPtr a3, global::ZcDbObject* a4, void* a5) { }
+    internal static void AssocObjectTransactionClose(global::ZcDbObject* a0) { }
     internal static bool AssocPersSubentIdIsNull(global::EvnoTec.ZaldeLix.ZcDbAssocPersSubentId* a0) => default;
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.SubentityType AssocPersSubentIdSubentType(global::EvnoTec.ZaldeLix.ZcDbAssocPersSubentId* a0, global::ZcDbEntity* a1) => default;
     internal static bool AssocVariableCallbackCanBeErased(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1) => default;

@@ -4,7 +4,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// Concrete wrapper; all behaviour comes from the base class.
     /// </summary>
     [EvnoTec.ZaldeLix.Runtime.Wrapper("AcDbAssocDimDependencyBody")]
-    public class AssocDimDependencyBody : EvnoTec.ZaldeLix.DatabaseServices.AssocDimDependencyBodyBase
+    public partial class AssocDimDependencyBody : EvnoTec.ZaldeLix.DatabaseServices.AssocDimDependencyBodyBase
     {
         internal unsafe EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* GetUnmanagedObject()
         {

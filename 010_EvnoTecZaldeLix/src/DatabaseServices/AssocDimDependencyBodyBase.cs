@@ -5,7 +5,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// supported here and always throw, so filing must go through the native object.
     /// </summary>
     [EvnoTec.ZaldeLix.Runtime.Wrapper("AcDbAssocDimDependencyBodyBase")]
-    public abstract class AssocDimDependencyBodyBase : EvnoTec.ZaldeLix.DatabaseServices.AssocDependencyBody
+    public abstract partial class AssocDimDependencyBodyBase : EvnoTec.ZaldeLix.DatabaseServices.AssocDependencyBody
     {
         private bool mbImpObjIsRCW;
 
