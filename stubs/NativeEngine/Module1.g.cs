@@ -125,6 +125,8 @@ internal unsafe partial class Module1
     internal static int FieldChildCount(global::ZcDbField* a0) => default;
     internal static global::System.IntPtr FieldGetChild(global::ZcDbField* a0, int a1) => default;
     internal static char* FieldGetFieldCode(global::ZcDbField* a0, int a1) => default;
+    internal static void FieldResultSetEvaluationStatus(global::ZcFdFieldResult* a0, int a1, int a2, char* a3) { }
+    internal static void FieldResultSetFieldValue(global::ZcFdFieldResult* a0, global::resbuf* a1) { }
     internal static int FieldSetData(global::ZcDbField* a0, char* a1, global::resbuf* a2, bool a3) => default;
     internal static int FieldSetFieldCode(global::ZcDbField* a0, char* a1, int a2, int a3, global::ZcDbField** a4) => default;
     internal static string FindFullPathName(string a0) => default;
@@ -212,6 +214,7 @@ internal unsafe partial class Module1
     internal static void GeNurbCurve3dSetFitData(global::ZcGeNurbCurve3d* a0, global::ZcGePoint3dArray* a1, global::ZcGeVector3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) { }
     internal static void GeNurbCurve3dSetFitDataOfDegree(global::ZcGeNurbCurve3d* a0, int a1, global::ZcGePoint3dArray* a2, global::ZcGeTol* a3) { }
     internal static void GeNurbCurve3dSetFitDataWithKnots(global::ZcGeNurbCurve3d* a0, global::ZcGeKnotVector* a1, global::ZcGePoint3dArray* a2, global::ZcGeVector3d* a3, global::ZcGeVector3d* a4, global::ZcGeTol* a5, bool a6) { }
+    internal static void GeNurbSurfaceSet(global::ZcGeNurbSurface* a0, int a1, int a2, int a3, int a4, int a5, int a6, global::ZcGePoint3dArray* a7, double* a8, int a9, global::ZcGeKnotVector* a10, global::ZcGeKnotVector* a11, global::ZcGeTol* a12) { }
     internal static int GePlanarEntityClosestPointToLinearEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityClosestPointToPlanarEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
     internal static int GePlanarEntityIntersectWith(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
@@ -420,6 +423,7 @@ internal unsafe partial class Module1
     internal static void nsy(global::ZcDbDimension* a0, double a1, double a2) { }
     internal static int nta(global::ZcDbDimension* a0, global::ZcDbDimStyleTableRecord* a1) => default;
     internal static bool nuc(global::ZcDbDimStyleTableRecord* a0) => default;
+    internal static int NurbSurfaceRebuild(global::ZcDbNurbSurface* a0, int a1, int a2, int a3, int a4, bool a5) => default;
     internal static void oan(global::ZcDbAuditInfo* a0) { }
     internal static global::System.IntPtr ObjectContextCollectionNewIterator(global::ZcDbObjectContextCollection* a0) => default;
     internal static bool ObjectContextIteratorDone(global::ZcDbObjectContextCollectionIterator* a0) => default;

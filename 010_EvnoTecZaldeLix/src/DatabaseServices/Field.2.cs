@@ -41,7 +41,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		/// <summary>
 		/// The LISP type code a value is stored under.
 		/// </summary>
-		private static LispDataType ValueTypeCode(object data)
+		internal static LispDataType ValueTypeCode(object data)
 		{
 			switch (data)
 			{

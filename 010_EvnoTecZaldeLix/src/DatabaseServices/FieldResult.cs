@@ -8,7 +8,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 	/// Subclasses receive computed values and the evaluation status through these two members.
 	/// </summary>
 	[Wrapper("OdFdFieldResult")]
-	public abstract class FieldResult : RXObject
+	public abstract partial class FieldResult : RXObject
 	{
 		public abstract void SetFieldValue(object pValue);
 

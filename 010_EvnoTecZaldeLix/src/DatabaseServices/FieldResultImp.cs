@@ -4,7 +4,7 @@ using EvnoTec.ZaldeLix.Geometry;
 using EvnoTec.ZaldeLix.GraphicsInterface;
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-    public class FieldResultImp
+    public partial class FieldResultImp
         : FieldResult
     {
         //----- This is internal and is used to create C# object wrapping ZRX object
