@@ -564,6 +564,22 @@ internal unsafe partial class Module1
     internal static global::System.IntPtr Point3dArrayNew() => default;
     internal static void Point3dArrayRemoveAt(global::ZcGePoint3dArray* a0, int a1) { }
     internal static void Point3dArraySetLogicalLength(global::ZcGePoint3dArray* a0, int a1) { }
+    internal static global::System.IntPtr PointCloudCropGetPlane(global::ZcDbPointCloudCrop* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudCropType PointCloudCropGetType(global::ZcDbPointCloudCrop* a0) => default;
+    internal static global::System.IntPtr PointCloudCropGetVertices(global::ZcDbPointCloudCrop* a0) => default;
+    internal static bool PointCloudCropIsInside(global::ZcDbPointCloudCrop* a0) => default;
+    internal static bool PointCloudCropIsInverted(global::ZcDbPointCloudCrop* a0) => default;
+    internal static global::ZcPointCloudItem* PointCloudItemArrayAt(global::ZcPointCloudItemArray* a0, int a1) => default;
+    internal static int PointCloudItemArrayLength(global::ZcPointCloudItemArray* a0) => default;
+    internal static float PointCloudItemBlue(global::ZcPointCloudItem* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudItemType PointCloudItemCategory(global::ZcPointCloudItem* a0) => default;
+    internal static float PointCloudItemGreen(global::ZcPointCloudItem* a0) => default;
+    internal static char* PointCloudItemGuid(global::ZcPointCloudItem* a0) => default;
+    internal static int PointCloudItemId(global::ZcPointCloudItem* a0) => default;
+    internal static char* PointCloudItemName(global::ZcPointCloudItem* a0) => default;
+    internal static char* PointCloudItemProjectName(global::ZcPointCloudItem* a0) => default;
+    internal static float PointCloudItemRed(global::ZcPointCloudItem* a0) => default;
+    internal static bool PointCloudItemVisibility(global::ZcPointCloudItem* a0) => default;
     internal static bool Polyline2dGetClosed(global::ZcDb2dPolyline* a0) => default;
     internal static int Polyline2dSetClosed(global::ZcDb2dPolyline* a0, bool a1) => default;
     internal static int pre(global::ZcDbHatch* a0) => default;
