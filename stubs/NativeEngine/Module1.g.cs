@@ -63,6 +63,13 @@ internal unsafe partial class Module1
     internal static int CurveSetFromGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d* a1, void* a2, global::ZcGeTol* a3) => default;
     internal static int DatabaseEvaluateFields(global::ZcDbDatabase* a0, int a1, char* a2, int* a3, int* a4) => default;
     internal static int DatabaseSaveAs(global::ZcDbDatabase* a0, char* a1, int a2, int a3, bool a4, int a5) => default;
+    internal static void DataCellArrayAppend(global::ip* a0, global::ZcDbDataCell* a1) { }
+    internal static void DataCellArrayInsertAt(global::ip* a0, int a1, global::ZcDbDataCell* a2) { }
+    internal static void DataCellArrayRemoveAt(global::ip* a0, int a1) { }
+    internal static void DataCellArraySetAt(global::ip* a0, int a1, global::ZcDbDataCell* a2) { }
+    internal static void DataCellArraySetLogicalLength(global::ip* a0, int a1) { }
+    internal static global::System.IntPtr DataCellCopy(global::ZcDbDataCell* a0) => default;
+    internal static bool DataCellEquals(global::ZcDbDataCell* a0, global::ZcDbDataCell* a1) => default;
     internal static bool DbDictionaryIteratorDone(global::ZcDbDictionaryIterator* a0) => default;
     internal static char* DbDictionaryIteratorName(global::ZcDbDictionaryIterator* a0) => default;
     internal static void DbDictionaryIteratorNext(global::ZcDbDictionaryIterator* a0, bool a1) { }

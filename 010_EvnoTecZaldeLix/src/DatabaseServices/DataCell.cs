@@ -11,7 +11,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 	/// ownership flag.
 	/// </summary>
 	[Wrapper("ZcDbDataCell")]
-	public sealed class DataCell : RXObject
+	public sealed partial class DataCell : RXObject
 	{
 		//InternalUse Only
 		internal unsafe ZcDbDataCell* GetUnmanagedObject() { return null == this ? null : (ZcDbDataCell*)this.UnmanagedObject; }
