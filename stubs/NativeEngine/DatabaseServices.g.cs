@@ -70,7 +70,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     internal static unsafe partial class NativeHeap
     {
         public static void OperatorDelete(global::ZcDbLoftOptions* a0, ulong a1) { }
-        public static int OperatorNew(ulong a0) => default;
+        public static global::ZcDbLoftOptions* OperatorNew(ulong a0) => default;
     }
     internal static unsafe partial class NativeMethods
     {
@@ -109,7 +109,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static bool Ole2FrameGetAutoOutputQuality(global::ZcDbOle2Frame* a0) => default;
         public static int Ole2FrameSetAutoOutputQuality(global::ZcDbOle2Frame* a0, bool a1) => default;
         public static void OperatorDelete(global::ZcCmColor* a0, int a1) { }
-        public static int OperatorNew(int a0) => default;
+        public static global::ZcCmColor* OperatorNew(int a0) => default;
         public static void PointCloudClassificationColorRampSetFrom(global::ZcDbPointCloudClassificationColorRamp* a0, global::ZcDbPointCloudClassificationColorRamp* a1) { }
         public static void PointCloudClassificationColorRampSetVisibility(global::ZcDbPointCloudClassificationColorRamp* a0, int a1, bool a2) { }
         public static bool PointCloudClassificationColorRampVisibility(global::ZcDbPointCloudClassificationColorRamp* a0, int a1) => default;

@@ -371,6 +371,7 @@ internal unsafe partial class Module1
     internal static int LineSetEndPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) => default;
     internal static int LineSetStartPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) => default;
     internal static global::System.IntPtr LinkedTableDataNew() => default;
+    internal static nint LoftOptionsNew() => default;
     internal static object LwConvertToString(int a0) => default;
     internal static nint MarbleTextureNew() => default;
     internal static nint MaterialColorCopy(global::ZcGiMaterialColor* a0) => default;
@@ -401,7 +402,7 @@ internal unsafe partial class Module1
     internal static void mxu(global::ZcCmColor* a0, char* a1, ulong a2) { }
     internal static int ndv(global::ZcDbDatabase* a0) => default;
     internal static int ndx(global::ZcDbDatabase* a0) => default;
-    internal static void* @new(int a0) => default;
+    internal static int @new(int a0) => default;
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
@@ -742,6 +743,8 @@ internal unsafe partial class Module1
     internal static char* SummaryInfoRevisionNumber(global::ZcDbDatabaseSummaryInfo* a0) => default;
     internal static char* SummaryInfoSubject(global::ZcDbDatabaseSummaryInfo* a0) => default;
     internal static char* SummaryInfoTitle(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static int SweepOptionsCheckSweepCurve(global::ZcDbSweepOptions* a0, global::ZcDbEntity* a1, int* a2, global::ZcGePoint3d* a3, global::ZcGeVector3d* a4, bool* a5, double* a6, bool a7) => default;
+    internal static global::System.IntPtr SweepOptionsNew() => default;
     internal static int SymbolTableIteratorGetRecordId(global::ZcDbSymbolTableIterator* a0, global::ZcDbObjectId* a1) => default;
     internal static int SymbolTableNewIterator(global::ZcDbSymbolTable* a0, global::ZcDbSymbolTableIterator** a1, bool a2, bool a3) => default;
     internal static char* SymbolUtilityServicesRegAppZcadName() => default;

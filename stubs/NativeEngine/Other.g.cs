@@ -52,7 +52,7 @@ internal enum SplineType {  }
 internal static unsafe partial class ZcadTextEditor
 {
     public static void delete(global::ZcCmColor* a0, int a1) { }
-    public static int @new(int a0) => default;
+    public static global::ZcCmColor* @new(int a0) => default;
     public static void* zcdbCreateTextEditor(global::ZcDbMText* a0) => default;
     public static double zcdbTextEditorActualHeight(global::ZcDbTextEditor* a0) => default;
     public static double zcdbTextEditorActualWidth(global::ZcDbTextEditor* a0) => default;
@@ -303,3 +303,4 @@ internal static unsafe partial class ZcadTextEditor
     internal enum DataType { k3dPoint = 1, kBuffer = 2, kColor = 3, kDate = 4, kDouble = 5, kGeneral = 6, kLong = 7, kObjectId = 8, kPoint = 9, kResbuf = 10, kString = 11, kUnknown = 12 }
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcVerticalConstraint { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZwDatabaseMgdPINVOKE { }

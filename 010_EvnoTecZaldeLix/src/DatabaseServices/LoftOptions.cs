@@ -9,7 +9,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices;
 /// frees its memory.
 /// </summary>
 [Wrapper("ZcDbLoftOptions")]
-public class LoftOptions : DisposableWrapper, ICloneable
+public partial class LoftOptions : DisposableWrapper, ICloneable
 {
 	internal unsafe ZcDbLoftOptions* GetUnmanagedObject()
 	{

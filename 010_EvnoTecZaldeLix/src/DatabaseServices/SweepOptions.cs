@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     //----- SweepOptions.cs : Declaration of the SweepOptions
     //-----------------------------------------------------------------------------
     [Wrapper("ZcDbSweepOptions")]
-    public class SweepOptions : DisposableWrapper, ICloneable
+    public partial class SweepOptions : DisposableWrapper, ICloneable
     {
         //----- This is internal and is used to create C# object wrapping ZRX object
         internal unsafe ZcDbSweepOptions* GetUnmanagedObject()

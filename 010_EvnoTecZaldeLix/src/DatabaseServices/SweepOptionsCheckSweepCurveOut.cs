@@ -8,7 +8,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// Provides the output value for the call to
     /// Entity.CheckSweepCurve.
     /// </summary>
-    public class SweepOptionsCheckSweepCurveOut
+    public partial class SweepOptionsCheckSweepCurveOut
     {
         /// <summary>
         /// The fields are internal so the checking call can fill them; this class offers no public

@@ -51,6 +51,8 @@ static class G
         GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapContext", "partialclass");
         GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapInfo", "partialclass");
         foreach (var c in new[] { "MLeader", "MLeaderStyle", "Mline", "MlineStyle" }) GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", c, "partialclass");
+        // Always from scratch: the stand-in is rebuilt from the errors over 010 and 032 alone.
+        if (iters > 0) foreach (var f in Directory.GetFiles(Path.Combine(Root, "stubs/NativeEngine"), "*.g.cs")) File.Delete(f);
         for (int it = 0; it < iters; it++)
         {
             Report.Clear();
