@@ -9,21 +9,262 @@ internal unsafe partial class Module1
     internal static int _atexit_m(delegate*<void> a0) => default;
     internal static int* _errno() => default;
     internal static void _invalid_parameter_noinfo() { }
+    internal static void ActionsToEvaluateCallbackDelete(global::ZcDbActionsToEvaluateCallback* a0) { }
+    internal static void ActionsToEvaluateCallbackNeedsToEvaluate(global::ZcDbActionsToEvaluateCallback* a0, global::ZcDbObjectId* a1, int a2, bool a3) { }
+    internal static void Assoc2dConstraintCallbackDelete(global::ZcDbAssoc2dConstraintCallback* a0) { }
+    internal static void AssocActionBodyEvaluateOverride(global::ZcDbAssocSurfaceActionBody* a0) { }
+    internal static void AssocArrayGetActionBody(global::ZcDbObjectId* a0, global::ZcDbObjectId* a1) { }
+    internal static int AssocCompoundActionParamParamAtIndex(global::ZcDbAssocCompoundActionParam* a0, int a1, global::ZcDbObjectId* a2) => default;
+    internal static double AssocDimDependencyBodyEntityMeasurement(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0) => default;
+    internal static void AssocDimDependencyBodyEvaluate(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0) { }
+    internal static char* AssocDimDependencyBodyGetEntityText(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0) => default;
+    internal static bool AssocDimDependencyBodyIsEntityAttachmentChanged(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0) => default;
+    internal static int AssocDimDependencyBodySetEntityText(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBody* a0, char* a1) => default;
+    internal static void AssocEvaluationCallbackBeginActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
+    internal static void AssocEvaluationCallbackBeginActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, bool a3, bool a4, global::ZcDbObject* a5) { }
+    internal static bool AssocEvaluationCallbackCancelActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0) => default;
+    internal static void AssocEvaluationCallbackDelete(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0) { }
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.AssocDraggingState AssocEvaluationCallbackDraggingState(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0) => default;
+    internal static void AssocEvaluationCallbackEndActionEvaluation(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1) { }
+    internal static void AssocEvaluationCallbackEndActionEvaluationUsingObject(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, global::System.IntPtr a2, global::ZcDbObject* a3) { }
+    internal static void AssocEvaluationCallbackSetActionEvaluationErrorStatus(global::EvnoTec.ZaldeLix.ZcDbAssocEvaluationCallback* a0, global::ZcDbAssocAction* a1, int a2, global::System.IntPtr a3, global::ZcDbObject* a4, void* a5) { }
+    internal static void AssocObjectTransactionClose(global::ZcDbObject* a0) { }
+    internal static bool AssocPersSubentIdIsNull(global::EvnoTec.ZaldeLix.ZcDbAssocPersSubentId* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.SubentityType AssocPersSubentIdSubentType(global::EvnoTec.ZaldeLix.ZcDbAssocPersSubentId* a0, global::ZcDbEntity* a1) => default;
+    internal static bool AssocVariableCallbackCanBeErased(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1) => default;
+    internal static void AssocVariableCallbackRelease(global::ZcDbAssocVariableCallback* a0) { }
+    internal static char* AssocVariableCallbackValidateNameAndExpression(global::ZcDbAssocVariableCallback* a0, global::ZcDbAssocVariable* a1, char* a2, char* a3) => default;
+    internal static void AutoConstrainEvaluationCallbackDelete(global::ZcAutoConstrainEvaluationCallback* a0) { }
+    internal static void BlockInsertionPointsHook(bool a0) { }
+    internal static int BlockReferenceGeometryExtentsBestFit(global::ZcDbBlockReference* a0, global::ZcDbExtents* a1, global::ZcGeMatrix3d* a2) => default;
+    internal static int BlockTableRecordNewIterator(global::ZcDbBlockTableRecord* a0, global::ZcDbBlockTableRecordIterator** a1, bool a2, bool a3) => default;
     internal static bool c5ObjIdIsEqualTo(global::ZcDbStub* a0, global::ZcDbStub* a1) => default;
+    internal static void CompositeFilteredBlockIteratorNext(global::ZcDbCompositeFilteredBlockIterator* a0, global::ZcDbObjectId* a1) { }
+    internal static void CompositeFilteredBlockIteratorStart(global::ZcDbCompositeFilteredBlockIterator* a0) { }
+    internal static global::System.IntPtr CreateManagedObjectPeer(char* a0, global::System.IntPtr a1) => default;
+    internal static global::ZcGeCurve2d* Curve2dArrayAt(global::km* a0, int a1) => default;
+    internal static void Curve2dArrayInsertAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
+    internal static int Curve2dArrayLength(global::km* a0) => default;
+    internal static void Curve2dArrayRemoveAt(global::km* a0, int a1) { }
+    internal static void Curve2dArraySetAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
+    internal static void Curve2dArraySetLogicalLength(global::km* a0, int a1) { }
+    internal static global::ZcGeCurve3d* Curve3dArrayAt(global::NativeCurve3dArray* a0, int a1) => default;
+    internal static void Curve3dArrayInsertAt(global::NativeCurve3dArray* a0, int a1, global::ZcGeCurve3d* a2) { }
+    internal static int Curve3dArrayLength(global::NativeCurve3dArray* a0) => default;
+    internal static void Curve3dArrayRemoveAt(global::NativeCurve3dArray* a0, int a1) { }
+    internal static void Curve3dArraySetAt(global::NativeCurve3dArray* a0, int a1, global::ZcGeCurve3d* a2) { }
+    internal static void Curve3dArraySetLogicalLength(global::NativeCurve3dArray* a0, int a1) { }
+    internal static int CurveCreateFromGeCurve(global::ZcGeCurve3d* a0, global::ZcDbCurve** a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
+    internal static int CurveCreateFromGeCurve(global::ZcGeCurve3d* a0, global::ZcDbCurve** a1, void* a2, global::ZcGeTol* a3) => default;
+    internal static int CurveGetEndParam(global::ZcDbCurve* a0, double* a1) => default;
+    internal static int CurveGetGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d** a1, global::ZcGeTol* a2) => default;
+    internal static int CurveGetStartParam(global::ZcDbCurve* a0, double* a1) => default;
+    internal static int CurveSetFromGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d* a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
+    internal static int CurveSetFromGeCurve(global::ZcDbCurve* a0, global::ZcGeCurve3d* a1, void* a2, global::ZcGeTol* a3) => default;
+    internal static int DatabaseEvaluateFields(global::ZcDbDatabase* a0, int a1, char* a2, int* a3, int* a4) => default;
+    internal static int DatabaseSaveAs(global::ZcDbDatabase* a0, char* a1, int a2, int a3, bool a4, int a5) => default;
+    internal static void DataCellArrayAppend(global::ip* a0, global::ZcDbDataCell* a1) { }
+    internal static void DataCellArrayInsertAt(global::ip* a0, int a1, global::ZcDbDataCell* a2) { }
+    internal static void DataCellArrayRemoveAt(global::ip* a0, int a1) { }
+    internal static void DataCellArraySetAt(global::ip* a0, int a1, global::ZcDbDataCell* a2) { }
+    internal static void DataCellArraySetLogicalLength(global::ip* a0, int a1) { }
+    internal static global::System.IntPtr DataCellCopy(global::ZcDbDataCell* a0) => default;
+    internal static bool DataCellEquals(global::ZcDbDataCell* a0, global::ZcDbDataCell* a1) => default;
+    internal static bool DbDictionaryIteratorDone(global::ZcDbDictionaryIterator* a0) => default;
+    internal static char* DbDictionaryIteratorName(global::ZcDbDictionaryIterator* a0) => default;
+    internal static void DbDictionaryIteratorNext(global::ZcDbDictionaryIterator* a0, bool a1) { }
+    internal static void DbDictionaryIteratorObjectId(global::ZcDbDictionaryIterator* a0, global::ZcDbObjectId* a1) { }
     internal static int DbObjectCancel(global::ZcDbObject* a0) => default;
     internal static int DbObjectClose(global::ZcDbObject* a0) => default;
     internal static int DbObjectCloseAndPage(global::ZcDbObject* a0, bool a1) => default;
     internal static int DbObjectDowngradeToNotify(global::ZcDbObject* a0, bool a1) => default;
+    internal static int DbObjectGetField(global::ZcDbObject* a0, char* a1, global::ZcDbObjectId* a2) => default;
     internal static bool DbObjectIsCancelling(global::ZcDbObject* a0) => default;
     internal static bool DbObjectIsTransactionResident(global::ZcDbObject* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.DuplicateRecordCloning DbObjectMergeStyle(global::ZcDbObject* a0) => default;
+    internal static int DbObjectRemoveField(global::ZcDbObject* a0, char* a1, global::ZcDbObjectId* a2) => default;
+    internal static int DbObjectSetField(global::ZcDbObject* a0, char* a1, global::ZcDbField* a2, global::ZcDbObjectId* a3) => default;
+    internal static void DbObjectSetMergeStyle(global::ZcDbObject* a0, int a1) { }
+    internal static global::System.IntPtr DbObjectTransientReactorAt(global::ZcDbObject* a0, int a1) => default;
+    internal static int DbObjectTransientReactorCount(global::ZcDbObject* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextHorizontalMode DBTextHorizontalMode(global::ZcDbText* a0) => default;
+    internal static int DBTextSetHorizontalMode(global::ZcDbText* a0, int a1) => default;
+    internal static int DBTextSetVerticalMode(global::ZcDbText* a0, int a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextVerticalMode DBTextVerticalMode(global::ZcDbText* a0) => default;
+    internal static void delete(global::ZcDbVoidPtrArray* a0) { }
     internal static void delete(long a0, ulong a1) { }
     internal static void delete(void* a0, int a1) { }
     internal static void delete(void* a0, ulong a1) { }
+    internal static int DimAssocAddToDimensionReactor(global::ZcDbDimAssoc* a0, bool a1) => default;
+    internal static int DimAssocPost(global::ZcDbDimAssoc* a0, global::ZcDbObjectId* a1, global::ZcDbObjectId* a2, bool a3) => default;
+    internal static int DimAssocRemoveAssociativity(global::ZcDbDimAssoc* a0, bool a1) => default;
+    internal static int DimAssocRemovePointRef(global::ZcDbDimAssoc* a0, bool a1) => default;
+    internal static int DimAssocUpdateDimension(global::ZcDbDimAssoc* a0, bool a1, bool a2) => default;
+    internal static global::System.IntPtr DimDataPtrArrayAt(global::ZcDbDimDataPtrArray* a0, int a1) => default;
+    internal static int DimDataPtrArrayLength(global::ZcDbDimDataPtrArray* a0) => default;
+    internal static int DimensionDimalttz(global::ZcDbDimension* a0) => default;
+    internal static int DimensionDimaltz(global::ZcDbDimension* a0) => default;
+    internal static char* DimensionDimapost(global::ZcDbDimension* a0) => default;
+    internal static int DimensionDimazin(global::ZcDbDimension* a0) => default;
+    internal static double DimensionDimcen(global::ZcDbDimension* a0) => default;
+    internal static char* DimensionDimpost(global::ZcDbDimension* a0) => default;
+    internal static int DimensionDimtzin(global::ZcDbDimension* a0) => default;
+    internal static int DimensionDimzin(global::ZcDbDimension* a0) => default;
+    internal static int DimensionSetDimalttz(global::ZcDbDimension* a0, int a1) => default;
+    internal static int DimensionSetDimaltz(global::ZcDbDimension* a0, int a1) => default;
+    internal static int DimensionSetDimapost(global::ZcDbDimension* a0, char* a1) => default;
+    internal static int DimensionSetDimazin(global::ZcDbDimension* a0, int a1) => default;
+    internal static int DimensionSetDimcen(global::ZcDbDimension* a0, double a1) => default;
+    internal static int DimensionSetDimpost(global::ZcDbDimension* a0, char* a1) => default;
+    internal static int DimensionSetDimtzin(global::ZcDbDimension* a0, int a1) => default;
+    internal static int DimensionSetDimzin(global::ZcDbDimension* a0, int a1) => default;
+    internal static global::System.IntPtr DisplayStyleCopy(global::ZcGiDisplayStyle* a0) => default;
+    internal static double DoubleArrayAt(global::ZcGeDoubleArray* a0, int a1) => default;
     internal static int dummyString() => default;
+    internal static void DynamicLinkerReactorAddEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
+    internal static global::ZcMgDynamicLinkerReactor* DynamicLinkerReactorCreate(global::ZcRxDynamicLinker* a0, global::System.IntPtr a1) => default;
+    internal static void DynamicLinkerReactorRemoveEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
+    internal static global::System.IntPtr EdgeStyleCopy(global::ZcGiEdgeStyle* a0) => default;
+    internal static int EntityGetGeomExtents(global::ZcDbEntity* a0, global::ZcDbExtents* a1) => default;
+    internal static int EntityGetSubentPathsAtGsMarker(global::ZcDbEntity* a0, int a1, global::System.IntPtr a2, global::ZcGePoint3d* a3, global::ZcGeMatrix3d* a4, global::ZcDbObjectId* a5, int a6, global::ZcDbFullSubentPath** a7, int* a8) => default;
     internal static string ExtensionLoaderCheckFilePath(string a0) => default;
+    internal static global::System.IntPtr FaceStyleCopy(global::ZcGiFaceStyle* a0) => default;
+    internal static int FieldChildCount(global::ZcDbField* a0) => default;
+    internal static global::System.IntPtr FieldGetChild(global::ZcDbField* a0, int a1) => default;
+    internal static char* FieldGetFieldCode(global::ZcDbField* a0, int a1) => default;
+    internal static void FieldResultSetEvaluationStatus(global::ZcFdFieldResult* a0, int a1, int a2, char* a3) { }
+    internal static void FieldResultSetFieldValue(global::ZcFdFieldResult* a0, global::resbuf* a1) { }
+    internal static int FieldSetData(global::ZcDbField* a0, char* a1, global::resbuf* a2, bool a3) => default;
+    internal static int FieldSetFieldCode(global::ZcDbField* a0, char* a1, int a2, int a3, global::ZcDbField** a4) => default;
     internal static string FindFullPathName(string a0) => default;
     internal static global::HRSRC__* FindResourceW(global::HINSTANCE__* a0, ulong a1, long a2) => default;
+    internal static void FullSubentPathAppendId(global::ZcDbFullSubentPath* a0, global::System.IntPtr a1) { }
+    internal static global::System.IntPtr FullSubentPathAt(global::ZcDbFullSubentPath* a0, int a1) => default;
+    internal static global::System.IntPtr FullSubentPathIdAt(global::ZcDbFullSubentPath* a0, int a1) => default;
+    internal static int FullSubentPathIdCount(global::ZcDbFullSubentPath* a0) => default;
+    internal static global::System.IntPtr FullSubentPathIndex(global::ZcDbFullSubentPath* a0) => default;
+    internal static void FullSubentPathSetSubent(global::ZcDbFullSubentPath* a0, int a1, global::System.IntPtr a2) { }
+    internal static void FullSubentPathsFree(global::ZcDbFullSubentPath* a0) { }
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.SubentityType FullSubentPathType(global::ZcDbFullSubentPath* a0) => default;
+    internal static global::System.IntPtr GeCircularArc2dGetTangent(global::ZcGeCircArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeCircularArc2dIntersectWith(global::ZcGeCircArc2d* a0, global::ZcGeLinearEnt2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeCircularArc2dIntersectWithArc(global::ZcGeCircArc2d* a0, global::ZcGeCircArc2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCircularArc2dIsInside(global::ZcGeCircArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeCircularArc3dClosestPointToPlane(global::ZcGeCircArc3d* a0, global::ZcGePlanarEnt* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static global::System.IntPtr GeCircularArc3dGetTangent(global::ZcGeCircArc3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeCircularArc3dIntersectWithArc(global::ZcGeCircArc3d* a0, global::ZcGeCircArc3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeCircularArc3dIntersectWithLine(global::ZcGeCircArc3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeCircularArc3dIntersectWithPlane(global::ZcGeCircArc3d* a0, global::ZcGePlanarEnt* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCircularArc3dIsInside(global::ZcGeCircArc3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeCircularArc3dProjectedIntersectWith(global::ZcGeCircArc3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeVector3d* a2, global::ZcGePoint3d** a3, global::ZcGeTol* a4) => default;
+    internal static int GeConeIntersectWith(global::ZcGeCone* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeConeIsClosed(global::ZcGeCone* a0, global::ZcGeTol* a1) => default;
+    internal static double GeCurve3dGetArea(global::ZcGeCurve3d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
+    internal static global::System.IntPtr GeCurve3dGetNormalPoint(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeCurve3dGetOrthoProjectEntity(global::ZcGeCurve3d* a0, global::ZcGePlane* a1, global::ZcGeTol* a2) => default;
+    internal static double GeCurve3dGetParameterOf(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeCurve3dGetProjectedClosestPointTo(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
+    internal static int GeCurve3dGetProjectedClosestPointTo(global::ZcGeCurve3d* a0, global::ZcGePointOnCurve3d*** a1, global::ZcGeCurve3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) => default;
+    internal static global::System.IntPtr GeCurve3dGetProjectedEntity(global::ZcGeCurve3d* a0, global::ZcGePlane* a1, global::ZcGeVector3d* a2, global::ZcGeTol* a3) => default;
+    internal static int GeCurve3dGetTrimmedOffset(global::ZcGeCurve3d* a0, global::ZcGeCurve3d*** a1, double a2, global::ZcGeVector3d* a3, int a4, global::ZcGeTol* a5) => default;
+    internal static bool GeCurve3dIsClosed(global::ZcGeCurve3d* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeCurve3dIsCoplanarWith(global::ZcGeCurve3d* a0, global::ZcGeCurve3d* a1, global::ZcGePlane** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCurve3dIsDegenerate(global::ZcGeCurve3d* a0, global::ZcGeEntity3d** a1, global::ZcGeTol* a2) => default;
+    internal static bool GeCurve3dIsLinear(global::ZcGeCurve3d* a0, global::ZcGeLine3d** a1, global::ZcGeTol* a2) => default;
+    internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, double a1, global::ZcGeTol* a2) => default;
+    internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, double* a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCurve3dIsOn(global::ZcGeCurve3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeCurve3dIsPlanar(global::ZcGeCurve3d* a0, global::ZcGePlane** a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeCurveBoundaryCopy(global::ZcGeCurveBoundary* a0) => default;
+    internal static void GeCurveBoundarySet(global::ZcGeCurveBoundary* a0, int a1, global::ZcGeEntity3d** a2, global::ZcGeCurve2d** a3, bool a4, bool a5) { }
+    internal static void GeCurveCurveInt2dSet(global::ZcGeCurveCurveInt2d* a0, global::ZcGeCurve2d* a1, global::ZcGeCurve2d* a2, global::ZcGeInterval* a3, global::ZcGeInterval* a4, global::ZcGeTol* a5) { }
+    internal static void GeCurveCurveInt2dSet(global::ZcGeCurveCurveInt2d* a0, global::ZcGeCurve2d* a1, global::ZcGeCurve2d* a2, void* a3, void* a4, global::ZcGeTol* a5) { }
+    internal static void GeCurveCurveInt3dSet(global::ZcGeCurveCurveInt3d* a0, global::ZcGeCurve3d* a1, global::ZcGeCurve3d* a2, global::ZcGeInterval* a3, global::ZcGeInterval* a4, global::ZcGeVector3d* a5, global::ZcGeTol* a6) { }
+    internal static void GeCurveCurveInt3dSet(global::ZcGeCurveCurveInt3d* a0, global::ZcGeCurve3d* a1, global::ZcGeCurve3d* a2, void* a3, void* a4, global::ZcGeVector3d* a5, global::ZcGeTol* a6) { }
+    internal static int GeCylinderIntersectWith(global::ZcGeCylinder* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeCylinderIsClosed(global::ZcGeCylinder* a0, global::ZcGeTol* a1) => default;
+    internal static int GeEllipticalArc2dIntersectWith(global::ZcGeEllipArc2d* a0, global::ZcGeLinearEnt2d* a1, global::ZcGePoint2d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeEllipticalArc2dIsCircular(global::ZcGeEllipArc2d* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeEllipticalArc2dIsInside(global::ZcGeEllipArc2d* a0, global::ZcGePoint2d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeEllipticalArc3dClosestPointToPlane(global::ZcGeEllipArc3d* a0, global::ZcGePlanarEnt* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeEllipticalArc3dIntersectWithLine(global::ZcGeEllipArc3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static int GeEllipticalArc3dIntersectWithPlane(global::ZcGeEllipArc3d* a0, global::ZcGePlanarEnt* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeEllipticalArc3dIsCircular(global::ZcGeEllipArc3d* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeEllipticalArc3dIsInside(global::ZcGeEllipArc3d* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeEllipticalArc3dProjectedIntersectWith(global::ZcGeEllipArc3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeVector3d* a2, global::ZcGePoint3d** a3, global::ZcGeTol* a4) => default;
+    internal static global::System.IntPtr GeEntity2dCopy(global::ZcGeEntity2d* a0) => default;
+    internal static global::System.IntPtr GeEntity3dCopy(global::ZcGeEntity3d* a0) => default;
+    internal static char* GeEntityClassName(void* a0) => default;
+    internal static void GeFreeArray(double* a0) { }
+    internal static void GeFreeArray(global::ZcGeCurve3d** a0) { }
+    internal static void GeFreeArray(global::ZcGePoint2d* a0) { }
+    internal static void GeFreeArray(global::ZcGePoint3d* a0) { }
+    internal static void GeFreeArray(global::ZcGePointOnCurve3d** a0) { }
+    internal static global::System.IntPtr GeIntervalNew() => default;
+    internal static int GeLinearEntity3dIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
+    internal static int GeLinearEntity3dIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
+    internal static bool GeLinearEntity3dIsColinearTo(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsOn(global::ZcGeLinearEnt3d* a0, global::ZcGePlane* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsParallelTo(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsParallelTo(global::ZcGeLinearEnt3d* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsPerpendicularTo(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeLinearEntity3dIsPerpendicularTo(global::ZcGeLinearEnt3d* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeLinearEntity3dOverlap(global::ZcGeLinearEnt3d* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static int GeLinearEntity3dProjectedIntersectWith(global::ZcGeLinearEnt3d* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) => default;
+    internal static double GeLineSeg2dLength(global::ZcGeLineSeg2d* a0, double a1, double a2, global::ZcGeTol* a3) => default;
+    internal static global::System.IntPtr GenericTextureNew() => default;
+    internal static int GeNurbCurve2dC1Discontinuities(global::ZcGeNurbCurve2d* a0, double** a1, global::ZcGeTol* a2) => default;
+    internal static int GeNurbCurve2dG1Discontinuities(global::ZcGeNurbCurve2d* a0, double** a1, global::ZcGeTol* a2) => default;
+    internal static void GeNurbCurve2dSetFitData(global::ZcGeNurbCurve2d* a0, global::ZcGePoint2dArray* a1, global::ZcGeVector2d* a2, global::ZcGeVector2d* a3, global::ZcGeTol* a4) { }
+    internal static int GeNurbCurve3dC1Discontinuities(global::ZcGeNurbCurve3d* a0, double** a1, global::ZcGeTol* a2) => default;
+    internal static int GeNurbCurve3dG1Discontinuities(global::ZcGeNurbCurve3d* a0, double** a1, global::ZcGeTol* a2) => default;
+    internal static void GeNurbCurve3dSetFitData(global::ZcGeNurbCurve3d* a0, global::ZcGePoint3dArray* a1, global::ZcGeVector3d* a2, global::ZcGeVector3d* a3, global::ZcGeTol* a4) { }
+    internal static void GeNurbCurve3dSetFitDataOfDegree(global::ZcGeNurbCurve3d* a0, int a1, global::ZcGePoint3dArray* a2, global::ZcGeTol* a3) { }
+    internal static void GeNurbCurve3dSetFitDataWithKnots(global::ZcGeNurbCurve3d* a0, global::ZcGeKnotVector* a1, global::ZcGePoint3dArray* a2, global::ZcGeVector3d* a3, global::ZcGeVector3d* a4, global::ZcGeTol* a5, bool a6) { }
+    internal static void GeNurbSurfaceSet(global::ZcGeNurbSurface* a0, int a1, int a2, int a3, int a4, int a5, int a6, global::ZcGePoint3dArray* a7, double* a8, int a9, global::ZcGeKnotVector* a10, global::ZcGeKnotVector* a11, global::ZcGeTol* a12) { }
+    internal static int GePlanarEntityClosestPointToLinearEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
+    internal static int GePlanarEntityClosestPointToPlanarEntity(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGePlanarEnt* a2, global::ZcGeTol* a3) => default;
+    internal static int GePlanarEntityIntersectWith(global::ZcGePlanarEnt* a0, global::ZcGePoint3d** a1, global::ZcGeLinearEnt3d* a2, global::ZcGeTol* a3) => default;
+    internal static bool GePlanarEntityIsCoplanarTo(global::ZcGePlanarEnt* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePlanarEntityIsParallelTo(global::ZcGePlanarEnt* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePlanarEntityIsParallelTo(global::ZcGePlanarEnt* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePlanarEntityIsPerpendicularTo(global::ZcGePlanarEnt* a0, global::ZcGeLinearEnt3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePlanarEntityIsPerpendicularTo(global::ZcGePlanarEnt* a0, global::ZcGePlanarEnt* a1, global::ZcGeTol* a2) => default;
+    internal static bool GePointOnCurve3dIsSingular(global::ZcGePointOnCurve3d* a0, global::ZcGeTol* a1) => default;
+    internal static int GeSphereIntersectWith(global::ZcGeSphere* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static bool GeSphereIsClosed(global::ZcGeSphere* a0, global::ZcGeTol* a1) => default;
+    internal static int GeSplineEnt2dContinuityAtKnot(global::ZcGeSplineEnt2d* a0, int a1, global::ZcGeTol* a2) => default;
+    internal static int GeSplineEnt3dContinuityAtKnot(global::ZcGeSplineEnt3d* a0, int a1, global::ZcGeTol* a2) => default;
+    internal static void GeSurfaceClosestPointTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
+    internal static double GeSurfaceDistanceTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static global::System.IntPtr GeSurfaceGetClosestPointTo(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGeTol* a2) => default;
+    internal static bool GeSurfaceIsClosedInU(global::ZcGeSurface* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeSurfaceIsClosedInV(global::ZcGeSurface* a0, global::ZcGeTol* a1) => default;
+    internal static bool GeSurfaceIsOn(global::ZcGeSurface* a0, global::ZcGePoint3d* a1, global::ZcGePoint2d* a2, global::ZcGeTol* a3) => default;
+    internal static void GeSurfaceParameterOf(global::ZcGeSurface* a0, global::ZcGePoint2d* a1, global::ZcGePoint3d* a2, global::ZcGeTol* a3) { }
     internal static void* getAppId(bool a0, global::System.Reflection.Assembly a1) => default;
+    internal static int GeTorusIntersectWith(global::ZcGeTorus* a0, global::ZcGeLinearEnt3d* a1, global::ZcGePoint3d** a2, global::ZcGeTol* a3) => default;
+    internal static global::System.IntPtr GiContextDatabase(global::ZcGiContext* a0) => default;
+    internal static bool GiContextIsBoundaryClipping(global::ZcGiContext* a0) => default;
+    internal static bool GiContextIsPlotGeneration(global::ZcGiContext* a0) => default;
+    internal static bool GiContextIsPostScriptOut(global::ZcGiContext* a0) => default;
+    internal static bool GiGdiDrawObjectDraw(global::ZcGiGdiDrawObject* a0, void* a1, int a2, int a3, int a4, int a5) => default;
+    internal static int GiGdiDrawObjectHeight(global::ZcGiGdiDrawObject* a0) => default;
+    internal static int GiGdiDrawObjectWidth(global::ZcGiGdiDrawObject* a0) => default;
+    internal static void GiGlyphSetLocation(global::ZcGiGlyph* a0, global::ZcGePoint3d* a1) { }
+    internal static bool GraphIsXrefGraph(global::ZcDbGraph* a0) => default;
+    internal static global::jp* GripDataManagedHandle(global::ZcDbGripData* a0) => default;
+    internal static void GripDataPtrArrayAppend(global::ZcDbGripDataPtrArray* a0, global::ZcDbGripData* a1) { }
+    internal static global::ZcDbGripData* GripDataPtrArrayAt(global::ZcDbGripDataPtrArray* a0, int a1) => default;
+    internal static int GripDataPtrArrayLength(global::ZcDbGripDataPtrArray* a0) => default;
+    internal static void GripDataPtrArrayRemoveAt(global::ZcDbGripDataPtrArray* a0, int a1) { }
+    internal static void GripDataPtrArraySetLogicalLength(global::ZcDbGripDataPtrArray* a0, int a1) { }
+    internal static global::System.IntPtr GsViewClone(global::ZcGsView* a0, bool a1, bool a2) => default;
+    internal static void GsViewEnableDefaultLighting(global::ZcGsView* a0, bool a1, int a2) { }
+    internal static void GsViewGetNumPixelsInUnitSquare(global::ZcGsView* a0, global::ZcGePoint3d* a1, global::ZcGePoint2d* a2, bool a3) { }
+    internal static void GsViewGetViewport(global::ZcGsView* a0, int* a1, int* a2, int* a3, int* a4) { }
+    internal static void GsViewSetView(global::ZcGsView* a0, global::ZcGePoint3d* a1, global::ZcGePoint3d* a2, global::ZcGeVector3d* a3, double a4, double a5, int a6) { }
+    internal static int HostApplicationServicesFindFile(global::ZcDbHostApplicationServices* a0, char** a1, char* a2, global::ZcDbDatabase* a3, int a4) => default;
     internal static void hqb(global::br* a0, int a1) { }
     internal static void hqh(global::bo* a0, int a1) { }
     internal static int hqw(global::br* a0, void** a1, int a2) => default;
@@ -39,13 +280,27 @@ internal unsafe partial class Module1
     internal static void hvl(global::std.fq* a0, long a1) { }
     internal static void hxo(int a0) { }
     internal static global::ATL.ATLSTRINGRESOURCEIMAGE* hxq(global::HINSTANCE__* a0, global::HRSRC__* a1, uint a2) => default;
+    internal static void HyperlinkCollectionAddAt(global::ZcDbHyperlinkCollection* a0, int a1, char* a2, char* a3, char* a4) { }
+    internal static int HyperlinkCollectionCount(global::ZcDbHyperlinkCollection* a0) => default;
+    internal static char* HyperlinkCollectionItemDescription(global::ZcDbHyperlinkCollection* a0, int a1) => default;
+    internal static char* HyperlinkCollectionItemName(global::ZcDbHyperlinkCollection* a0, int a1) => default;
+    internal static char* HyperlinkCollectionItemSubLocation(global::ZcDbHyperlinkCollection* a0, int a1) => default;
+    internal static void HyperlinkCollectionRemoveAt(global::ZcDbHyperlinkCollection* a0, int a1) { }
     internal static void hzc() { }
     internal static void ibd(global::ATL.fy* a0) { }
     internal static global::Zcad.ErrorStatus ics(global::ZcDbDatabase* a0, char* a1, bool a2, global::ZcDb.ZcDbDwgVersion a3, global::SecurityParams* a4) => default;
     internal static void idg(global::ip* a0, int a1) { }
     internal static int idh(global::ip* a0, global::ZcDbDataCell* a1, int a2) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.DeepCloneType IdMapping_get_deepCloneContext(global::ZcDbIdMapping* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.DuplicateRecordCloning IdMapping_get_isDRCMode(global::ZcDbIdMapping* a0) => default;
+    internal static int IdMapping_set_destinationDb(global::ZcDbIdMapping* a0, global::ZcDbDatabase* a1) => default;
+    internal static bool IdMappingIterDone(global::ZcDbIdMappingIter* a0) => default;
+    internal static void IdMappingIterGetMap(global::ZcDbIdMappingIter* a0, global::ZcDbObjectId* a1, global::ZcDbObjectId* a2, bool* a3, bool* a4, bool* a5) { }
+    internal static void IdMappingIterNext(global::ZcDbIdMappingIter* a0) { }
+    internal static void IdMappingIterStart(global::ZcDbIdMappingIter* a0) { }
     internal static void ied(global::ix* a0) { }
     internal static void ier(global::iz* a0) { }
+    internal static void iex(global::iz* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void ijj(object a0, long a1) { }
     internal static void ijx(void* a0, ulong a1, void* a2, ulong a3) { }
     internal static void iky(void* a0, ulong a1, void* a2, ulong a3) { }
@@ -70,6 +325,7 @@ internal unsafe partial class Module1
     internal static void jez(global::ZcDbNurbSurface** a0, ulong a1, global::ZcDbNurbSurface** a2, ulong a3) { }
     internal static void jfm(global::ZcDbTextEditorParagraph** a0, ulong a1, global::ZcDbTextEditorParagraph** a2, ulong a3) { }
     internal static void jge(global::mk* a0) { }
+    internal static void jgk(global::mk* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void jhe(global::ZcGeVector2d* a0, ulong a1, global::ZcGeVector2d* a2, ulong a3) { }
     internal static void jhm(global::km* a0, int a1) { }
     internal static int jhn(global::km* a0, global::ZcGeCurve2d** a1, int a2) => default;
@@ -102,19 +358,42 @@ internal unsafe partial class Module1
     internal static object kll(global::ZcValue* a0) => default;
     internal static object klm(global::ZcValue* a0) => default;
     internal static bool kph(global::ZcDbAssocDependency* a0) => default;
+    internal static global::System.IntPtr LayerFilterNestedAt(global::ZcLyLayerFilter* a0, int a1) => default;
+    internal static int LayerFilterNestedCount(global::ZcLyLayerFilter* a0) => default;
+    internal static void LayerStateManagerReactorAddRef(global::LayerStateManagerReactorImpl* a0, long a1) { }
+    internal static global::LayerStateManagerReactorImpl* LayerStateManagerReactorCreate(global::ZcDbLayerStateManager* a0, global::System.IntPtr a1) => default;
+    internal static void LayerStateManagerReactorRelease(global::LayerStateManagerReactorImpl* a0, long a1) { }
+    internal static void LayoutManagerReactorAddRef(global::LayoutManagerReactorImpl* a0, long a1) { }
+    internal static global::LayoutManagerReactorImpl* LayoutManagerReactorCreate(global::ZcDbLayoutManager* a0, global::System.IntPtr a1) => default;
+    internal static void LayoutManagerReactorRelease(global::LayoutManagerReactorImpl* a0, long a1) { }
+    internal static void LineGetEndPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) { }
+    internal static void LineGetStartPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) { }
+    internal static int LineSetEndPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) => default;
+    internal static int LineSetStartPoint(global::ZcDbLine* a0, global::ZcGePoint3d* a1) => default;
+    internal static global::System.IntPtr LinkedTableDataNew() => default;
+    internal static nint LoftOptionsNew() => default;
     internal static object LwConvertToString(int a0) => default;
+    internal static nint MarbleTextureNew() => default;
+    internal static nint MaterialColorCopy(global::ZcGiMaterialColor* a0) => default;
+    internal static nint MaterialMapCopy(global::ZcGiMaterialMap* a0) => default;
     internal static void memmove(void* a0, void* a1, ulong a2) { }
     internal static void mfh(global::std.FactoryPointerVector* a0) { }
     internal static void mgi(global::ZcMgObjectFactoryBase** a0, global::ZcMgObjectFactoryBase** a1, global::ZcMgObjectFactoryBase** a2, global::std.FactoryPointerAllocator* a3) { }
     internal static void mhl(void* a0, ulong a1, void* a2, ulong a3) { }
     internal static void mjv(global::NativeGeometryOverrule* a0) { }
+    internal static void mkb(global::aee* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void mkz(global::NativeGripOverrule* a0) { }
     internal static void mlu(global::NativeHighlightOverrule* a0) { }
+    internal static void mma(global::aei* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void mmx(global::NativeObjectOverrule* a0) { }
+    internal static void mnd(global::aen* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static void mnv(global::NativeOsnapOverrule* a0) { }
+    internal static int mxe(global::ZcCmColor* a0, char* a1, char* a2) => default;
+    internal static char* mxf(global::ZcCmColor* a0) => default;
     internal static uint mxg(global::ZcCmColor* a0) => default;
     internal static int mxh(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
     internal static void mxl(global::ZcCmTransparency* a0, uint a1) { }
+    internal static int mxm(global::ZcCmTransparency* a0) => default;
     internal static int mxp(global::ZcCmColor* a0, global::ZcDbDxfFiler* a1, int a2) => default;
     internal static int mxq(global::ZcCmColor* a0, global::ZcDbDxfFiler* a1, int a2) => default;
     internal static int mxr(global::ZcCmColor* a0, global::ZcDbDwgFiler* a1) => default;
@@ -127,8 +406,16 @@ internal unsafe partial class Module1
     internal static void* @new(ulong a0) => default;
     internal static int ngl(global::ZcDbDatabase* a0) => default;
     internal static bool nhq(global::ZcDbDatabase* a0) => default;
+    internal static void nodrrc_47005(global::ZcDbTableIterator* a0) { }
+    internal static int nodrrc_47009(global::ZcDbTable* a0) => default;
+    internal static void nodrrc_47011(global::ZcDbTableIterator* a0) { }
+    internal static void nodrrc_47019(global::ZcDbTableIterator* a0) { }
+    internal static bool nodrrc_47041(global::ZcDbTableIterator* a0) => default;
+    internal static void nodrrc_47401(global::ZcDbTable* a0, int a1, int a2) { }
+    internal static void nodrrc_47474(global::ZcDbTable* a0, int a1, int a2) { }
     internal static int nqa(global::ZcCmColor* a0) => default;
     internal static bool nqc(global::ZcCmColor* a0) => default;
+    internal static global::System.IntPtr nqd(global::ZcCmColor* a0) => default;
     internal static global::ZcCmColor* nqf(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
     internal static void nqg(global::ZcCmColor* a0, global::ZcCmColor* a1) { }
     internal static bool nqi(global::ZcCmColor* a0, global::ZcCmColor* a1) => default;
@@ -144,7 +431,13 @@ internal unsafe partial class Module1
     internal static void nsy(global::ZcDbDimension* a0, double a1, double a2) { }
     internal static int nta(global::ZcDbDimension* a0, global::ZcDbDimStyleTableRecord* a1) => default;
     internal static bool nuc(global::ZcDbDimStyleTableRecord* a0) => default;
+    internal static int NurbSurfaceRebuild(global::ZcDbNurbSurface* a0, int a1, int a2, int a3, int a4, bool a5) => default;
     internal static void oan(global::ZcDbAuditInfo* a0) { }
+    internal static global::System.IntPtr ObjectContextCollectionNewIterator(global::ZcDbObjectContextCollection* a0) => default;
+    internal static bool ObjectContextIteratorDone(global::ZcDbObjectContextCollectionIterator* a0) => default;
+    internal static global::System.IntPtr ObjectContextIteratorGetContext(global::ZcDbObjectContextCollectionIterator* a0) => default;
+    internal static void ObjectContextIteratorNext(global::ZcDbObjectContextCollectionIterator* a0) { }
+    internal static void ObjectContextIteratorStart(global::ZcDbObjectContextCollectionIterator* a0) { }
     internal static void oeb(global::ZcValue* a0) { }
     internal static void ohx(global::ZcDbCompoundObjectId* a0) { }
     internal static bool ohz(global::ZcDbCompoundObjectId* a0, global::ZcDbIdMapping* a1) => default;
@@ -185,10 +478,12 @@ internal unsafe partial class Module1
     internal static int omh(global::ZcDbDatabase* a0, global::ZcDbDimStyleTableRecord* a1) => default;
     internal static int omk(global::ZcDbDatabase* a0) => default;
     internal static bool omn(int a0) => default;
+    internal static int omp(global::ZcDbDatabase* a0, global::ZcDbObjectIdArray* a1, bool a2) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.LineWeight omr(int a0) => default;
     internal static int omz(global::ZcDbDatabase* a0, uint a1) => default;
     internal static void ona(global::ZcDbDatabase* a0, bool a1) { }
     internal static int ond(global::ZcDbDatabase* a0, uint a1) => default;
-    internal static int onk(global::ZcDbDatabase* a0) => default;
+    internal static global::SecurityParams* onk(global::ZcDbDatabase* a0) => default;
     internal static int onl(global::ZcDbDatabase* a0, void* a1) => default;
     internal static int ono(global::ZcDbDatabase* a0) => default;
     internal static int onp(global::ZcDbDatabase* a0, global::ZcDbAnnotationScale* a1) => default;
@@ -235,14 +530,15 @@ internal unsafe partial class Module1
     internal static void pes(global::ZcDbSweepOptions* a0) { }
     internal static global::ZcDbSweepOptions* pfl(global::ZcDbSweepOptions* a0, global::ZcDbSweepOptions* a1) => default;
     internal static int pga(global::ZcDbFcf* a0, global::ZcDbDimStyleTableRecord* a1) => default;
-    internal static int pgp(global::ZcFdFieldEngine* a0, int a1) => default;
+    internal static global::ZcFdFieldEvaluatorLoader* pgp(global::ZcFdFieldEngine* a0, int a1) => default;
     internal static char* phd(global::ZcValue* a0) => default;
     internal static object phe(global::ZcValue* a0) => default;
     internal static object phf(global::ZcValue* a0) => default;
     internal static global::ZcValue.DataType phg(global::ZcValue* a0) => default;
+    internal static nint PhotographicExposureParametersNew() => default;
     internal static void plx(global::ZcDbMPolygonCrossing* a0) { }
     internal static bool pmk(global::ZcGiDrawStream* a0) => default;
-    internal static void pml(global::ZcGiDrawStream* a0, global::ZcRxObject* a1) { }
+    internal static void pml(global::ZcGiDrawStream* a0, global::ZcGiDrawable* a1) { }
     internal static void* pmm(global::ZcGiDrawStream* a0) => default;
     internal static bool pmn(global::ZcGiDrawable* a0, global::ZcGiWorldDraw* a1) => default;
     internal static int pmo(global::ZcGiDrawable* a0, global::ZcGiViewportDraw* a1) => default;
@@ -262,8 +558,41 @@ internal unsafe partial class Module1
     internal static bool pnr(global::ZcDbGeoPositionMarker* a0) => default;
     internal static void pns(global::ZcDbGeoPositionMarker* a0, global::ZcDbGeoPositionMarker.TextAlignmentType a1) { }
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.TextAlignment pnu(global::ZcDbGeoPositionMarker* a0) => default;
+    internal static void Point2dArrayAppend(global::ZcGePoint2dArray* a0, global::ZcGePoint2d* a1) { }
+    internal static global::EvnoTec.ZaldeLix.Geometry.Point2d* Point2dArrayAt(global::ZcGePoint2dArray* a0, int a1) => default;
+    internal static void Point2dArrayInsertAt(global::ZcGePoint2dArray* a0, int a1, global::ZcGePoint2d* a2) { }
+    internal static int Point2dArrayLength(global::ZcGePoint2dArray* a0) => default;
+    internal static global::System.IntPtr Point2dArrayNew() => default;
+    internal static void Point2dArrayRemoveAt(global::ZcGePoint2dArray* a0, int a1) { }
+    internal static void Point2dArraySetLogicalLength(global::ZcGePoint2dArray* a0, int a1) { }
+    internal static void Point3dArrayAppend(global::ZcGePoint3dArray* a0, global::ZcGePoint3d* a1) { }
+    internal static global::EvnoTec.ZaldeLix.Geometry.Point3d* Point3dArrayAt(global::ZcGePoint3dArray* a0, int a1) => default;
+    internal static void Point3dArrayInsertAt(global::ZcGePoint3dArray* a0, int a1, global::ZcGePoint3d* a2) { }
+    internal static int Point3dArrayLength(global::ZcGePoint3dArray* a0) => default;
+    internal static global::System.IntPtr Point3dArrayNew() => default;
+    internal static void Point3dArrayRemoveAt(global::ZcGePoint3dArray* a0, int a1) { }
+    internal static void Point3dArraySetLogicalLength(global::ZcGePoint3dArray* a0, int a1) { }
+    internal static global::System.IntPtr PointCloudCropGetPlane(global::ZcDbPointCloudCrop* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudCropType PointCloudCropGetType(global::ZcDbPointCloudCrop* a0) => default;
+    internal static global::System.IntPtr PointCloudCropGetVertices(global::ZcDbPointCloudCrop* a0) => default;
+    internal static bool PointCloudCropIsInside(global::ZcDbPointCloudCrop* a0) => default;
+    internal static bool PointCloudCropIsInverted(global::ZcDbPointCloudCrop* a0) => default;
+    internal static global::ZcPointCloudItem* PointCloudItemArrayAt(global::ZcPointCloudItemArray* a0, int a1) => default;
+    internal static int PointCloudItemArrayLength(global::ZcPointCloudItemArray* a0) => default;
+    internal static float PointCloudItemBlue(global::ZcPointCloudItem* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudItemType PointCloudItemCategory(global::ZcPointCloudItem* a0) => default;
+    internal static float PointCloudItemGreen(global::ZcPointCloudItem* a0) => default;
+    internal static char* PointCloudItemGuid(global::ZcPointCloudItem* a0) => default;
+    internal static int PointCloudItemId(global::ZcPointCloudItem* a0) => default;
+    internal static char* PointCloudItemName(global::ZcPointCloudItem* a0) => default;
+    internal static char* PointCloudItemProjectName(global::ZcPointCloudItem* a0) => default;
+    internal static float PointCloudItemRed(global::ZcPointCloudItem* a0) => default;
+    internal static bool PointCloudItemVisibility(global::ZcPointCloudItem* a0) => default;
+    internal static bool Polyline2dGetClosed(global::ZcDb2dPolyline* a0) => default;
+    internal static int Polyline2dSetClosed(global::ZcDb2dPolyline* a0, bool a1) => default;
     internal static int pre(global::ZcDbHatch* a0) => default;
     internal static global::ZcGe.EntityId ptk(global::ZcGeEntity2d* a0) => default;
+    internal static global::System.IntPtr ptu(global::System.IntPtr a0) => default;
     internal static void ptv(global::System.IntPtr a0, global::ZcDbDatabase* a1) { }
     internal static void qof(global::ZcGeLineSeg2d* a0, global::ZcGeLineSeg2d* a1) { }
     internal static char* qpu() => default;
@@ -275,12 +604,15 @@ internal unsafe partial class Module1
     internal static char* rdp(int a0) => default;
     internal static void rdr(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGePlane* a1) { }
     internal static int rdu(global::ZcDbAssoc2dConstraintGroup* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.Assoc2dConstraintGroup.SolutionStatusType rea(global::ZcDbAssoc2dConstraintGroup* a0, bool a1) => default;
     internal static void reb(global::ZcDbAssoc2dConstraintCallback* a0) { }
     internal static void rec(global::ZcDbAssoc2dConstraintGroup* a0) { }
-    internal static int ree() => default;
+    internal static global::ZcDbAssoc2dConstraintCallback* ree() => default;
     internal static int reg(global::ZcDbAssoc2dConstraintGroup* a0, uint a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.Assoc2dConstraintGroup.SolutionStatusType rei(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcConstrainedGeometry* a1) => default;
     internal static int rej(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcDbAssocGeomDependency* a1) => default;
     internal static int rek(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGeomConstraint* a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.Assoc2dConstraintGroup.SolutionStatusType rem(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGeomConstraint* a1) => default;
     internal static global::ZcDbCompoundObjectId* rim(global::ZcDbCompoundObjectId* a0) => default;
     internal static bool rkz(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0) => default;
     internal static int rlb(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase* a0, bool a1) => default;
@@ -295,6 +627,7 @@ internal unsafe partial class Module1
     internal static bool rlv() => default;
     internal static global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* rlw(global::EvnoTec.ZaldeLix.ZcDbAssocDimDependencyBodyBase.NotificationIgnorer* a0) => default;
     internal static void rmp(global::ZcDbSpline* a0, global::SplineType a1) { }
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.SplineType rmq(global::ZcDbSpline* a0) => default;
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus rnc(global::ZcDbSpline* a0, int a1) => default;
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus rnd(global::ZcDbSpline* a0, int a1, int a2) => default;
     internal static double rni(global::EvnoTec.ZaldeLix.ZcDbAssocEdgeFilletActionBody* a0, int a1, int a2) => default;
@@ -306,7 +639,9 @@ internal unsafe partial class Module1
     internal static int rpv(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, bool a1) => default;
     internal static void rpw(global::ZcDbSun* a0, global::ZcGiSkyParameters* a1) { }
     internal static int rpx(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, global::ZcDbAssocAction* a1, global::EvnoTec.ZaldeLix.ZcDbAssocStatus a2) => default;
+    internal static int rqa(global::EvnoTec.ZaldeLix.ZcDbAssocNetwork* a0, global::ZcDbObjectIdArray* a1, bool a2) => default;
     internal static int rqe(global::ZcDbSurface* a0, global::ZcDbSurface.WireframeType a1) => default;
+    internal static global::EvnoTec.ZaldeLix.DatabaseServices.Surface.WireframeTypeEnum rqf(global::ZcDbSurface* a0) => default;
     internal static double rqn(global::EvnoTec.ZaldeLix.ZcDbAssocOffsetSurfaceActionBody* a0, int a1, int a2) => default;
     internal static double rrs(global::EvnoTec.ZaldeLix.ZcDbAssocRevolvedSurfaceActionBody* a0, int a1, int a2) => default;
     internal static double rse(global::EvnoTec.ZaldeLix.ZcDbAssocSweptSurfaceActionBody* a0, int a1, int a2) => default;
@@ -317,6 +652,16 @@ internal unsafe partial class Module1
     internal static int rsl(global::EvnoTec.ZaldeLix.ZcDbAssocTrimSurfaceActionBody* a0) => default;
     internal static int rsn(global::EvnoTec.ZaldeLix.ZcDbAssocTrimSurfaceActionBody* a0) => default;
     internal static int rss(global::EvnoTec.ZaldeLix.ZcDbAssocValueDependency* a0) => default;
+    internal static global::System.IntPtr RxDictionaryAt(global::ZcRxDictionary* a0, char* a1) => default;
+    internal static global::System.IntPtr RxDictionaryAtPut(global::ZcRxDictionary* a0, char* a1, global::ZcRxObject* a2) => default;
+    internal static bool RxDictionaryHas(global::ZcRxDictionary* a0, char* a1) => default;
+    internal static bool RxDictionaryIteratorDone(global::ZcRxDictionaryIterator* a0) => default;
+    internal static char* RxDictionaryIteratorKey(global::ZcRxDictionaryIterator* a0) => default;
+    internal static void RxDictionaryIteratorNext(global::ZcRxDictionaryIterator* a0) { }
+    internal static global::System.IntPtr RxDictionaryIteratorObject(global::ZcRxDictionaryIterator* a0) => default;
+    internal static nint RxDictionaryNewIterator(global::ZcRxDictionary* a0) => default;
+    internal static int RxDictionaryNumEntries(global::ZcRxDictionary* a0) => default;
+    internal static global::System.IntPtr RxDictionaryRemove(global::ZcRxDictionary* a0, char* a1) => default;
     internal static void rxx(double a0) { }
     internal static double rxy() => default;
     internal static bool rzm(global::ZcDbAssocAction* a0) => default;
@@ -333,6 +678,7 @@ internal unsafe partial class Module1
     internal static bool sac(global::ZcDbAssocAction* a0, global::ZcDbAssocAction* a1) => default;
     internal static bool sad(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) => default;
     internal static void saf(global::ZcDbAssocAction* a0, global::ZcDbActionsToEvaluateCallback* a1) { }
+    internal static int sah(global::ZcDbObject* a0, bool a1, bool a2, global::ZcDbObjectIdArray* a3) => default;
     internal static global::EvnoTec.ZaldeLix.DatabaseServices.AssocEvaluationPriority sai(global::ZcDbAssocAction* a0) => default;
     internal static void saj(global::ZcDbAssocAction* a0, global::ZcDbAssocDependency* a1) { }
     internal static int sak(global::ZcDbAssocAction* a0) => default;
@@ -367,25 +713,63 @@ internal unsafe partial class Module1
     internal static void sde(global::ZcDbAssocDependency* a0) { }
     internal static void sdt(global::ZcUnderlayLayer* a0) { }
     internal static global::ZcUnderlayLayer* sdu(global::ZcUnderlayLayer* a0, global::ZcUnderlayLayer* a1) => default;
+    internal static bool SectionManagerIteratorDone(global::ZcDbSectionManagerIterator* a0) => default;
+    internal static void SectionManagerIteratorObjectId(global::ZcDbSectionManagerIterator* a0, global::ZcDbObjectId* a1) { }
+    internal static void SectionManagerIteratorStart(global::ZcDbSectionManagerIterator* a0) { }
+    internal static void SectionManagerIteratorStep(global::ZcDbSectionManagerIterator* a0) { }
+    internal static global::System.IntPtr SectionManagerNewIterator(global::ZcDbSectionManager* a0) => default;
+    internal static void SetIdFilter(global::ZcRxOverrule* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
     internal static int sfr(global::ZcDbViewportTableRecord* a0) => default;
     internal static global::Zcad.ErrorStatus shz(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1, global::ZcDb.Visibility a2, bool a3) => default;
     internal static global::ZcDb.Visibility sia(global::ZcDbVisibilityOverrule* a0, global::ZcDbEntity* a1) => default;
+    internal static global::System.IntPtr SkyBackgroundTraitsGetSkyParameters(global::ZcGiSkyBackgroundTraits* a0) => default;
+    internal static void SkyBackgroundTraitsSetSkyParameters(global::ZcGiSkyBackgroundTraits* a0, global::ZcGiSkyParameters* a1) { }
     internal static void soj(global::ZcGeInterval* a0, double a1) { }
+    internal static int Solid3dSliceByPlane(global::ZcDb3dSolid* a0, global::ZcGePlane* a1, bool a2, global::ZcDb3dSolid** a3) => default;
+    internal static int Solid3dSliceBySurface(global::ZcDb3dSolid* a0, global::ZcDbSurface* a1, bool a2, global::ZcDb3dSolid** a3) => default;
+    internal static int SolidBackgroundTraitsGetColor(global::ZcGiSolidBackgroundTraits* a0) => default;
+    internal static void SolidBackgroundTraitsSetColor(global::ZcGiSolidBackgroundTraits* a0, int a1) { }
     internal static void som(global::ZcGeEntity2d* a0) { }
     internal static void srn(global::ZcGeCurveBoundary* a0) { }
     internal static void ssg(global::ZcGeInterval* a0) { }
+    internal static char* SummaryInfoAuthor(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoComments(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoCustomKey(global::ZcDbDatabaseSummaryInfo* a0, int a1) => default;
+    internal static char* SummaryInfoCustomValue(global::ZcDbDatabaseSummaryInfo* a0, int a1) => default;
+    internal static char* SummaryInfoHyperlinkBase(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoKeywords(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoLastSavedBy(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static int SummaryInfoNumCustomInfo(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoRevisionNumber(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoSubject(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static char* SummaryInfoTitle(global::ZcDbDatabaseSummaryInfo* a0) => default;
+    internal static int SweepOptionsCheckSweepCurve(global::ZcDbSweepOptions* a0, global::ZcDbEntity* a1, int* a2, global::ZcGePoint3d* a3, global::ZcGeVector3d* a4, bool* a5, double* a6, bool a7) => default;
+    internal static global::System.IntPtr SweepOptionsNew() => default;
+    internal static int SymbolTableIteratorGetRecordId(global::ZcDbSymbolTableIterator* a0, global::ZcDbObjectId* a1) => default;
+    internal static int SymbolTableNewIterator(global::ZcDbSymbolTable* a0, global::ZcDbSymbolTableIterator** a1, bool a2, bool a3) => default;
+    internal static char* SymbolUtilityServicesRegAppZcadName() => default;
+    internal static void TableIteratorGetCell(global::ZcDbTableIterator* a0, int* a1, int* a2) { }
+    internal static int TableNumColumns(global::ZcDbTable* a0) => default;
+    internal static int TableNumContents(global::ZcDbTable* a0, int a1, int a2) => default;
+    internal static int TableNumRows(global::ZcDbTable* a0) => default;
     internal static bool tbe(global::ZcGeNurbCurve2d* a0) => default;
     internal static bool tcl(global::ZcGeNurbCurve3d* a0) => default;
     internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VariantType tna(global::ZcGiVisualStyleProperties.Property a0) => default;
     internal static void tnb(global::ZcGiVisualStyle* a0, global::ZcGiVisualStyle.Type a1) { }
     internal static void tnd(void* a0, void* a1) { }
-    internal static int tzh() => default;
+    internal static int TransactionAbort(global::ZcTransaction* a0) => default;
+    internal static int TransactionCommit(global::ZcTransaction* a0) => default;
+    internal static int TransactionGetObject(global::ZcTransaction* a0, global::ZcDbObject** a1, global::ZcDbObjectId a2, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a3, bool a4, bool a5) => default;
+    internal static int TransactionManagerAddNewlyCreatedDBObject(global::ZcDbTransactionManager* a0, global::ZcDbObject* a1, bool a2) => default;
+    internal static int TransactionManagerGetObject(global::ZcDbTransactionManager* a0, global::ZcDbObject** a1, global::ZcDbObjectId a2, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a3, bool a4, bool a5) => default;
+    internal static global::System.IntPtr TransactionManagerStartTransaction(global::ZcDbTransactionManager* a0) => default;
+    internal static global::ZcRxVariablesDictionary* tzh() => default;
     internal static int tzl(global::ZcRxVariable* a0, bool a1, void* a2, int a3) => default;
     internal static bool tzm(global::ZcRxVariable* a0, int a1) => default;
     internal static bool tzn(global::ZcRxVariable* a0) => default;
     internal static char* tzo(global::ZcRxVariable* a0) => default;
     internal static short tzp(global::ZcRxVariable* a0) => default;
-    internal static int tzq(global::ZcRxVariable* a0) => default;
+    internal static global::ZcRxVariable.SecondaryType tzq(global::ZcRxVariable* a0) => default;
     internal static global::ZcRxVariable.StorageType tzr(global::ZcRxVariable* a0) => default;
     internal static short tzs(global::ZcRxVariable* a0) => default;
     internal static int tzu(global::ZcRxVariable* a0) => default;
@@ -393,6 +777,9 @@ internal unsafe partial class Module1
     internal static int tzy(global::ZcRxVariableChangedEventArgs* a0) => default;
     internal static bool uaa(global::ZcRxVariableChangingEventArgs* a0) => default;
     internal static int uad(global::ZcRxVariablesDictionary* a0, global::ZcRxVariable.StorageType a1) => default;
+    internal static global::ZcRxVariable* uae(global::ZcRxVariablesDictionary* a0, char* a1) => default;
+    internal static int uaf(global::ZcRxVariablesDictionary* a0) => default;
+    internal static char* uag(global::ZcRxVariablesDictionary* a0, int a1) => default;
     internal static global::Zcad.ErrorStatus uaj(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbExtents* a2) => default;
     internal static global::Zcad.ErrorStatus uak(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbEntity* a2, global::ZcDb.Intersect a3, global::ZcGePlane* a4, global::ZcGePoint3dArray* a5, long a6, long a7) => default;
     internal static global::Zcad.ErrorStatus uak(global::ZcDbGeometryOverrule* a0, global::ZcDbEntity* a1, global::ZcDbEntity* a2, global::ZcDb.Intersect a3, global::ZcGePoint3dArray* a4, long a5, long a6) => default;
@@ -419,6 +806,29 @@ internal unsafe partial class Module1
     internal static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus ueg(global::ZcRxClass* a0, global::ZcRxOverrule* a1) => default;
     internal static bool ueh(global::ZcRxObject* a0, global::ZcRxClass* a1) => default;
     internal static void uei(global::ZcRxClass* a0, global::ZcRxOverrule* a1, bool a2) { }
+    internal static char* UnderlayDefinitionGetItemName(global::ZcDbUnderlayDefinition* a0) => default;
+    internal static char* UnderlayDefinitionGetSourceFileName(global::ZcDbUnderlayDefinition* a0) => default;
+    internal static int UnderlayDefinitionLoad(global::ZcDbUnderlayDefinition* a0, char* a1) => default;
+    internal static int UnderlayDefinitionSetItemName(global::ZcDbUnderlayDefinition* a0, char* a1) => default;
+    internal static int UnderlayDefinitionSetSourceFileName(global::ZcDbUnderlayDefinition* a0, char* a1) => default;
+    internal static void UnderlayDefinitionUnload(global::ZcDbUnderlayDefinition* a0) { }
+    internal static nint UnderlayFileGetItem(global::ZcDbUnderlayFile* a0, int a1) => default;
+    internal static int UnderlayFileItemCount(global::ZcDbUnderlayFile* a0) => default;
+    internal static void UnderlayReferenceGetDefinitionId(global::ZcDbUnderlayReference* a0, global::ZcDbObjectId* a1) { }
+    internal static nint UnderlayReferenceGetLayer(global::ZcDbUnderlayReference* a0, int a1) => default;
+    internal static void UnderlayReferenceGetScaleFactors(global::ZcDbUnderlayReference* a0, global::ZcGeScale3d* a1) { }
+    internal static double UnderlayReferenceHeight(global::ZcDbUnderlayReference* a0) => default;
+    internal static int UnderlayReferenceLayerCount(global::ZcDbUnderlayReference* a0) => default;
+    internal static int UnderlayReferenceSetDefinitionId(global::ZcDbUnderlayReference* a0, global::ZcDbObjectId* a1) => default;
+    internal static int UnderlayReferenceSetScaleFactors(global::ZcDbUnderlayReference* a0, global::ZcGeScale3d* a1) => default;
+    internal static double UnderlayReferenceWidth(global::ZcDbUnderlayReference* a0) => default;
+    internal static global::OdMgObjectReactor* uws(global::ZcDbObject* a0, global::System.IntPtr a1) => default;
+    internal static void uwt(global::OdMgObjectReactor* a0) { }
+    internal static global::System.IntPtr WoodTextureNew() => default;
+    internal static void XlineGetBasePoint(global::ZcDbXline* a0, global::ZcGePoint3d* a1) { }
+    internal static void XlineGetUnitDir(global::ZcDbXline* a0, global::ZcGeVector3d* a1) { }
+    internal static int XlineSetBasePoint(global::ZcDbXline* a0, global::ZcGePoint3d* a1) => default;
+    internal static int XlineSetUnitDir(global::ZcDbXline* a0, global::ZcGeVector3d* a1) => default;
     internal static char* zcadErrorStatusText(global::Zcad.ErrorStatus a0) => default;
     internal static char* zcdbAlloc(ulong a0) => default;
     internal static void ZcDbBlkParamPropertyDescriptorArray_Destruct(global::ZcDbBlkParamPropertyDescriptorArray* a0, int a1) { }
@@ -427,6 +837,7 @@ internal unsafe partial class Module1
     internal static int ZcDbBlockLookupAction_NumberOfRows(global::ZcDbBlockLookupAction* a0) => default;
     internal static void ZcDbBlockTagPropertyDescriptorArray_Destruct(global::ZcDbBlockTagPropertyDescriptorArray* a0, int a1) { }
     internal static void zcdbCleanUp() { }
+    internal static void zcdbFree(byte* a0) { }
     internal static void zcdbFree(char* a0) { }
     internal static int zcdbGetDataAdapterManager() => default;
     internal static void* zcdbGetFieldEngine() => default;
@@ -435,6 +846,7 @@ internal unsafe partial class Module1
     internal static short zcdbGroupCodeToType(short a0) => default;
     internal static global::System.IntPtr zcdbHostApplicationServices() => default;
     internal static bool zcdbIsModelerStarted() => default;
+    internal static int ZcDbLeader_SetDimstyleData(global::ZcDbLeader* a0, global::ZcDbDimStyleTableRecord* a1) => default;
     internal static uint ZcDbLookupColumnDesc_GetConnectableId(global::ZcDbLookupColumnDesc* a0) => default;
     internal static bool ZcDbLookupColumnDesc_GetIsInvertible(global::ZcDbLookupColumnDesc* a0) => default;
     internal static bool ZcDbLookupColumnDesc_GetIsOutputColumn(global::ZcDbLookupColumnDesc* a0) => default;
@@ -444,13 +856,42 @@ internal unsafe partial class Module1
     internal static void ZcDbLookupColumnDesc_SetIsInvertible(global::ZcDbLookupColumnDesc* a0, bool a1) { }
     internal static void ZcDbLookupColumnDesc_SetIsOutputColumn(global::ZcDbLookupColumnDesc* a0, bool a1) { }
     internal static void ZcDbLookupColumnDesc_SetPropertyType(global::ZcDbLookupColumnDesc* a0, short a1) { }
+    internal static void ZcDbLookupColumnDesc_SetPropertyUnits(global::ZcDbLookupColumnDesc* a0, global::ZcDbBlkParamPropertyDescriptor.UnitsType a1) { }
     internal static void zcdbModelerEnd() { }
+    internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::EvnoTec.ZaldeLix.ZcDb.OpenMode a2, bool a3) => default;
     internal static global::Zcad.ErrorStatus zcdbOpenObject(global::ZcDbObject** a0, global::ZcDbObjectId a1, global::ZcDb.OpenMode a2, bool a3, void* a4) => default;
+    internal static void ZcDbOverrule_SetIdFilter(global::ZcDbVisibilityOverrule* a0, global::EvnoTec.ZaldeLix.DatabaseServices.ObjectId[] a1) { }
+    internal static bool ZcDbPlotSettings_PlotTransparency_Get(global::ZcDbPlotSettings* a0) => default;
+    internal static void ZcDbPlotSettings_PlotTransparency_Set(global::ZcDbPlotSettings* a0, bool a1) { }
     internal static int zcdbResolveCurrentXRefs(global::ZcDbDatabase* a0, bool a1, bool a2) => default;
+    internal static int ZcDbTagLookupAction_numberOfInputColumns(global::ZcDbTagLookupAction* a0) => default;
+    internal static int ZcDbTagLookupAction_numberOfOutputColumns(global::ZcDbTagLookupAction* a0) => default;
+    internal static int ZcDbTagLookupAction_numberOfRows(global::ZcDbTagLookupAction* a0) => default;
+    internal static uint ZcDbTagLookupColumnDesc_getConnectableId(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static short ZcDbTagLookupColumnDesc_getPropType(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.Internal.DatabaseServices.TagUnitsType ZcDbTagLookupColumnDesc_getPropUnits(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static bool ZcDbTagLookupColumnDesc_isInvertible(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static bool ZcDbTagLookupColumnDesc_isOutputColumn(global::ZcDbTagLookupColumnDesc* a0) => default;
+    internal static void ZcDbTagLookupColumnDesc_setConnectableId(global::ZcDbTagLookupColumnDesc* a0, uint a1) { }
+    internal static void ZcDbTagLookupColumnDesc_setIsInvertible(global::ZcDbTagLookupColumnDesc* a0, bool a1) { }
+    internal static void ZcDbTagLookupColumnDesc_setIsOutputColumn(global::ZcDbTagLookupColumnDesc* a0, bool a1) { }
+    internal static void ZcDbTagLookupColumnDesc_setPropType(global::ZcDbTagLookupColumnDesc* a0, short a1) { }
+    internal static void ZcDbTagLookupColumnDesc_setPropUnits(global::ZcDbTagLookupColumnDesc* a0, global::ZcDbBlockTagPropertyDescriptor.UnitsType a1) { }
+    internal static global::System.IntPtr zcdbTextEditorColumnEndOfText(global::ZcDbTextEditorColumn* a0) => default;
+    internal static global::System.IntPtr zcdbTextEditorColumnStartOfText(global::ZcDbTextEditorColumn* a0) => default;
+    internal static global::System.IntPtr zcdbTextEditorEndOfText(global::ZcDbTextEditor* a0) => default;
+    internal static global::System.IntPtr zcdbTextEditorParagraphEndOfText(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static global::System.IntPtr zcdbTextEditorParagraphStartOfText(global::ZcDbTextEditorParagraph* a0) => default;
+    internal static global::System.IntPtr zcdbTextEditorStartOfText(global::ZcDbTextEditor* a0) => default;
+    internal static void ZcDbVoidPtrArray_clear(global::ZcDbVoidPtrArray* a0, int a1) { }
     internal static void ZcDbVoidPtrArray_Destruct(global::ZcDbVoidPtrArray* a0, int a1) { }
     internal static int zcHeapAlloc(global::System.IntPtr a0, int a1) => default;
     internal static void* zcHeapAlloc(long a0, ulong a1) => default;
     internal static void zcHeapFree(long a0, void* a1) { }
     internal static char* ZcString_kwszPtr(long a0) => default;
     internal static void zcutDelBuffer(void** a0) { }
+    internal static void zcutDelString(char* a0) { }
+    internal static global::resbuf* zcutNewRb(int a0) => default;
+    internal static global::resbuf* zcutNewRb(short a0) => default;
+    internal static void zcutRelRb(global::resbuf* a0) { }
 }

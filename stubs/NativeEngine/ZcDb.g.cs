@@ -73,6 +73,7 @@ internal enum ZcDbAssocStatus {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbBackground { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbBlkParamPropertyDescriptorArray
 {
+    public int mLogicalLen;
     public long mpItems;
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbBlockElement { }
@@ -84,6 +85,7 @@ internal enum ZcDbAssocStatus {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbBlockTableRecordIterator { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbBlockTagPropertyDescriptorArray
 {
+    public int mLogicalLen;
     public long mpItems;
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbBody { }
@@ -103,6 +105,7 @@ internal enum ZcDbAssocStatus {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDataAdapterManager { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDataAdapterProvider { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDatabase { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDatabaseSummaryInfo { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDataCell { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDataColumn { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDataLink { }
@@ -126,10 +129,97 @@ internal enum ZcDbAssocStatus {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDimStyleTableRecord { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDwfDefinition { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDwfReference { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDwgFiler { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDwgFiler
+{
+    public global::EvnoTec.ZaldeLix.Runtime.ErrorStatus filerStatus() => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.FilerType filerType() => default;
+    public int readAddress(void** a0) => default;
+    public int readBinaryChunk(byte** a0, int* a1) => default;
+    public int readBoolean(bool* a0) => default;
+    public int readByte(byte* a0) => default;
+    public int readBytes(byte* a0, int a1) => default;
+    public int readDouble(double* a0) => default;
+    public int readHandle(global::ZcDbHandle* a0) => default;
+    public int readHardOwnershipId(global::ZcDbObjectId* a0) => default;
+    public int readHardPointerId(global::ZcDbObjectId* a0) => default;
+    public int readInt16(short* a0) => default;
+    public int readInt32(int* a0) => default;
+    public int readInt64(long* a0) => default;
+    public int readPoint2d(global::ZcGePoint2d* a0) => default;
+    public int readPoint3d(global::ZcGePoint3d* a0) => default;
+    public int readScale3d(global::ZcGeScale3d* a0) => default;
+    public int readSoftOwnershipId(global::ZcDbObjectId* a0) => default;
+    public int readSoftPointerId(global::ZcDbObjectId* a0) => default;
+    public int readString(char** a0) => default;
+    public int readUInt16(ushort* a0) => default;
+    public int readUInt32(uint* a0) => default;
+    public int readUInt64(ulong* a0) => default;
+    public int readVector2d(global::ZcGeVector2d* a0) => default;
+    public int readVector3d(global::ZcGeVector3d* a0) => default;
+    public void resetFilerStatus() { }
+    public int seek(long a0, int a1) => default;
+    public void setFilerStatus(int a0) { }
+    public long tell() => default;
+    public int writeAddress(void* a0) => default;
+    public int writeBinaryChunk(byte* a0, int a1) => default;
+    public int writeBoolean(bool a0) => default;
+    public int writeByte(byte a0) => default;
+    public int writeBytes(byte* a0, int a1) => default;
+    public int writeDouble(double a0) => default;
+    public int writeHandle(global::ZcDbHandle* a0) => default;
+    public int writeHardOwnershipId(global::ZcDbObjectId* a0) => default;
+    public int writeHardPointerId(global::ZcDbObjectId* a0) => default;
+    public int writeInt16(short a0) => default;
+    public int writeInt32(int a0) => default;
+    public int writeInt64(long a0) => default;
+    public int writePoint2d(global::ZcGePoint2d* a0) => default;
+    public int writePoint3d(global::ZcGePoint3d* a0) => default;
+    public int writeScale3d(global::ZcGeScale3d* a0) => default;
+    public int writeSoftOwnershipId(global::ZcDbObjectId* a0) => default;
+    public int writeSoftPointerId(global::ZcDbObjectId* a0) => default;
+    public int writeString(char* a0) => default;
+    public int writeUInt16(ushort a0) => default;
+    public int writeUInt32(uint a0) => default;
+    public int writeUInt64(ulong a0) => default;
+    public int writeVector2d(global::ZcGeVector2d* a0) => default;
+    public int writeVector3d(global::ZcGeVector3d* a0) => default;
+}
 internal enum ZcDbDwgVersion {  }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDxfFiler { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDxfFiler
+{
+    public bool atEndOfObject() => default;
+    public bool atEOF() => default;
+    public bool atExtendedData() => default;
+    public bool atSubclassData(char* a0) => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.FilerType filerType() => default;
+    public int precision() => default;
+    public void pushBackItem() { }
+    public int readResBuf(global::resbuf* a0) => default;
+    public void resetFilerStatus() { }
+    public void setPrecision(int a0) { }
+    public long tell() => default;
+    public int writeBoolean(int a0, bool a1) => default;
+    public int writeByte(int a0, byte a1) => default;
+    public int writeBytes(int a0, byte* a1, int a2) => default;
+    public int writeDouble(int a0, double a1, int a2) => default;
+    public int writeHandle(int a0, global::ZcDbHandle* a1) => default;
+    public int writeInt16(int a0, short a1) => default;
+    public int writeInt32(int a0, int a1) => default;
+    public int writeInt64(int a0, long a1) => default;
+    public int writeObjectId(int a0, global::ZcDbObjectId* a1) => default;
+    public int writePoint2d(int a0, global::ZcGePoint2d* a1, int a2) => default;
+    public int writePoint3d(int a0, global::ZcGePoint3d* a1, int a2) => default;
+    public int writeResBuf(global::resbuf* a0) => default;
+    public int writeScale3d(int a0, global::ZcGeScale3d* a1, int a2) => default;
+    public int writeString(int a0, char* a1) => default;
+    public int writeUInt16(int a0, ushort a1) => default;
+    public int writeUInt32(int a0, uint a1) => default;
+    public int writeUInt64(int a0, ulong a1) => default;
+    public int writeVector2d(int a0, global::ZcGeVector2d* a1, int a2) => default;
+    public int writeVector3d(int a0, global::ZcGeVector3d* a1, int a2) => default;
+}
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDynBlockReferenceProperty { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbDynBlockReferencePropertyArray { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbEdgeRef { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbEllipse { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbEntity { }
@@ -179,6 +269,7 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbGripOverrule { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbGroundPlaneBackground { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbGroup { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbHatch
 {
     internal enum HatchEdgeType { CircArc = 1, EllipseArc = 2, Line = 3, Spline = 4 }
@@ -265,6 +356,7 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbMPolygonNode { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbMText
 {
+    internal enum AttachmentPoint {  }
     internal enum ColumnType {  }
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbMTextFragment { }
@@ -278,9 +370,10 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectContextCollection { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectContextCollectionIterator { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectContextManager { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectId
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectIdArray
 {
-    public long m_val;
+    public static global::System.IntPtr create() => default;
+    public static void delete(global::ZcDbObjectIdArray* a0) { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectIdGraph { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbObjectIdGraphNode { }
@@ -299,6 +392,7 @@ internal enum ZcDbDwgVersion {  }
 {
     public bool isEqualTo(global::ZcGeCurve3d* a0) => default;
     public bool isReferencePath() => default;
+    public void setRefs(global::System.IntPtr[] a0) { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbPdfDefinition { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbPdfReference { }
@@ -325,11 +419,14 @@ internal enum ZcDbDwgVersion {  }
     public static global::ZcPointCloudItem* findRegionItem(global::ZcDbPointCloudEx* a0, int a1) => default;
     public static void* getCropping(global::ZcDbPointCloudEx* a0, int a1) => default;
     public static int getCroppingCount(global::ZcDbPointCloudEx* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudDispOptionOutOfRange getElevationOutOfRangeBehavior(global::ZcDbPointCloudEx* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudDispOptionOutOfRange getIntensityOutOfRangeBehavior(global::ZcDbPointCloudEx* a0) => default;
     public static double getMaxElevation(global::ZcDbPointCloudEx* a0) => default;
     public static int getMaxIntensity(global::ZcDbPointCloudEx* a0) => default;
     public static double getMinElevation(global::ZcDbPointCloudEx* a0) => default;
     public static int getMinIntensity(global::ZcDbPointCloudEx* a0) => default;
     public static global::System.IntPtr getPointCloudDataList(global::ZcDbPointCloudEx* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.PointCloudStylizationType getStylization(global::ZcDbPointCloudEx* a0) => default;
     public static bool isLockScan(global::ZcDbPointCloudEx* a0) => default;
     public static global::EvnoTec.ZaldeLix.Runtime.ErrorStatus removeLastCropping(global::ZcDbPointCloudEx* a0) => default;
     public static void setAllRegionsVisibility(global::ZcDbPointCloudEx* a0, bool a1, bool a2) { }
@@ -364,6 +461,7 @@ internal enum ZcDbDwgVersion {  }
     public static float getFilterWidth(global::ZcDbRapidRTRenderSettings* a0) => default;
     public static global::EvnoTec.ZaldeLix.GraphicsInterface.RapidRTLightingMode getLightingModel(global::ZcDbRapidRTRenderSettings* a0) => default;
     public static int getRenderLevel(global::ZcDbRapidRTRenderSettings* a0) => default;
+    public static global::EvnoTec.ZaldeLix.DatabaseServices.RapidRTRenderTarget getRenderTarget(global::ZcDbRapidRTRenderSettings* a0) => default;
     public static int getRenderTime(global::ZcDbRapidRTRenderSettings* a0) => default;
     public static void setFilterHeight(global::ZcDbRapidRTRenderSettings* a0, float a1) { }
     public static int setFilterType(global::ZcDbRapidRTRenderSettings* a0, global::ZcGiFilterType a1) => default;
@@ -400,6 +498,7 @@ internal enum ZcDbDwgVersion {  }
     public double arrowSymbolExtensionLength() => default;
     public double arrowSymbolSize() => default;
     public double bendLineLength() => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.LineWeight bendLineWeight() => default;
     public double endLineLength() => default;
     public double endLineOvershoot() => default;
     public char* hatchPattern() => default;
@@ -409,6 +508,7 @@ internal enum ZcDbDwgVersion {  }
     public double identifierOffset() => default;
     public global::EvnoTec.ZaldeLix.DatabaseServices.SectionViewIdentifierPosition identifierPosition() => default;
     public bool isContinuousLabeling() => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.LineWeight planeLineWeight() => default;
     public int setArrowPosition(global::ZcDbSectionViewStyle.ArrowDirection a0) => default;
     public int setArrowSymbolColor(global::ZcCmColor* a0) => default;
     public int setArrowSymbolExtensionLength(double a0) => default;
@@ -494,6 +594,7 @@ internal enum ZcDbDwgVersion {  }
 {
     public static void ZcDbTableIterator_delete(global::ZcDbTableIterator* a0) { }
     public static bool ZcDbTableIterator_done(global::ZcDbTableIterator* a0) => default;
+    public static global::ZcDbTableIterator* ZcDbTableIterator_new(global::ZcDbTable* a0, int a1, int a2, int a3, int a4) => default;
     public static void ZcDbTableIterator_next(global::ZcDbTableIterator* a0) { }
     public static void ZcDbTableIterator_start(global::ZcDbTableIterator* a0) { }
 }
@@ -504,12 +605,24 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTagEvalExpr { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTagEvalGraph { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbText { }
-[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorParagraph { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditor { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorColumn { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorColumns { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorCursor { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorLocation { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorParagraph
+{
+    internal enum AlignmentType {  }
+    internal enum LineSpacingStyle {  }
+    internal enum NumberingType {  }
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorSelection { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorSelectionBase
 {
     internal enum FlowAlign {  }
     internal enum InsertTextType {  }
 }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextEditorWipeout { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextStyleTable { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTextStyleTableRecord { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbTrace { }
@@ -545,6 +658,7 @@ namespace EvnoTec.ZaldeLix.ZcDb
     internal enum FilletTrimMode {  }
     internal enum LineWeight {  }
     internal enum MaintenanceReleaseVersion {  }
+    internal enum OpenMode {  }
     internal enum UnitsValue {  }
 }
 namespace ZcDb

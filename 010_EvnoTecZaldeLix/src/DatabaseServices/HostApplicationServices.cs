@@ -27,10 +27,11 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         /// leaves the native object alive.
         /// </summary>
         public static unsafe HostApplicationServices Current =>
-            RXObject.Create((IntPtr) Module1.zcdbHostApplicationServices(), false);
+            (HostApplicationServices)RXObject.Create((IntPtr) Module1.zcdbHostApplicationServices(), false);
 
         public static unsafe Database WorkingDatabase
         {
+            get => Database.Create((IntPtr)Module1.ptu(Module1.zcdbHostApplicationServices()), false);
             set
             {
                 ZcDbDatabase* dbPtr;
