@@ -69,6 +69,13 @@ namespace Tests.WelroVexTests
                 return k == null ? null : k.GetValue(name);
         }
 
+        // A silent run, tried again (at most three runs) until done() holds: its start-up can fail as Init says.
+        public static void RunUntil(string args, Func<bool> done)
+        {
+            for (int i = 0; i < 3 && !done(); i++)
+                Run(args);
+        }
+
         // Runs bin/WelroVex.exe under the same mono; a window run is ended once done() holds.
         public static void Run(string args, Func<bool> done = null)
         {

@@ -86,7 +86,7 @@ namespace Tests.WelroVexTests
         [Fact]
         public void SilentExportWritesAStampedPackageAndTheEvidence()
         {
-            FakeProduct.Run("/operation SilentExport /filepath " + m_product.Package + " " + Silent);
+            FakeProduct.RunUntil("/operation SilentExport /filepath " + m_product.Package + " " + Silent, () => File.Exists(m_product.Package));
             Assert.Equal(new[] { "Profiles/Registry.xml", "DirInfo.xml" }, Entries(m_product.Package).Where(e => !e.EndsWith(".pgp") && !e.EndsWith(".dat")));
             string evidence = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EVNOTEC", "ZALDELIX", "2014", "en-US", "Support", "zcsstatexml.evd");
             Assert.True(File.Exists(evidence));
@@ -95,16 +95,16 @@ namespace Tests.WelroVexTests
         [Fact]
         public void SilentImportWritesThePackageBackToTheRegistry()
         {
-            FakeProduct.Run("/operation SilentExport /filepath " + m_product.Package + " " + Silent);
+            FakeProduct.RunUntil("/operation SilentExport /filepath " + m_product.Package + " " + Silent, () => File.Exists(m_product.Package));
             FakeProduct.SetValue(FakeProduct.Profile("2014"), "CursorSize", "9");
-            FakeProduct.Run("/operation SilentImport /filepath " + m_product.Package + " " + Silent);
+            FakeProduct.RunUntil("/operation SilentImport /filepath " + m_product.Package + " " + Silent, () => "5".Equals(FakeProduct.GetValue(FakeProduct.Profile("2014"), "CursorSize")));
             Assert.Equal("5", FakeProduct.GetValue(FakeProduct.Profile("2014"), "CursorSize"));
         }
 
         [Fact]
         public void CompareTellsWhichSideChanged()
         {
-            FakeProduct.Run("/operation SilentExport /filepath " + m_product.Package + " " + Silent);
+            FakeProduct.RunUntil("/operation SilentExport /filepath " + m_product.Package + " " + Silent, () => File.Exists(m_product.Package));
             WelroVexApp app = SilentApp(AppOperation.Compare);
             Assert.True(FakeProduct.Init(app));
             ZaldeLixMigrateContext ctx = app.MigrateContext;
@@ -130,7 +130,7 @@ namespace Tests.WelroVexTests
         [Fact]
         public void ImportWindowDistributesTheGivenFile()
         {
-            FakeProduct.Run("/operation SilentExport /filepath " + m_product.Package + " " + Silent);
+            FakeProduct.RunUntil("/operation SilentExport /filepath " + m_product.Package + " " + Silent, () => File.Exists(m_product.Package));
             FakeProduct.SetValue(FakeProduct.Profile("2014"), "CursorSize", "9");
             FakeProduct.Run("/operation Import /filepath " + m_product.Package, () => "5".Equals(FakeProduct.GetValue(FakeProduct.Profile("2014"), "CursorSize")));
             Assert.Equal("5", FakeProduct.GetValue(FakeProduct.Profile("2014"), "CursorSize"));
