@@ -119,6 +119,10 @@ internal unsafe partial class Module1
     internal static int DimensionSetDimtzin(global::ZcDbDimension* a0, int a1) => default;
     internal static int DimensionSetDimzin(global::ZcDbDimension* a0, int a1) => default;
     internal static global::System.IntPtr DisplayStyleCopy(global::ZcGiDisplayStyle* a0) => default;
+    internal static void DistantLightTraits2GetLampColor(global::ZcGiDistantLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static double DistantLightTraits2GetPhysicalIntensity(global::ZcGiDistantLightTraits2* a0) => default;
+    internal static void DistantLightTraits2SetLampColor(global::ZcGiDistantLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static void DistantLightTraits2SetPhysicalIntensity(global::ZcGiDistantLightTraits2* a0, double a1) { }
     internal static double DoubleArrayAt(global::ZcGeDoubleArray* a0, int a1) => default;
     internal static int dummyString() => default;
     internal static void DynamicLinkerReactorAddEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
@@ -588,6 +592,14 @@ internal unsafe partial class Module1
     internal static char* PointCloudItemProjectName(global::ZcPointCloudItem* a0) => default;
     internal static float PointCloudItemRed(global::ZcPointCloudItem* a0) => default;
     internal static bool PointCloudItemVisibility(global::ZcPointCloudItem* a0) => default;
+    internal static void PointLightTraits2GetLampColor(global::ZcGiPointLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static double PointLightTraits2GetPhysicalIntensity(global::ZcGiPointLightTraits2* a0) => default;
+    internal static void PointLightTraits2GetTargetLocation(global::ZcGiPointLightTraits2* a0, global::ZcGePoint3d* a1) { }
+    internal static bool PointLightTraits2HasTarget(global::ZcGiPointLightTraits2* a0) => default;
+    internal static void PointLightTraits2SetHasTarget(global::ZcGiPointLightTraits2* a0, bool a1) { }
+    internal static void PointLightTraits2SetLampColor(global::ZcGiPointLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static void PointLightTraits2SetPhysicalIntensity(global::ZcGiPointLightTraits2* a0, double a1) { }
+    internal static void PointLightTraits2SetTargetLocation(global::ZcGiPointLightTraits2* a0, global::ZcGePoint3d* a1) { }
     internal static bool Polyline2dGetClosed(global::ZcDb2dPolyline* a0) => default;
     internal static int Polyline2dSetClosed(global::ZcDb2dPolyline* a0, bool a1) => default;
     internal static int pre(global::ZcDbHatch* a0) => default;
@@ -730,6 +742,10 @@ internal unsafe partial class Module1
     internal static int SolidBackgroundTraitsGetColor(global::ZcGiSolidBackgroundTraits* a0) => default;
     internal static void SolidBackgroundTraitsSetColor(global::ZcGiSolidBackgroundTraits* a0, int a1) { }
     internal static void som(global::ZcGeEntity2d* a0) { }
+    internal static void SpotLightTraits2GetLampColor(global::ZcGiSpotLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static double SpotLightTraits2GetPhysicalIntensity(global::ZcGiSpotLightTraits2* a0) => default;
+    internal static void SpotLightTraits2SetLampColor(global::ZcGiSpotLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static void SpotLightTraits2SetPhysicalIntensity(global::ZcGiSpotLightTraits2* a0, double a1) { }
     internal static void srn(global::ZcGeCurveBoundary* a0) { }
     internal static void ssg(global::ZcGeInterval* a0) { }
     internal static char* SummaryInfoAuthor(global::ZcDbDatabaseSummaryInfo* a0) => default;

@@ -49,7 +49,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
 	}
 
-	internal sealed class ImpDistantLightTraits2 : DistantLightTraits2
+	internal sealed partial class ImpDistantLightTraits2 : DistantLightTraits2
 	{
 		/// <summary>
 		/// Both overrides below return null, so callers must handle a missing value.
@@ -60,6 +60,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 			{
 				return null;
 			}
+			set
+			{ }
 		}
 
 		public override SkyParameters SkyParameters
@@ -68,6 +70,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 			{
 				return null;
 			}
+			set
+			{ }
 		}
 
 		public ImpDistantLightTraits2(IntPtr unmanagedPointer, bool autoDelete)

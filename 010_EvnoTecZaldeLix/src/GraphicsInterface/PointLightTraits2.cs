@@ -55,7 +55,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
 	}
 
-	internal sealed class ImpPointLightTraits2 : PointLightTraits2
+	internal sealed partial class ImpPointLightTraits2 : PointLightTraits2
 	{
 		/// <summary>
 		/// Always null, so shadow parameters are not available through this implementation.
@@ -66,6 +66,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 			{
 				return null;
 			}
+			set
+			{ }
 		}
 
 		public ImpPointLightTraits2(IntPtr unmanagedPointer, bool autoDelete)

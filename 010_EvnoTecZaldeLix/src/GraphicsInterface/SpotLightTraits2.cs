@@ -45,7 +45,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
 	}
 
-	internal sealed class ImpSpotLightTraits2 : SpotLightTraits2
+	internal sealed partial class ImpSpotLightTraits2 : SpotLightTraits2
 	{
 		/// <summary>
 		/// The getter always returns null, so callers must handle the absence of shadow parameters.
@@ -56,6 +56,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 			{
 				return null;
 			}
+			set
+			{ }
 		}
 
 		public ImpSpotLightTraits2(IntPtr unmanagedPointer, bool autoDelete)

@@ -54,18 +54,24 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class DistantLightTraits : StandardLightTraits
     {
         private protected DistantLightTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiDistantLightTraits* GetImpObj() => (ZcGiDistantLightTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiPointLightTraits")]
     public abstract class PointLightTraits : StandardLightTraits
     {
         private protected PointLightTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiPointLightTraits* GetImpObj() => (ZcGiPointLightTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiSpotLightTraits")]
     public abstract class SpotLightTraits : PointLightTraits
     {
         private protected SpotLightTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiSpotLightTraits* GetImpObj() => (ZcGiSpotLightTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiWebLightTraits")]
