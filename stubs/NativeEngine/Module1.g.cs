@@ -256,6 +256,18 @@ internal unsafe partial class Module1
     internal static int GiGdiDrawObjectHeight(global::ZcGiGdiDrawObject* a0) => default;
     internal static int GiGdiDrawObjectWidth(global::ZcGiGdiDrawObject* a0) => default;
     internal static void GiGlyphSetLocation(global::ZcGiGlyph* a0, global::ZcGePoint3d* a1) { }
+    internal static int GradientBackgroundColorBottomGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundColorBottomSet(global::ZcGiGradientBackgroundTraits* a0, int a1) { }
+    internal static int GradientBackgroundColorMiddleGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundColorMiddleSet(global::ZcGiGradientBackgroundTraits* a0, int a1) { }
+    internal static int GradientBackgroundColorTopGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundColorTopSet(global::ZcGiGradientBackgroundTraits* a0, int a1) { }
+    internal static double GradientBackgroundHeightGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundHeightSet(global::ZcGiGradientBackgroundTraits* a0, double a1) { }
+    internal static double GradientBackgroundHorizonGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundHorizonSet(global::ZcGiGradientBackgroundTraits* a0, double a1) { }
+    internal static double GradientBackgroundRotationGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundRotationSet(global::ZcGiGradientBackgroundTraits* a0, double a1) { }
     internal static bool GraphIsXrefGraph(global::ZcDbGraph* a0) => default;
     internal static global::jp* GripDataManagedHandle(global::ZcDbGripData* a0) => default;
     internal static void GripDataPtrArrayAppend(global::ZcDbGripDataPtrArray* a0, global::ZcDbGripData* a1) { }
@@ -263,6 +275,18 @@ internal unsafe partial class Module1
     internal static int GripDataPtrArrayLength(global::ZcDbGripDataPtrArray* a0) => default;
     internal static void GripDataPtrArrayRemoveAt(global::ZcDbGripDataPtrArray* a0, int a1) { }
     internal static void GripDataPtrArraySetLogicalLength(global::ZcDbGripDataPtrArray* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorGroundPlaneFarGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorGroundPlaneFarSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorGroundPlaneNearGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorGroundPlaneNearSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorSkyHorizonGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorSkyHorizonSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorSkyZenithGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorSkyZenithSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorUndergroundAzimuthGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorUndergroundAzimuthSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorUndergroundHorizonGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorUndergroundHorizonSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
     internal static global::System.IntPtr GsViewClone(global::ZcGsView* a0, bool a1, bool a2) => default;
     internal static void GsViewEnableDefaultLighting(global::ZcGsView* a0, bool a1, int a2) { }
     internal static void GsViewGetNumPixelsInUnitSquare(global::ZcGsView* a0, global::ZcGePoint3d* a1, global::ZcGePoint2d* a2, bool a3) { }
@@ -613,6 +637,20 @@ internal unsafe partial class Module1
     internal static int qsr(global::ZcDbObjectIdGraph* a0, global::ZcDbObjectIdGraphNode* a1) => default;
     internal static int qss(global::ZcDbObjectIdGraph* a0, global::ZcDbObjectIdGraphNode* a1) => default;
     internal static void qww(global::ZcGeEntity3d* a0) { }
+    internal static float RapidRTRenderSettingsFilterHeightGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsFilterHeightSet(global::ZcGiRapidRTRenderSettingsTraits* a0, float a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.RapidRTFilterType RapidRTRenderSettingsFilterTypeGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsFilterTypeSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
+    internal static float RapidRTRenderSettingsFilterWidthGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsFilterWidthSet(global::ZcGiRapidRTRenderSettingsTraits* a0, float a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.RapidRTLightingMode RapidRTRenderSettingsLightingModeGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsLightingModeSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.RapidRTQuitCondition RapidRTRenderSettingsQuitConditionGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsQuitConditionSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
+    internal static int RapidRTRenderSettingsRenderLevelGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsRenderLevelSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
+    internal static int RapidRTRenderSettingsRenderTimeGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsRenderTimeSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
     internal static char* rdp(int a0) => default;
     internal static void rdr(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGePlane* a1) { }
     internal static int rdu(global::ZcDbAssoc2dConstraintGroup* a0) => default;

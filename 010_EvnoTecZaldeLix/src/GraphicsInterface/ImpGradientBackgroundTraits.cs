@@ -8,7 +8,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 	/// <summary>
 	/// Concrete class that wraps a native pointer in the abstract GradientBackgroundTraits.
 	/// </summary>
-	internal sealed class ImpGradientBackgroundTraits : GradientBackgroundTraits
+	internal sealed partial class ImpGradientBackgroundTraits : GradientBackgroundTraits
 	{
 		public ImpGradientBackgroundTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{

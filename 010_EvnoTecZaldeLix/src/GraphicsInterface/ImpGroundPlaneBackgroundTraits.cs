@@ -8,7 +8,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 	/// <summary>
 	/// Concrete class that wraps a native pointer in the abstract GroundPlaneBackgroundTraits.
 	/// </summary>
-	internal sealed class ImpGroundPlaneBackgroundTraits : GroundPlaneBackgroundTraits
+	internal sealed partial class ImpGroundPlaneBackgroundTraits : GroundPlaneBackgroundTraits
 	{
 		public ImpGroundPlaneBackgroundTraits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{

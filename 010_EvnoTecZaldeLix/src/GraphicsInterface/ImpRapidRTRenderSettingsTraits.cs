@@ -6,7 +6,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     /// Sealed concrete type for RapidRT render settings, built only from an existing native
     /// pointer.
     /// </summary>
-    internal sealed class ImpRapidRTRenderSettingsTraits : RapidRTRenderSettingsTraits
+    internal sealed partial class ImpRapidRTRenderSettingsTraits : RapidRTRenderSettingsTraits
     {
         // Methods
         public ImpRapidRTRenderSettingsTraits(nint unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)
