@@ -404,6 +404,24 @@ internal unsafe partial class Module1
     internal static nint MarbleTextureNew() => default;
     internal static nint MaterialColorCopy(global::ZcGiMaterialColor* a0) => default;
     internal static nint MaterialMapCopy(global::ZcGiMaterialMap* a0) => default;
+    internal static double MaterialTraits2ColorBleedScaleGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2ColorBleedScaleSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.FinalGatherMode MaterialTraits2FinalGatherGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2FinalGatherSet(global::ZcGiMaterialTraits2* a0, int a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.GlobalIlluminationMode MaterialTraits2GlobalIlluminationGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2GlobalIlluminationSet(global::ZcGiMaterialTraits2* a0, int a1) { }
+    internal static double MaterialTraits2IndirectBumpScaleGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2IndirectBumpScaleSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static double MaterialTraits2LuminanceGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.LuminanceMode MaterialTraits2LuminanceModeGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2LuminanceModeSet(global::ZcGiMaterialTraits2* a0, int a1) { }
+    internal static void MaterialTraits2LuminanceSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static double MaterialTraits2ReflectanceScaleGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2ReflectanceScaleSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static double MaterialTraits2TransmittanceScaleGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2TransmittanceScaleSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static bool MaterialTraits2TwoSidedGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2TwoSidedSet(global::ZcGiMaterialTraits2* a0, bool a1) { }
     internal static void memmove(void* a0, void* a1, ulong a2) { }
     internal static void mfh(global::std.FactoryPointerVector* a0) { }
     internal static void mgi(global::ZcMgObjectFactoryBase** a0, global::ZcMgObjectFactoryBase** a1, global::ZcMgObjectFactoryBase** a2, global::std.FactoryPointerAllocator* a3) { }

@@ -86,7 +86,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
 	}
 
-	internal sealed class ImpMaterialTraits2 : MaterialTraits2
+	internal sealed partial class ImpMaterialTraits2 : MaterialTraits2
 	{
 		public override MaterialNormalMapComponent NormalMap
 		{

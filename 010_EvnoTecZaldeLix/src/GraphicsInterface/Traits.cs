@@ -102,6 +102,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class MaterialTraits : NonEntityTraits
     {
         private protected MaterialTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiMaterialTraits* GetImpObj() => (ZcGiMaterialTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiViewportTraits")]
