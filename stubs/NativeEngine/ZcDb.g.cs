@@ -304,22 +304,23 @@ internal enum ZcDbDwgVersion {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbLinkedTableData { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbLoftedSurface
 {
-    public int endContinuity(bool a0) => default;
-    public double endMagnitude(bool a0) => default;
+    public int endContinuity(bool crossSection) => default;
+    public double endMagnitude(bool crossSection) => default;
     public global::System.IntPtr getCrossSectionProfile(int a0) => default;
     public global::System.IntPtr getGuideProfile(int a0) => default;
+    public global::EvnoTec.ZaldeLix.DatabaseServices.LoftedSurface.LoftSurfaceType getLoftedSurfaceType() => default;
     public void getLoftOptions(global::ZcDbLoftOptions* a0) { }
     public global::System.IntPtr getPathEntity() => default;
     public global::System.IntPtr getPathProfile() => default;
     public int numCrossSections() => default;
     public int numGuideCurves() => default;
-    public int setEndContinuity(int a0, bool a1) => default;
-    public int setEndMagnitude(double a0, bool a1) => default;
+    public int setEndContinuity(int a0, bool crossSection) => default;
+    public int setEndMagnitude(double a0, bool crossSection) => default;
     public int setLoftOptions(global::ZcDbLoftOptions* a0) => default;
-    public int setStartContinuity(int a0, bool a1) => default;
-    public int setStartMagnitude(double a0, bool a1) => default;
-    public int startContinuity(bool a0) => default;
-    public double startMagnitude(bool a0) => default;
+    public int setStartContinuity(int a0, bool crossSection) => default;
+    public int setStartMagnitude(double a0, bool crossSection) => default;
+    public int startContinuity(bool crossSection) => default;
+    public double startMagnitude(bool crossSection) => default;
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcDbLoftOptions
 {

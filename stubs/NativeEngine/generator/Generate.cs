@@ -406,8 +406,8 @@ static class G
                 else tn = TypeName(sm.GetTypeInfo(a.Expression).Type);
                 if (tn == null) { Report.Add("ARGTYPE " + Fmt(d)); return; }
                 string rk = a.RefKindKeyword.IsKind(SyntaxKind.OutKeyword) ? "out " : a.RefKindKeyword.IsKind(SyntaxKind.RefKeyword) ? "ref " : "";
-                if (rk == "out ") outs.Add("a" + i);
-                ps.Add(rk + tn + " a" + i);
+                if (rk == "out ") outs.Add(a.NameColon != null ? Esc(a.NameColon.Name.Identifier.ValueText) : "a" + i);
+                ps.Add(rk + tn + " " + (a.NameColon != null ? Esc(a.NameColon.Name.Identifier.ValueText) : "a" + i)); // named as the call names it
                 sigkey.Add(rk + tn);
                 i++;
             }
