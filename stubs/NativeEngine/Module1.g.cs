@@ -140,6 +140,21 @@ internal unsafe partial class Module1
     internal static void FieldResultSetFieldValue(global::ZcFdFieldResult* a0, global::resbuf* a1) { }
     internal static int FieldSetData(global::ZcDbField* a0, char* a1, global::resbuf* a2, bool a3) => default;
     internal static int FieldSetFieldCode(global::ZcDbField* a0, char* a1, int a2, int a3, global::ZcDbField** a4) => default;
+    internal static bool FileDependencyInfoAffectsGraphics(global::ZcFileDependencyInfo* a0) => default;
+    internal static void FileDependencyInfoDelete(global::ZcFileDependencyInfo* a0) { }
+    internal static char* FileDependencyInfoFeature(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoFileName(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyInfoFileSize(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoFingerprintGuid(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoFoundPath(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoFullFileName(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyInfoIndex(global::ZcFileDependencyInfo* a0) => default;
+    internal static bool FileDependencyInfoIsModified(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyInfoReferenceCount(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyInfoTimeStamp(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoVersionGuid(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyManagerGetEntryByIndex(global::ZcFileDependencyManager* a0, int a1, global::ZcFileDependencyInfo** a2, bool a3) => default;
+    internal static int FileDependencyManagerGetEntryByName(global::ZcFileDependencyManager* a0, char* a1, char* a2, global::ZcFileDependencyInfo** a3, bool a4) => default;
     internal static string FindFullPathName(string a0) => default;
     internal static global::HRSRC__* FindResourceW(global::HINSTANCE__* a0, ulong a1, long a2) => default;
     internal static void FullSubentPathAppendId(global::ZcDbFullSubentPath* a0, global::System.IntPtr a1) { }

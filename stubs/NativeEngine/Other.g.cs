@@ -208,6 +208,7 @@ internal static unsafe partial class ZcadTextEditor
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcFdFieldEvaluatorLoader { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] public unsafe partial struct ZcFdFieldResult { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcFdFieldValue { }
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcFileDependencyInfo { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcFileDependencyManager { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcFixedConstraint { }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcG2SmoothConstraint { }
