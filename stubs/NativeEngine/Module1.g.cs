@@ -45,6 +45,7 @@ internal unsafe partial class Module1
     internal static global::ZcGeCurve2d* Curve2dArrayAt(global::km* a0, int a1) => default;
     internal static void Curve2dArrayInsertAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
     internal static int Curve2dArrayLength(global::km* a0) => default;
+    internal static global::System.IntPtr Curve2dArrayNew() => default;
     internal static void Curve2dArrayRemoveAt(global::km* a0, int a1) { }
     internal static void Curve2dArraySetAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
     internal static void Curve2dArraySetLogicalLength(global::km* a0, int a1) { }

@@ -80,11 +80,5 @@ internal enum ZcGeoMapType {  }
 [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGeVector3d { }
 namespace ZcGe
 {
-    [StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct EntityId
-    {
-        public static global::ZcGe.EntityId Circular2dArc;
-        public static global::ZcGe.EntityId EllipticalArc2d;
-        public static global::ZcGe.EntityId Line2d;
-        public static global::ZcGe.EntityId NurbCurve2d;
-    }
+    internal enum EntityId { Circular2dArc = 1, EllipticalArc2d = 2, Line2d = 3, NurbCurve2d = 4 }
 }

@@ -7,6 +7,20 @@ namespace EvnoTec.ZaldeLix.Geometry
     // an item is a wrapper of the native curve, which the array keeps owning.
     public sealed partial class Curve2dCollection
     {
+        /// <summary>
+        /// A new empty native array of curves of its own.
+        /// </summary>
+        public unsafe Curve2dCollection() : base((IntPtr)Module1.Curve2dArrayNew(), true)
+        {
+        }
+
+        /// <summary>
+        /// Wraps a native array of curves (a hatch loop's edges), which its owner keeps.
+        /// </summary>
+        internal unsafe Curve2dCollection(km* curves) : base((IntPtr)curves, false)
+        {
+        }
+
         public unsafe int Count => Module1.Curve2dArrayLength(GetUnmanagedObject());
 
         public unsafe Curve2d this[int index]

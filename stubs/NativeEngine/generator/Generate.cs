@@ -26,7 +26,7 @@ static class G
     static string Work = "";
     static string ModelFile => Path.Combine(Work, "model.json");
     static HashSet<string> NativeNs = new() { "Zcad", "ZcDb", "std", "ATL", "ZcGe", "ZcDbObjectIdAPI", "msclr", "msclr.interop", "msclr.interop.details" };
-    static HashSet<string> KnownEnums = new() { "ZcDbAssocStatus", "ZcGiFilterType", "ZcGiLightingMode", "ZcGeoMapType", "ZcGeoMapResolution", "ZcDbDwgVersion", "ErrorStatus" };
+    static HashSet<string> KnownEnums = new() { "ZcDbAssocStatus", "ZcGiFilterType", "ZcGiLightingMode", "ZcGeoMapType", "ZcGeoMapResolution", "ZcDbDwgVersion", "ErrorStatus", "EntityId" };
     static HashSet<string> PtrNames = new();
     static List<string> Report = new();
 
