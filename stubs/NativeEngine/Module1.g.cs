@@ -272,6 +272,12 @@ internal unsafe partial class Module1
     internal static int GiGdiDrawObjectHeight(global::ZcGiGdiDrawObject* a0) => default;
     internal static int GiGdiDrawObjectWidth(global::ZcGiGdiDrawObject* a0) => default;
     internal static void GiGlyphSetLocation(global::ZcGiGlyph* a0, global::ZcGePoint3d* a1) { }
+    internal static object GiVariantAsBoolean(global::ZcGiVariant* a0) => default;
+    internal static int GiVariantAsColor(global::ZcGiVariant* a0) => default;
+    internal static object GiVariantAsDouble(global::ZcGiVariant* a0) => default;
+    internal static object GiVariantAsInt(global::ZcGiVariant* a0) => default;
+    internal static char* GiVariantAsString(global::ZcGiVariant* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VariantType GiVariantType(global::ZcGiVariant* a0) => default;
     internal static int GradientBackgroundColorBottomGet(global::ZcGiGradientBackgroundTraits* a0) => default;
     internal static void GradientBackgroundColorBottomSet(global::ZcGiGradientBackgroundTraits* a0, int a1) { }
     internal static int GradientBackgroundColorMiddleGet(global::ZcGiGradientBackgroundTraits* a0) => default;
@@ -567,7 +573,7 @@ internal unsafe partial class Module1
     internal static void oxj(global::ZcDbPoint* a0, double a1) { }
     internal static double oxk(global::ZcDbPoint* a0) => default;
     internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VisualStyleType oyc(global::ZcDbVisualStyle* a0) => default;
-    internal static int oyh(global::ZcDbVisualStyle* a0, global::ZcGiVisualStyleProperties.Property a1, long a2) => default;
+    internal static global::ZcGiVariant* oyh(global::ZcDbVisualStyle* a0, global::ZcGiVisualStyleProperties.Property a1, long a2) => default;
     internal static void paf(global::ZcDbDimension* a0) { }
     internal static void pan(global::ZcRxOverrule* a0) { }
     internal static global::Zcad.ErrorStatus pao(global::ZcDbDimensionStyleOverrule* a0, global::ZcDbDimension* a1, global::ZcDbDimStyleTableRecord* a2) => default;
