@@ -86,6 +86,24 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
         private protected RenderSettingsTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
     }
 
+    [Runtime.Wrapper("ZcGiMentalRayRenderSettingsTraits")]
+    public abstract class MentalRayRenderSettingsTraits : RenderSettingsTraits
+    {
+        private protected MentalRayRenderSettingsTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+    }
+
+    [Runtime.Wrapper("ZcGiMentalRayRenderSettingsTraits2")]
+    public abstract class MentalRayRenderSettingsTraits2 : MentalRayRenderSettingsTraits
+    {
+        private protected MentalRayRenderSettingsTraits2(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+    }
+
+    [Runtime.Wrapper("ZcGiImageBackgroundTraits")]
+    public abstract class ImageBackgroundTraits : NonEntityTraits
+    {
+        private protected ImageBackgroundTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+    }
+
     [Runtime.Wrapper("ZcGiRenderEnvironmentTraits")]
     public abstract class RenderEnvironmentTraits : NonEntityTraits
     {
