@@ -272,6 +272,7 @@ internal unsafe partial class Module1
     internal static int GiGdiDrawObjectHeight(global::ZcGiGdiDrawObject* a0) => default;
     internal static int GiGdiDrawObjectWidth(global::ZcGiGdiDrawObject* a0) => default;
     internal static void GiGlyphSetLocation(global::ZcGiGlyph* a0, global::ZcGePoint3d* a1) { }
+    internal static global::System.IntPtr GiRasterImageConvert(global::ZcGiRasterImage* a0, bool a1, double a2, double a3, double a4, int a5, bool a6, bool a7, bool a8) => default;
     internal static object GiVariantAsBoolean(global::ZcGiVariant* a0) => default;
     internal static int GiVariantAsColor(global::ZcGiVariant* a0) => default;
     internal static object GiVariantAsDouble(global::ZcGiVariant* a0) => default;
