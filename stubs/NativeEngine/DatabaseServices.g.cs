@@ -74,6 +74,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     }
     internal static unsafe partial class NativeMethods
     {
+        public static void AppendLineType(global::ZcGiLineTypeArray* a0, int a1) { }
         public static void Assign(global::ZcGiMarbleTexture* a0, global::ZcGiMarbleTexture* a1) { }
         public static void delete(global::ZcDbPointCloudClassificationColorRamp* a0, ulong a1) { }
         public static void delete(global::ZcDbPointCloudColorRamp* a0, ulong a1) { }
@@ -102,9 +103,12 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static double GetWidth(global::ZcDbGeoMap* a0) => default;
         public static int GisLayerCount(global::ZcDbGISLayerGroup* a0) => default;
         public static bool HasUnreconciledLayers(global::ZcDbLayerTable* a0) => default;
+        public static void InsertLineTypeAt(global::ZcGiLineTypeArray* a0, int a1, int a2) { }
         public static bool IsOutOfDate(global::ZcDbGeoMap* a0) => default;
         public static bool IsReverseYAxis(global::ZcDbGISMapLayer* a0) => default;
         public static bool IsWithAnnotation(global::ZcDbGISMapLayer* a0) => default;
+        public static global::EvnoTec.ZaldeLix.GraphicsInterface.Linetype LineTypeAt(global::ZcGiLineTypeArray* a0, int a1) => default;
+        public static int LogicalLength(global::ZcGiLineTypeArray* a0) => default;
         public static int Move(global::ZcDbGISLayerGroup* a0, int a1, int a2) => default;
         public static bool Ole2FrameGetAutoOutputQuality(global::ZcDbOle2Frame* a0) => default;
         public static int Ole2FrameSetAutoOutputQuality(global::ZcDbOle2Frame* a0, bool a1) => default;
@@ -117,10 +121,12 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         public static void PointCloudColorRampSetVisibility(global::ZcDbPointCloudColorRamp* a0, int a1, bool a2) { }
         public static bool PointCloudColorRampVisibility(global::ZcDbPointCloudColorRamp* a0, int a1) => default;
         public static int RemoveAt(global::ZcDbGISLayerGroup* a0, uint a1) => default;
+        public static void RemoveLineTypeAt(global::ZcGiLineTypeArray* a0, int a1) { }
         public static void SetCoordType(global::ZcDbGeoLocation* a0, global::ZcDbGeoLocation.TypeOfCoordinates a1) { }
         public static void SetExposure(global::ZcGiPhotographicExposureParameters* a0, double a1) { }
         public static void SetHorizontalUnits(global::ZcDbGeoLocation* a0, global::EvnoTec.ZaldeLix.ZcDb.UnitsValue a1) { }
         public static void SetHorizontalUnitsScale(global::ZcDbGeoLocation* a0, double a1) { }
+        public static void SetLineTypeAt(global::ZcGiLineTypeArray* a0, int a1, int a2) { }
         public static void SetLogicalLength(global::ZcGiLineTypeArray* a0, int a1) { }
         public static int SetMapType(global::ZcDbGeoMap* a0, global::ZcGeoMapType a1) => default;
         public static void SetMinMaxLevel(global::ZcDbGISMapLayer* a0, int a1, int a2) { }

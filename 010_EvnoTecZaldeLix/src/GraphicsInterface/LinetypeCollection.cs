@@ -10,7 +10,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     /// Enumerator that walks the collection by index, reading Count on every step so length changes
     /// are seen.
     /// </summary>
-    internal class LinetypeCollectionEnumerator : IEnumerator
+    internal partial class LinetypeCollectionEnumerator : IEnumerator
     {
         // Fields
         private LinetypeCollection m_col;
