@@ -9,6 +9,18 @@ namespace EvnoTec.ZaldeLix.Runtime
   {
     public unsafe int Count => (int)Module1.RxDictionaryNumEntries(GetUnmanagedObject());
 
+    // The two members only the other copies (Dictionary.cs, Dictionary.3.cs) hold, as they hold them.
+
+    /// <summary>
+    /// This base class reports false; derived classes may override it.
+    /// </summary>
+    public virtual bool DeletesObjects => false;
+
+    /// <summary>
+    /// This base class reports sorted enumeration; derived classes may override it.
+    /// </summary>
+    public virtual bool IsSorted => true;
+
     public unsafe RXObject At(string key)
     {
       fixed (char* pKey = key)
