@@ -45,6 +45,7 @@ internal unsafe partial class Module1
     internal static global::ZcGeCurve2d* Curve2dArrayAt(global::km* a0, int a1) => default;
     internal static void Curve2dArrayInsertAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
     internal static int Curve2dArrayLength(global::km* a0) => default;
+    internal static global::System.IntPtr Curve2dArrayNew() => default;
     internal static void Curve2dArrayRemoveAt(global::km* a0, int a1) { }
     internal static void Curve2dArraySetAt(global::km* a0, int a1, global::ZcGeCurve2d* a2) { }
     internal static void Curve2dArraySetLogicalLength(global::km* a0, int a1) { }
@@ -119,6 +120,10 @@ internal unsafe partial class Module1
     internal static int DimensionSetDimtzin(global::ZcDbDimension* a0, int a1) => default;
     internal static int DimensionSetDimzin(global::ZcDbDimension* a0, int a1) => default;
     internal static global::System.IntPtr DisplayStyleCopy(global::ZcGiDisplayStyle* a0) => default;
+    internal static void DistantLightTraits2GetLampColor(global::ZcGiDistantLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static double DistantLightTraits2GetPhysicalIntensity(global::ZcGiDistantLightTraits2* a0) => default;
+    internal static void DistantLightTraits2SetLampColor(global::ZcGiDistantLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static void DistantLightTraits2SetPhysicalIntensity(global::ZcGiDistantLightTraits2* a0, double a1) { }
     internal static double DoubleArrayAt(global::ZcGeDoubleArray* a0, int a1) => default;
     internal static int dummyString() => default;
     internal static void DynamicLinkerReactorAddEvent(global::ZcMgDynamicLinkerReactor* a0, int a1) { }
@@ -136,6 +141,21 @@ internal unsafe partial class Module1
     internal static void FieldResultSetFieldValue(global::ZcFdFieldResult* a0, global::resbuf* a1) { }
     internal static int FieldSetData(global::ZcDbField* a0, char* a1, global::resbuf* a2, bool a3) => default;
     internal static int FieldSetFieldCode(global::ZcDbField* a0, char* a1, int a2, int a3, global::ZcDbField** a4) => default;
+    internal static bool FileDependencyInfoAffectsGraphics(global::ZcFileDependencyInfo* a0) => default;
+    internal static void FileDependencyInfoDelete(global::ZcFileDependencyInfo* a0) { }
+    internal static char* FileDependencyInfoFeature(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoFileName(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyInfoFileSize(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoFingerprintGuid(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoFoundPath(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoFullFileName(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyInfoIndex(global::ZcFileDependencyInfo* a0) => default;
+    internal static bool FileDependencyInfoIsModified(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyInfoReferenceCount(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyInfoTimeStamp(global::ZcFileDependencyInfo* a0) => default;
+    internal static char* FileDependencyInfoVersionGuid(global::ZcFileDependencyInfo* a0) => default;
+    internal static int FileDependencyManagerGetEntryByIndex(global::ZcFileDependencyManager* a0, int a1, global::ZcFileDependencyInfo** a2, bool a3) => default;
+    internal static int FileDependencyManagerGetEntryByName(global::ZcFileDependencyManager* a0, char* a1, char* a2, global::ZcFileDependencyInfo** a3, bool a4) => default;
     internal static string FindFullPathName(string a0) => default;
     internal static global::HRSRC__* FindResourceW(global::HINSTANCE__* a0, ulong a1, long a2) => default;
     internal static void FullSubentPathAppendId(global::ZcDbFullSubentPath* a0, global::System.IntPtr a1) { }
@@ -252,6 +272,25 @@ internal unsafe partial class Module1
     internal static int GiGdiDrawObjectHeight(global::ZcGiGdiDrawObject* a0) => default;
     internal static int GiGdiDrawObjectWidth(global::ZcGiGdiDrawObject* a0) => default;
     internal static void GiGlyphSetLocation(global::ZcGiGlyph* a0, global::ZcGePoint3d* a1) { }
+    internal static global::System.IntPtr GiRasterImageConvert(global::ZcGiRasterImage* a0, bool a1, double a2, double a3, double a4, int a5, bool a6, bool a7, bool a8) => default;
+    internal static object GiVariantAsBoolean(global::ZcGiVariant* a0) => default;
+    internal static int GiVariantAsColor(global::ZcGiVariant* a0) => default;
+    internal static object GiVariantAsDouble(global::ZcGiVariant* a0) => default;
+    internal static object GiVariantAsInt(global::ZcGiVariant* a0) => default;
+    internal static char* GiVariantAsString(global::ZcGiVariant* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VariantType GiVariantType(global::ZcGiVariant* a0) => default;
+    internal static int GradientBackgroundColorBottomGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundColorBottomSet(global::ZcGiGradientBackgroundTraits* a0, int a1) { }
+    internal static int GradientBackgroundColorMiddleGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundColorMiddleSet(global::ZcGiGradientBackgroundTraits* a0, int a1) { }
+    internal static int GradientBackgroundColorTopGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundColorTopSet(global::ZcGiGradientBackgroundTraits* a0, int a1) { }
+    internal static double GradientBackgroundHeightGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundHeightSet(global::ZcGiGradientBackgroundTraits* a0, double a1) { }
+    internal static double GradientBackgroundHorizonGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundHorizonSet(global::ZcGiGradientBackgroundTraits* a0, double a1) { }
+    internal static double GradientBackgroundRotationGet(global::ZcGiGradientBackgroundTraits* a0) => default;
+    internal static void GradientBackgroundRotationSet(global::ZcGiGradientBackgroundTraits* a0, double a1) { }
     internal static bool GraphIsXrefGraph(global::ZcDbGraph* a0) => default;
     internal static global::jp* GripDataManagedHandle(global::ZcDbGripData* a0) => default;
     internal static void GripDataPtrArrayAppend(global::ZcDbGripDataPtrArray* a0, global::ZcDbGripData* a1) { }
@@ -259,6 +298,18 @@ internal unsafe partial class Module1
     internal static int GripDataPtrArrayLength(global::ZcDbGripDataPtrArray* a0) => default;
     internal static void GripDataPtrArrayRemoveAt(global::ZcDbGripDataPtrArray* a0, int a1) { }
     internal static void GripDataPtrArraySetLogicalLength(global::ZcDbGripDataPtrArray* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorGroundPlaneFarGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorGroundPlaneFarSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorGroundPlaneNearGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorGroundPlaneNearSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorSkyHorizonGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorSkyHorizonSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorSkyZenithGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorSkyZenithSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorUndergroundAzimuthGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorUndergroundAzimuthSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
+    internal static int GroundPlaneBackgroundColorUndergroundHorizonGet(global::ZcGiGroundPlaneBackgroundTraits* a0) => default;
+    internal static void GroundPlaneBackgroundColorUndergroundHorizonSet(global::ZcGiGroundPlaneBackgroundTraits* a0, int a1) { }
     internal static global::System.IntPtr GsViewClone(global::ZcGsView* a0, bool a1, bool a2) => default;
     internal static void GsViewEnableDefaultLighting(global::ZcGsView* a0, bool a1, int a2) { }
     internal static void GsViewGetNumPixelsInUnitSquare(global::ZcGsView* a0, global::ZcGePoint3d* a1, global::ZcGePoint2d* a2, bool a3) { }
@@ -376,6 +427,24 @@ internal unsafe partial class Module1
     internal static nint MarbleTextureNew() => default;
     internal static nint MaterialColorCopy(global::ZcGiMaterialColor* a0) => default;
     internal static nint MaterialMapCopy(global::ZcGiMaterialMap* a0) => default;
+    internal static double MaterialTraits2ColorBleedScaleGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2ColorBleedScaleSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.FinalGatherMode MaterialTraits2FinalGatherGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2FinalGatherSet(global::ZcGiMaterialTraits2* a0, int a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.GlobalIlluminationMode MaterialTraits2GlobalIlluminationGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2GlobalIlluminationSet(global::ZcGiMaterialTraits2* a0, int a1) { }
+    internal static double MaterialTraits2IndirectBumpScaleGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2IndirectBumpScaleSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static double MaterialTraits2LuminanceGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.LuminanceMode MaterialTraits2LuminanceModeGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2LuminanceModeSet(global::ZcGiMaterialTraits2* a0, int a1) { }
+    internal static void MaterialTraits2LuminanceSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static double MaterialTraits2ReflectanceScaleGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2ReflectanceScaleSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static double MaterialTraits2TransmittanceScaleGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2TransmittanceScaleSet(global::ZcGiMaterialTraits2* a0, double a1) { }
+    internal static bool MaterialTraits2TwoSidedGet(global::ZcGiMaterialTraits2* a0) => default;
+    internal static void MaterialTraits2TwoSidedSet(global::ZcGiMaterialTraits2* a0, bool a1) { }
     internal static void memmove(void* a0, void* a1, ulong a2) { }
     internal static void mfh(global::std.FactoryPointerVector* a0) { }
     internal static void mgi(global::ZcMgObjectFactoryBase** a0, global::ZcMgObjectFactoryBase** a1, global::ZcMgObjectFactoryBase** a2, global::std.FactoryPointerAllocator* a3) { }
@@ -505,7 +574,7 @@ internal unsafe partial class Module1
     internal static void oxj(global::ZcDbPoint* a0, double a1) { }
     internal static double oxk(global::ZcDbPoint* a0) => default;
     internal static global::EvnoTec.ZaldeLix.GraphicsInterface.VisualStyleType oyc(global::ZcDbVisualStyle* a0) => default;
-    internal static int oyh(global::ZcDbVisualStyle* a0, global::ZcGiVisualStyleProperties.Property a1, long a2) => default;
+    internal static global::ZcGiVariant* oyh(global::ZcDbVisualStyle* a0, global::ZcGiVisualStyleProperties.Property a1, long a2) => default;
     internal static void paf(global::ZcDbDimension* a0) { }
     internal static void pan(global::ZcRxOverrule* a0) { }
     internal static global::Zcad.ErrorStatus pao(global::ZcDbDimensionStyleOverrule* a0, global::ZcDbDimension* a1, global::ZcDbDimStyleTableRecord* a2) => default;
@@ -588,6 +657,14 @@ internal unsafe partial class Module1
     internal static char* PointCloudItemProjectName(global::ZcPointCloudItem* a0) => default;
     internal static float PointCloudItemRed(global::ZcPointCloudItem* a0) => default;
     internal static bool PointCloudItemVisibility(global::ZcPointCloudItem* a0) => default;
+    internal static void PointLightTraits2GetLampColor(global::ZcGiPointLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static double PointLightTraits2GetPhysicalIntensity(global::ZcGiPointLightTraits2* a0) => default;
+    internal static void PointLightTraits2GetTargetLocation(global::ZcGiPointLightTraits2* a0, global::ZcGePoint3d* a1) { }
+    internal static bool PointLightTraits2HasTarget(global::ZcGiPointLightTraits2* a0) => default;
+    internal static void PointLightTraits2SetHasTarget(global::ZcGiPointLightTraits2* a0, bool a1) { }
+    internal static void PointLightTraits2SetLampColor(global::ZcGiPointLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static void PointLightTraits2SetPhysicalIntensity(global::ZcGiPointLightTraits2* a0, double a1) { }
+    internal static void PointLightTraits2SetTargetLocation(global::ZcGiPointLightTraits2* a0, global::ZcGePoint3d* a1) { }
     internal static bool Polyline2dGetClosed(global::ZcDb2dPolyline* a0) => default;
     internal static int Polyline2dSetClosed(global::ZcDb2dPolyline* a0, bool a1) => default;
     internal static int pre(global::ZcDbHatch* a0) => default;
@@ -601,6 +678,20 @@ internal unsafe partial class Module1
     internal static int qsr(global::ZcDbObjectIdGraph* a0, global::ZcDbObjectIdGraphNode* a1) => default;
     internal static int qss(global::ZcDbObjectIdGraph* a0, global::ZcDbObjectIdGraphNode* a1) => default;
     internal static void qww(global::ZcGeEntity3d* a0) { }
+    internal static float RapidRTRenderSettingsFilterHeightGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsFilterHeightSet(global::ZcGiRapidRTRenderSettingsTraits* a0, float a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.RapidRTFilterType RapidRTRenderSettingsFilterTypeGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsFilterTypeSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
+    internal static float RapidRTRenderSettingsFilterWidthGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsFilterWidthSet(global::ZcGiRapidRTRenderSettingsTraits* a0, float a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.RapidRTLightingMode RapidRTRenderSettingsLightingModeGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsLightingModeSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
+    internal static global::EvnoTec.ZaldeLix.GraphicsInterface.RapidRTQuitCondition RapidRTRenderSettingsQuitConditionGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsQuitConditionSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
+    internal static int RapidRTRenderSettingsRenderLevelGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsRenderLevelSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
+    internal static int RapidRTRenderSettingsRenderTimeGet(global::ZcGiRapidRTRenderSettingsTraits* a0) => default;
+    internal static void RapidRTRenderSettingsRenderTimeSet(global::ZcGiRapidRTRenderSettingsTraits* a0, int a1) { }
     internal static char* rdp(int a0) => default;
     internal static void rdr(global::ZcDbAssoc2dConstraintGroup* a0, global::ZcGePlane* a1) { }
     internal static int rdu(global::ZcDbAssoc2dConstraintGroup* a0) => default;
@@ -730,6 +821,10 @@ internal unsafe partial class Module1
     internal static int SolidBackgroundTraitsGetColor(global::ZcGiSolidBackgroundTraits* a0) => default;
     internal static void SolidBackgroundTraitsSetColor(global::ZcGiSolidBackgroundTraits* a0, int a1) { }
     internal static void som(global::ZcGeEntity2d* a0) { }
+    internal static void SpotLightTraits2GetLampColor(global::ZcGiSpotLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static double SpotLightTraits2GetPhysicalIntensity(global::ZcGiSpotLightTraits2* a0) => default;
+    internal static void SpotLightTraits2SetLampColor(global::ZcGiSpotLightTraits2* a0, global::ZcGiColorRGB* a1) { }
+    internal static void SpotLightTraits2SetPhysicalIntensity(global::ZcGiSpotLightTraits2* a0, double a1) { }
     internal static void srn(global::ZcGeCurveBoundary* a0) { }
     internal static void ssg(global::ZcGeInterval* a0) { }
     internal static char* SummaryInfoAuthor(global::ZcDbDatabaseSummaryInfo* a0) => default;

@@ -54,18 +54,24 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class DistantLightTraits : StandardLightTraits
     {
         private protected DistantLightTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiDistantLightTraits* GetImpObj() => (ZcGiDistantLightTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiPointLightTraits")]
     public abstract class PointLightTraits : StandardLightTraits
     {
         private protected PointLightTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiPointLightTraits* GetImpObj() => (ZcGiPointLightTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiSpotLightTraits")]
     public abstract class SpotLightTraits : PointLightTraits
     {
         private protected SpotLightTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiSpotLightTraits* GetImpObj() => (ZcGiSpotLightTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiWebLightTraits")]
@@ -78,6 +84,24 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class RenderSettingsTraits : NonEntityTraits
     {
         private protected RenderSettingsTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+    }
+
+    [Runtime.Wrapper("ZcGiMentalRayRenderSettingsTraits")]
+    public abstract class MentalRayRenderSettingsTraits : RenderSettingsTraits
+    {
+        private protected MentalRayRenderSettingsTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+    }
+
+    [Runtime.Wrapper("ZcGiMentalRayRenderSettingsTraits2")]
+    public abstract class MentalRayRenderSettingsTraits2 : MentalRayRenderSettingsTraits
+    {
+        private protected MentalRayRenderSettingsTraits2(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+    }
+
+    [Runtime.Wrapper("ZcGiImageBackgroundTraits")]
+    public abstract class ImageBackgroundTraits : NonEntityTraits
+    {
+        private protected ImageBackgroundTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
     }
 
     [Runtime.Wrapper("ZcGiRenderEnvironmentTraits")]
@@ -96,6 +120,8 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class MaterialTraits : NonEntityTraits
     {
         private protected MaterialTraits(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        internal unsafe ZcGiMaterialTraits* GetImpObj() => (ZcGiMaterialTraits*)UnmanagedObject.ToPointer();
     }
 
     [Runtime.Wrapper("ZcGiViewportTraits")]
