@@ -8,6 +8,7 @@ using EvnoTec.ZaldeLix.Runtime;
 using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Windows;
+using SmartSelect;
 
 namespace PowerSelection
 {
