@@ -40,6 +40,19 @@ static class G
         int iters = int.Parse(args[2]);
         if (File.Exists(ModelFile)) Model = JsonSerializer.Deserialize<Dictionary<string, TypeM>>(File.ReadAllText(ModelFile));
         { var m1 = GetOrAdd("", "Module1", "module"); m1.Members["_atexit_m(int*)"] = Overrides["Module1|_atexit_m(int*)"]; m1.Members["hzc"] = Overrides["Module1|hzc"]; }
+        GetOrAdd("", "ZcadTextEditor", "class"); // what TextEditor.cs calls as Zcad.X (an alias there)
+        // Glue classes to the native engine that callers name and nobody defines: native entry points.
+        foreach (var g in new[] { "NativeMethods", "UnsafeNativeMethods", "NativeAttribute", "OverruleWrapper", "NativeRXObjectMethods", "NativeHeap", "ImpMethods", "ImpDbEntity", "ImpDbObject" })
+            GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", g, "class");
+        GetOrAdd("EvnoTec.ZaldeLix.GraphicsInterface", "ZwDatabaseMgdPINVOKE", "class");
+        GetOrAdd("", "IdMappingIter", "class");
+        // Managed classes that call native entry points as their own static members.
+        GetOrAdd("EvnoTec.ZaldeLix.Geometry", "KnotCollection", "partialclass");
+        GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapContext", "partialclass");
+        GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapInfo", "partialclass");
+        foreach (var c in new[] { "MLeader", "MLeaderStyle", "Mline", "MlineStyle" }) GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", c, "partialclass");
+        // Always from scratch: the stand-in is rebuilt from the errors over 010 and 032 alone.
+        if (iters > 0) foreach (var f in Directory.GetFiles(Path.Combine(Root, "stubs/NativeEngine"), "*.g.cs")) File.Delete(f);
         for (int it = 0; it < iters; it++)
         {
             Report.Clear();
@@ -69,6 +82,7 @@ static class G
     {
         ["Module1|hzc"] = "internal static void hzc() { }",
         ["Module1|_atexit_m(int*)"] = "internal static int _atexit_m(delegate*<void> a0) => default;",
+        ["Module1|onk(global::ZcDbDatabase*)"] = "internal static global::SecurityParams* onk(global::ZcDbDatabase* a0) => default;",
         ["Module1|zcadErrorStatusText(global::Zcad.ErrorStatus)"] = "internal static char* zcadErrorStatusText(global::Zcad.ErrorStatus a0) => default;",
     };
     static HashSet<string> Retyped = new();
@@ -76,6 +90,7 @@ static class G
     static void Closure()
     {
         var reasons = new Dictionary<string, string>();
+        int round = 0;
         for (int i = 0; i < 40; i++)
         {
             var (c, _) = Compile();
@@ -99,8 +114,9 @@ static class G
             {
                 if (g.Key.Contains("stubs/")) continue;
                 var rel = Path.GetRelativePath(Path.Combine(Root, "010_EvnoTecZaldeLix"), g.Key);
-                if (Auto.Add(rel)) reasons[rel] = $"[{i}] " + Fmt(g.First());
+                if (Auto.Add(rel)) reasons[rel] = $"[{round}] " + Fmt(g.First());
             }
+            round++; // rounds that left files out; a round spent on stand-in errors does not count
         }
         File.WriteAllLines(Path.Combine(Work, "closure.txt"), reasons.OrderBy(k => k.Value).Select(k => k.Key + "\t" + k.Value));
         Console.Error.WriteLine($"excluded {Auto.Count}");
@@ -249,7 +265,7 @@ static class G
                     ExpressionSyntax recv = null; SyntaxNode access = null;
                     var n = node;
                     while (n != null && n is not MemberAccessExpressionSyntax) n = n.Parent;
-                    if (n is MemberAccessExpressionSyntax mae && mae.Name.Identifier.Text == member) { recv = mae.Expression; access = mae; }
+                    if (n is MemberAccessExpressionSyntax mae && mae.Name.Identifier.ValueText == member) { recv = mae.Expression; access = mae; }
                     else { Report.Add(Fmt(d)); return; }
                     ITypeSymbol rt;
                     var si = sm.GetSymbolInfo(recv).Symbol;
@@ -270,7 +286,7 @@ static class G
                     if (NativeNs.Contains(name)) { GetOrAdd(name, "", "namespace"); return; }
                     if (node.Parent is MemberAccessExpressionSyntax pma && pma.Expression == node && IsNativeName(name) && name.Length > 3) { GetOrAdd("", name, TypeKind(name, node, false)); return; }
                     if (node.Parent is MemberAccessExpressionSyntax pm2 && pm2.Expression == node && !IsNativeName(name)) { Report.Add(Fmt(d)); return; }
-                    bool usesModule = tree.ToString().Contains("using static global::Module1;") && char.IsLower(name.TrimStart('_')[0]);
+                    bool usesModule = tree.ToString().Contains("using static global::Module1;") && (char.IsLower(name.TrimStart('_')[0]) || IsNativeName(name) || name.Contains('_'));
                     if (cls == null || (cls.Identifier.Text != "Module1" && !usesModule)) { Report.Add(Fmt(d)); return; }
                     var tm = GetOrAdd("", "Module1", "module");
                     AddMember(tm, name, node, sm, true, d);
@@ -318,12 +334,14 @@ static class G
                 {
                     var m = Regex.Match(msg, @"Cannot implicitly convert type '([^']+)' to '([^']+)'");
                     SyntaxNode x = node; while (x is ParenthesizedExpressionSyntax pe) x = pe.Expression;
+                    string caseType = null; // a switch over a native call whose case labels name a native enum
+                    if (x is ExpressionSyntax cv && x.Parent is CaseSwitchLabelSyntax && x.Ancestors().OfType<SwitchStatementSyntax>().FirstOrDefault()?.Expression is InvocationExpressionSyntax swi) { caseType = TypeName(sm.GetTypeInfo(cv).Type); x = swi; }
                     if (!m.Success || x is not InvocationExpressionSyntax inv) { Report.Add(Fmt(d)); return; }
                     var ms = sm.GetSymbolInfo(inv).Symbol as IMethodSymbol;
                     if (ms == null || !ms.Locations.All(l => l.SourceTree?.FilePath.Contains("stubs/NativeEngine") == true)) { Report.Add(Fmt(d)); return; }
                     var tm = FindModel(ms.ContainingType);
                     var conv = sm.GetTypeInfo(inv).ConvertedType;
-                    var target = TypeName(conv);
+                    var target = caseType ?? TypeName(conv);
                     if (tm == null || target == null) { Report.Add(Fmt(d)); return; }
                     var old = TypeName(ms.ReturnType);
                     var nm = Esc(ms.Name);
@@ -369,6 +387,7 @@ static class G
     static void AddMember(TypeM tm, string name, SyntaxNode access, SemanticModel sm, bool isStatic, Diagnostic d, ITypeSymbol knownRet = null)
     {
         // access: the expression naming the member (MemberAccess or IdentifierName)
+        if (tm.Kind == "partialclass" && (name == "GetUnmanagedObject" || name == "GetImpObj")) return; // the wrapper's own accessors, never native
         var expr = access as ExpressionSyntax;
         while (expr.Parent is MemberAccessExpressionSyntax pm && pm.Name == expr) expr = pm;
         string stat = (isStatic || tm.Kind == "module") ? "static " : "";
@@ -480,7 +499,7 @@ static class G
                     if (t != null && !t.EndsWith("*")) return t;
                     return "int";
                 }
-            case SwitchStatementSyntax: return "int";
+            case SwitchStatementSyntax sw: return sw.Sections.SelectMany(s => s.Labels).OfType<CaseSwitchLabelSyntax>().Select(l => TypeName(sm.GetTypeInfo(l.Value).Type)).FirstOrDefault(t => t != null) ?? "int";
             case PrefixUnaryExpressionSyntax pi when pi.IsKind(SyntaxKind.PointerIndirectionExpression):
                 {
                     if (pi.Parent is AssignmentExpressionSyntax a2 && a2.Left == pi) { var rt = TypeName(sm.GetTypeInfo(a2.Right).Type); return (rt ?? "int") + "*"; }

@@ -1,6 +1,6 @@
 using System;
 
-// Members of the managed API that the plug-ins (003, 018, 025) call and no first-commit file holds.
+// The command attribute that the plug-ins (003, 018, 025) put on their commands.
 
 // The application layer (the host's, stand-in in stubs/CadApplication) raises the API's event
 // arguments, whose constructors are internal.
