@@ -940,6 +940,7 @@ internal unsafe partial class Module1
     internal static int zcdbGetHostDwgXrefGraph(global::ZcDbDatabase* a0, global::ZcDbXrefGraph* a1, bool a2) => default;
     internal static short zcdbGroupCodeToType(short a0) => default;
     internal static global::System.IntPtr zcdbHostApplicationServices() => default;
+    internal static global::ZcDbLayoutManager* zcdbLayoutManager() => default;
     internal static bool zcdbIsModelerStarted() => default;
     internal static int ZcDbLeader_SetDimstyleData(global::ZcDbLeader* a0, global::ZcDbDimStyleTableRecord* a1) => default;
     internal static uint ZcDbLookupColumnDesc_GetConnectableId(global::ZcDbLookupColumnDesc* a0) => default;

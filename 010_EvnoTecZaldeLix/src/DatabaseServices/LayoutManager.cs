@@ -8,6 +8,12 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     // lost a handler; the native reactor counts them and calls back through the weak handle.
     public partial class LayoutManager
     {
+        /// <summary>
+        /// The host application's layout manager, over the working database; its layout events are
+        /// those of the layouts the user switches between.
+        /// </summary>
+        public static unsafe LayoutManager Current => new LayoutManager((IntPtr)Module1.zcdbLayoutManager(), null);
+
         internal unsafe void reactorAddRef(long flag)
         {
             if (m_pReactor == null)
