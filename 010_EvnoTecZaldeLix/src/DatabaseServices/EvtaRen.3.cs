@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Runtime;
+using Interop = EvnoTec.ZaldeLix.Runtime.Interop;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {

@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Linq.Expressions;
 using System.Dynamic;
 using EvnoTec.ZaldeLix.Runtime;
+using Interop = EvnoTec.ZaldeLix.Runtime.Interop;
 using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.ZaldeLix.DatabaseServices;
 

@@ -1,0 +1,15 @@
+// Stand-in for the CAD product's native engine (the host, not part of this project): the native entry
+// points that database classes reach as DatabaseServices.Interop.<native class>.<function>, each doing
+// nothing and returning the zero value. The class derives from Runtime.Interop, so that Interop.Check
+// and the other members read the same inside namespace DatabaseServices.
+namespace EvnoTec.ZaldeLix.DatabaseServices
+{
+    public class Interop : EvnoTec.ZaldeLix.Runtime.Interop
+    {
+        internal static unsafe class ZcDbSweptSurface
+        {
+            internal static global::ZcDb3dProfile* pathProfile(global::ZcDbSweptSurface* a0) => default;
+            internal static global::ZcDb3dProfile* sweepProfile(global::ZcDbSweptSurface* a0) => default;
+        }
+    }
+}
