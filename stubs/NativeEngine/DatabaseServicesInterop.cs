@@ -11,5 +11,14 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             internal static global::ZcDb3dProfile* pathProfile(global::ZcDbSweptSurface* a0) => default;
             internal static global::ZcDb3dProfile* sweepProfile(global::ZcDbSweptSurface* a0) => default;
         }
+
+        internal static class ClrNotImplementedStub
+        {
+            internal static int SmartBlockReferenceProperty_GetPropertyTypeCode(long a0) => default;
+            internal static bool SmartBlockReferenceProperty_GetReadOnly(long a0) => default;
+            internal static bool SmartBlockReferenceProperty_GetShow(long a0) => default;
+            internal static int SmartBlockReferenceProperty_GetUnitsType(long a0) => default;
+            internal static void SmartBlockReferenceProperty_SetValue(object a0, long a1) { }
+        }
     }
 }

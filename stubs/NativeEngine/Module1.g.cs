@@ -6,6 +6,11 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
+    internal static int LinkedTableDataCellState(global::ZcDbLinkedTableData* a0, int a1, int a2) => default;
+    internal static int LinkedTableDataNumColumns(global::ZcDbLinkedTableData* a0) => default;
+    internal static int LinkedTableDataNumRows(global::ZcDbLinkedTableData* a0) => default;
+    internal static global::Zc3PointAngleConstraint* Zc3PointAngleConstraintCreate(int a0) => default;
+    internal static global::ZcVerticalConstraint* ZcVerticalConstraintCreate() => default;
     internal static int _atexit_m(delegate*<void> a0) => default;
     internal static int* _errno() => default;
     internal static void _invalid_parameter_noinfo() { }

@@ -31,6 +31,9 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     }
 
     protected internal AngularConstraint ( IntPtr unmanagedObjPtr, bool autoDelete ) : base( unmanagedObjPtr, autoDelete ) { }
+
+    // The three-point constraint derives by sector type: it is created here, owned by the wrapper.
+    protected unsafe AngularConstraint ( AngularSectorType type ) : base( new IntPtr( Module1.Zc3PointAngleConstraintCreate( (int)type ) ), true ) { }
     
     /// <summary>
     /// Static and process-wide: it reads one engine value shared by all angular constraints, not a

@@ -14,6 +14,9 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     protected internal ParallelConstraint(IntPtr unmanagedPointer,
       bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 
+    // Only the vertical constraint derives without a pointer: it is created here, owned by the wrapper.
+    protected unsafe ParallelConstraint() : base(new IntPtr(Module1.ZcVerticalConstraintCreate()), true) { }
+
     /// <summary>
     /// Unchecked cast of the wrapped handle; derived horizontal and vertical wrappers hide this
     /// method with their own typed version.

@@ -11,7 +11,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// the native array object.
     /// </summary>
     [Wrapper("ZcDbTagBlockReferencePropertyArray")]
-    public sealed class SmartBlockReferencePropertyCollection : DisposableWrapper, ICollection, IEnumerable
+    public sealed partial class SmartBlockReferencePropertyCollection : DisposableWrapper, ICollection, IEnumerable
     {
         internal SmartBlockReferencePropertyCollection(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete, BlockReference reference)
             : base(unmanagedPointer, autoDelete)
@@ -21,7 +21,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             bool flag = false;
             try
             {
-                base.mpRef = reference;
+                this.mpRef = reference;
                 flag = true;
             }
             finally

@@ -5,8 +5,15 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 {
     // Members of the table classes (Table.cs, RowsCollection.cs, ColumnsCollection.cs,
     // CellContentsCollection.cs) that their indexers and enumerators call.
-    public sealed partial class TableEnumerator
+    public partial class TableEnumerator
     {
+        /// <summary>
+        /// For enumerators that walk by index of their own (LinkedTableEnumerator): no native iterator.
+        /// </summary>
+        protected TableEnumerator()
+        {
+        }
+
         /// <summary>
         /// The cell at the iterator's position.
         /// </summary>
@@ -36,6 +43,21 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         /// </summary>
         public unsafe LinkedTableData() : base((IntPtr)Module1.LinkedTableDataNew(), true)
         {
+        }
+
+        public unsafe int NumberOfRows
+        {
+            get { return Module1.LinkedTableDataNumRows(GetUnmanagedObject()); }
+        }
+
+        public unsafe int NumberOfColumns
+        {
+            get { return Module1.LinkedTableDataNumColumns(GetUnmanagedObject()); }
+        }
+
+        public unsafe CellStates GetCellState(int row, int column)
+        {
+            return (CellStates)Module1.LinkedTableDataCellState(GetUnmanagedObject(), row, column);
         }
     }
 

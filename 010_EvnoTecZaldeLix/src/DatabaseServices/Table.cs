@@ -396,7 +396,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     }
 
     [Wrapper("ZcDbTableIterator")]
-    public sealed partial class TableEnumerator : DisposableWrapper, System.Collections.IEnumerator
+    public partial class TableEnumerator : DisposableWrapper, System.Collections.IEnumerator
     {
         private bool m_bBeforeFirst;
         private Table m_table;
@@ -405,7 +405,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         /// reported as the first item. Each later call advances first. The result is true while the
         /// native end test is false.
         /// </summary>
-        public unsafe bool MoveNext()
+        public unsafe virtual bool MoveNext()
         {
             if (m_bBeforeFirst)
             {
@@ -417,7 +417,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             }
             return !nodrrc_47041(GetUnmanagedObject());
         }
-        public unsafe void Reset()
+        public unsafe virtual void Reset()
         {
             nodrrc_47005(GetUnmanagedObject());
         }
