@@ -12,6 +12,20 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             internal static global::ZcDb3dProfile* sweepProfile(global::ZcDbSweptSurface* a0) => default;
         }
 
+        internal static unsafe class ZcDbRevolveOptions
+        {
+            internal static global::ZcDbRevolveOptions* createObject(global::ZcDbRevolveOptions* a0, global::ZcDbRevolveOptions* a1) => default;
+            internal static void destroyObject(global::ZcDbRevolveOptions* a0) { }
+        }
+
+        internal static unsafe class ZcDbRevolvedSurface
+        {
+            internal static global::ZcDbEntity* revolveEntity(global::ZcDbRevolvedSurface* a0) => default;
+            internal static void getRevolveOptions(global::ZcDbRevolvedSurface* a0, global::ZcDbRevolveOptions* a1) { }
+            internal static int setRevolveOptions(global::ZcDbRevolvedSurface* a0, global::ZcDbRevolveOptions* a1) => default;
+            internal static global::ZcDb3dProfile* revolveProfile(global::ZcDbRevolvedSurface* a0) => default;
+        }
+
         internal static class ClrNotImplementedStub
         {
             internal static int SmartBlockReferenceProperty_GetPropertyTypeCode(long a0) => default;

@@ -9,6 +9,39 @@ internal unsafe partial class Module1
     internal static int LinkedTableDataCellState(global::ZcDbLinkedTableData* a0, int a1, int a2) => default;
     internal static int LinkedTableDataNumColumns(global::ZcDbLinkedTableData* a0) => default;
     internal static int LinkedTableDataNumRows(global::ZcDbLinkedTableData* a0) => default;
+    internal static bool LoftOptionsAlignDirection(global::ZcDbLoftOptions* a0) => default;
+    internal static bool LoftOptionsArcLengthParam(global::ZcDbLoftOptions* a0) => default;
+    internal static bool LoftOptionsClosed(global::ZcDbLoftOptions* a0) => default;
+    internal static double LoftOptionsDraftEnd(global::ZcDbLoftOptions* a0) => default;
+    internal static double LoftOptionsDraftEndMag(global::ZcDbLoftOptions* a0) => default;
+    internal static double LoftOptionsDraftStart(global::ZcDbLoftOptions* a0) => default;
+    internal static double LoftOptionsDraftStartMag(global::ZcDbLoftOptions* a0) => default;
+    internal static global::ZcDbLoftOptions* LoftOptionsNewCopy(global::ZcDbLoftOptions* a0) => default;
+    internal static bool LoftOptionsNoTwist(global::ZcDbLoftOptions* a0) => default;
+    internal static int LoftOptionsNormalOption(global::ZcDbLoftOptions* a0) => default;
+    internal static bool LoftOptionsRuled(global::ZcDbLoftOptions* a0) => default;
+    internal static bool LoftOptionsSimplify(global::ZcDbLoftOptions* a0) => default;
+    internal static bool LoftOptionsVirtualGuide(global::ZcDbLoftOptions* a0) => default;
+    internal static int RevolveOptionsCheckRevolveCurve(global::ZcDbRevolveOptions* a0, global::ZcDbEntity* a1, global::ZcGePoint3d* a2, global::ZcGeVector3d* a3, bool* a4, bool* a5, bool* a6, bool a7) => default;
+    internal static bool RevolveOptionsCloseToAxis(global::ZcDbRevolveOptions* a0) => default;
+    internal static double RevolveOptionsDraftAngle(global::ZcDbRevolveOptions* a0) => default;
+    internal static global::ZcDbRevolveOptions* RevolveOptionsNew() => default;
+    internal static global::ZcDbRevolveOptions* RevolveOptionsNewCopy(global::ZcDbRevolveOptions* a0) => default;
+    internal static double RevolveOptionsTwistAngle(global::ZcDbRevolveOptions* a0) => default;
+    internal static int SweepOptionsAlign(global::ZcDbSweepOptions* a0) => default;
+    internal static double SweepOptionsAlignAngle(global::ZcDbSweepOptions* a0) => default;
+    internal static bool SweepOptionsAlignStart(global::ZcDbSweepOptions* a0) => default;
+    internal static bool SweepOptionsBank(global::ZcDbSweepOptions* a0) => default;
+    internal static void SweepOptionsBasePoint(global::ZcDbSweepOptions* a0, global::ZcGePoint3d* a1) { }
+    internal static bool SweepOptionsCheckIntersections(global::ZcDbSweepOptions* a0) => default;
+    internal static double SweepOptionsDraftAngle(global::ZcDbSweepOptions* a0) => default;
+    internal static double SweepOptionsEndDraftDist(global::ZcDbSweepOptions* a0) => default;
+    internal static global::ZcDbSweepOptions* SweepOptionsNewCopy(global::ZcDbSweepOptions* a0) => default;
+    internal static void SweepOptionsPathEntityTransform(global::ZcDbSweepOptions* a0, global::ZcGeMatrix3d* a1) { }
+    internal static double SweepOptionsScaleFactor(global::ZcDbSweepOptions* a0) => default;
+    internal static double SweepOptionsStartDraftDist(global::ZcDbSweepOptions* a0) => default;
+    internal static void SweepOptionsSweepEntityTransform(global::ZcDbSweepOptions* a0, global::ZcGeMatrix3d* a1) { }
+    internal static double SweepOptionsTwistAngle(global::ZcDbSweepOptions* a0) => default;
     internal static global::Zc3PointAngleConstraint* Zc3PointAngleConstraintCreate(int a0) => default;
     internal static global::ZcVerticalConstraint* ZcVerticalConstraintCreate() => default;
     internal static int _atexit_m(delegate*<void> a0) => default;

@@ -12,7 +12,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices {
     /// Clone and DeleteUnmanagedObject must stay paired on the same allocator.
     /// </summary>
     [Wrapper("ZcDbRevolveOptions")]
-    public class RevolveOptions : DisposableWrapper, ICloneable {
+    public partial class RevolveOptions : DisposableWrapper, ICloneable {
         
         /// <summary>
         /// Returns the raw native pointer held by the base wrapper; the null check on this only

@@ -5,7 +5,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
   /// <summary>
   /// Summary description for RevolveOptionsCheckRevolveCurveOut.  
   /// </summary>
-  public class RevolveOptionsCheckRevolveCurveOut
+  public partial class RevolveOptionsCheckRevolveCurveOut
   {
     /// <summary>
     /// Filled in by the constructor that takes the options, entity and axis; the parameterless
