@@ -26,6 +26,24 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             internal static global::ZcDb3dProfile* revolveProfile(global::ZcDbRevolvedSurface* a0) => default;
         }
 
+        internal static unsafe class ZcDbSection
+        {
+            internal static double getSectionPlaneOffset(global::ZcDbSection* a0) => default;
+            internal static void setSectionPlaneOffset(global::ZcDbSection* a0, double a1) { }
+            internal static bool hasJogs(global::ZcDbSection* a0) => default;
+            internal static double getThicknessDepth(global::ZcDbSection* a0) => default;
+            internal static void setThicknessDepth(global::ZcDbSection* a0, double a1) { }
+            internal static bool isSlice(global::ZcDbSection* a0) => default;
+            internal static void setIsSlice(global::ZcDbSection* a0, bool a1) { }
+            internal static double height(global::ZcDbSection* a0, int a1) => default;
+            internal static void setHeight(global::ZcDbSection* a0, int a1, double a2) { }
+            internal static int numVertices(global::ZcDbSection* a0) => default;
+            internal static int getVertex(global::ZcDbSection* a0, int a1, global::ZcGePoint3d* a2) => default;
+            internal static int setVertex(global::ZcDbSection* a0, int a1, global::ZcGePoint3d* a2) => default;
+            internal static int addVertex(global::ZcDbSection* a0, int a1, global::ZcGePoint3d* a2) => default;
+            internal static int removeVertex(global::ZcDbSection* a0, int a1) => default;
+        }
+
         internal static class ClrNotImplementedStub
         {
             internal static int SmartBlockReferenceProperty_GetPropertyTypeCode(long a0) => default;
