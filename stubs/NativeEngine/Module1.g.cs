@@ -6,6 +6,24 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
+    internal static void LayerTableRecordColor(global::ZcDbLayerTableRecord* a0, global::ZcCmColor* a1) { }
+    internal static int LayerTableRecordLineWeight(global::ZcDbLayerTableRecord* a0) => default;
+    internal static global::ZcDbObjectId LayerTableRecordLinetypeObjectId(global::ZcDbLayerTableRecord* a0) => default;
+    internal static global::ZcDbObjectId LayerTableRecordPlotStyleNameId(global::ZcDbLayerTableRecord* a0) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordRemoveColorOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordRemoveLineWeightOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordRemoveLinetypeOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordRemovePlotStyleOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordRemoveTransparencyOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordRemoveViewportOverrides(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordSetColorOverride(global::ZcDbLayerTableRecord* a0, global::ZcCmColor* a1, global::ZcDbObjectId a2) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordSetLineWeightOverride(global::ZcDbLayerTableRecord* a0, int a1, global::ZcDbObjectId a2) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordSetLinetypeOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1, global::ZcDbObjectId a2) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordSetPlotStyleNameIdOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1, global::ZcDbObjectId a2) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordSetPlotStyleNameOverride(global::ZcDbLayerTableRecord* a0, char* a1, global::ZcDbObjectId a2) => default;
+    internal static global::Zcad.ErrorStatus LayerTableRecordSetTransparencyOverride(global::ZcDbLayerTableRecord* a0, int a1, global::ZcDbObjectId a2) => default;
+    internal static int LayerTableRecordTransparency(global::ZcDbLayerTableRecord* a0) => default;
+    internal static int LayerTableRecordTransparencyOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1, bool a2) => default;
     internal static int LinkedTableDataCellState(global::ZcDbLinkedTableData* a0, int a1, int a2) => default;
     internal static int LinkedTableDataNumColumns(global::ZcDbLinkedTableData* a0) => default;
     internal static int LinkedTableDataNumRows(global::ZcDbLinkedTableData* a0) => default;

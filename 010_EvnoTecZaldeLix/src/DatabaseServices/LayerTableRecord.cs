@@ -9,7 +9,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// held by the base record.
     /// </summary>
     [Wrapper("ZcDbLayerTableRecord")]
-    public class LayerTableRecord : SymbolTableRecord
+    public partial class LayerTableRecord : SymbolTableRecord
     {
         /// <summary>
         /// Gives the native layer record pointer behind this wrapper; a null reference yields a
