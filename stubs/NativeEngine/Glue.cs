@@ -75,3 +75,14 @@ internal partial struct ZcDbBlockTagPropertyDescriptor
 {
     internal enum UnitsType { }
 }
+
+namespace EvnoTec.ZaldeLix.Runtime
+{
+    public partial class Interop
+    {
+        // The native engine's common helpers, imported by GraphicsInterface/OdMgLightTraits.cs (none is called).
+        internal static class Common
+        {
+        }
+    }
+}

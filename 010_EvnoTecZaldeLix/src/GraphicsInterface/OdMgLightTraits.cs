@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 using EvnoTec.ZaldeLix.Runtime;
 using EvnoTec.ZaldeLix.Colors;
-using EvnoTec.ZaldeLix.Runtime.Interop.Common;
+using static EvnoTec.ZaldeLix.Runtime.Interop.Common;
 
 namespace EvnoTec.ZaldeLix.GraphicsInterface
 {
