@@ -86,3 +86,33 @@ namespace EvnoTec.ZaldeLix.Runtime
         }
     }
 }
+
+// The native draw objects' members (world and viewport draw), as the managed draw wrappers call them.
+internal unsafe partial struct ZcGiWorldDraw
+{
+    public double deviation(int a0, global::ZcGePoint3d* a1) => default;
+    public global::ZcGiContext* context() => default;
+    public bool isDragging() => default;
+    public uint numberOfIsolines() => default;
+    public global::System.IntPtr rawGeometry() => default;
+    public bool regenAbort() => default;
+    public int regenType() => default;
+    public global::ZcGiSubEntityTraits* subEntityTraits() => default;
+    public global::ZcGiWorldGeometry* geometry() => default;
+}
+
+internal unsafe partial struct ZcGiViewportDraw
+{
+    public double deviation(int a0, global::ZcGePoint3d* a1) => default;
+    public global::ZcGiContext* context() => default;
+    public bool isDragging() => default;
+    public uint numberOfIsolines() => default;
+    public global::System.IntPtr rawGeometry() => default;
+    public bool regenAbort() => default;
+    public int regenType() => default;
+    public global::ZcGiSubEntityTraits* subEntityTraits() => default;
+    public global::ZcGiViewportGeometry* geometry() => default;
+    public global::System.IntPtr viewport() => default;
+    public int sequenceNumber() => default;
+    public global::System.IntPtr viewportObjectId() => default;
+}

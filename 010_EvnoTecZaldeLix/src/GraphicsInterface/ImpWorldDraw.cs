@@ -5,7 +5,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     /// <summary>
     /// Concrete world draw wrapper that only forwards the pointer and ownership flag.
     /// </summary>
-    class ImpWorldDraw : WorldDraw
+    partial class ImpWorldDraw : WorldDraw
     {
         public ImpWorldDraw(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)
