@@ -116,3 +116,28 @@ internal unsafe partial struct ZcGiViewportDraw
     public int sequenceNumber() => default;
     public global::System.IntPtr viewportObjectId() => default;
 }
+
+// The native geometry objects' drawing members, as the managed geometry wrappers call them.
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGeMatrix2d { }
+
+[StructLayout(LayoutKind.Sequential, Size = 8)][NativeCppClass] internal unsafe partial struct ZcGiGeometry
+{
+    public bool ownerDraw(global::System.IntPtr a0, global::ZcGePoint3d* a1, global::ZcGeVector3d* a2, global::ZcGeVector3d* a3) => default;
+    public bool pline(global::System.IntPtr a0, int a1, int a2) => default;
+    public bool polyline(global::System.IntPtr a0) => default;
+}
+
+internal unsafe partial struct ZcGiWorldGeometry
+{
+    public void setExtents(global::ZcDbExtents* a0) { }
+    public void startAttributesSegment() { }
+}
+
+internal unsafe partial struct ZcGiViewportGeometry
+{
+    public bool polygonDc(global::System.IntPtr a0) => default;
+    public bool polylineDc(global::System.IntPtr a0) => default;
+    public bool polygonEye(global::System.IntPtr a0) => default;
+    public bool polylineEye(global::System.IntPtr a0) => default;
+    public bool rasterImageDc(global::ZcGePoint3d* a0, global::ZcGeVector3d* a1, global::ZcGeVector3d* a2, global::ZcGeMatrix2d* a3, global::System.IntPtr a4, int a5, int a6, int a7, short a8, bool a9, int a10, global::ZcGeVector3d* a11, int a12, global::ZcGeMatrix2d* a13, int a14, int a15) => default;
+}

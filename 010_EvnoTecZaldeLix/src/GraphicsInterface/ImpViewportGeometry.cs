@@ -6,7 +6,7 @@ using EvnoTec.ZaldeLix.Geometry;
 
 namespace EvnoTec.ZaldeLix.GraphicsInterface
 {
-	internal sealed class ImpViewportGeometry : ViewportGeometry
+	internal sealed partial class ImpViewportGeometry : ViewportGeometry
 	{
 		public ImpViewportGeometry(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{

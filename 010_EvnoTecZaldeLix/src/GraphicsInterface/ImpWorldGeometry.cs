@@ -4,7 +4,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 	/// Every drawing primitive here returns false and every Push transform returns a new default
 	/// Matrix3d, so callers never get any geometry drawn through this class.
 	/// </summary>
-	internal sealed class ImpWorldGeometry : WorldGeometry
+	internal sealed partial class ImpWorldGeometry : WorldGeometry
 	{
 
 		public ImpWorldGeometry(global::System.IntPtr unmanagedPointer, global::System.Boolean autoDelete)
@@ -24,7 +24,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 			return false;
 		}
 
-		public sealed override global::System.Boolean PolyPolygon(global::EvnoTec.ZaldeLix.Geometry.UInt32Collection numPolygonPositions, global::EvnoTec.ZaldeLix.Geometry.Point3dCollection polygonPositions, global::EvnoTec.ZaldeLix.Geometry.UInt32Collection numPolygonPoints, global::EvnoTec.ZaldeLix.Geometry.Point3dCollection polygonPoints, global::EvnoTec.ZaldeLix.Colors.EntityColorCollection outlineColors, global::EvnoTec.ZaldeLix.GraphicsSystem.LinetypeCollection outlineTypes, global::EvnoTec.ZaldeLix.Colors.EntityColorCollection fillColors, global::EvnoTec.ZaldeLix.Colors.TransparencyCollection fillOpacities)
+		public sealed override global::System.Boolean PolyPolygon(global::EvnoTec.ZaldeLix.Geometry.UInt32Collection numPolygonPositions, global::EvnoTec.ZaldeLix.Geometry.Point3dCollection polygonPositions, global::EvnoTec.ZaldeLix.Geometry.UInt32Collection numPolygonPoints, global::EvnoTec.ZaldeLix.Geometry.Point3dCollection polygonPoints, global::EvnoTec.ZaldeLix.Colors.EntityColorCollection outlineColors, global::EvnoTec.ZaldeLix.GraphicsInterface.LinetypeCollection outlineTypes, global::EvnoTec.ZaldeLix.Colors.EntityColorCollection fillColors, global::EvnoTec.ZaldeLix.Colors.TransparencyCollection fillOpacities)
 		{
 			// Always false; none of the eight collections is read, so their lengths never need to
 			// agree here.

@@ -163,5 +163,18 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
     public abstract class Geometry : Runtime.RXObject
     {
         private protected Geometry(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
+
+        // The drawing members the world and viewport geometries share: the ones both override are
+        // abstract here; the others go to the native geometry.
+        public virtual unsafe bool OwnerDraw(GdiDrawObject gdiDrawObject, EvnoTec.ZaldeLix.Geometry.Point3d position, EvnoTec.ZaldeLix.Geometry.Vector3d u, EvnoTec.ZaldeLix.Geometry.Vector3d v) => ((ZcGiGeometry*)UnmanagedObject.ToPointer())->ownerDraw(gdiDrawObject.UnmanagedObject, (ZcGePoint3d*)&position, (ZcGeVector3d*)&u, (ZcGeVector3d*)&v);
+        public virtual unsafe bool Polyline(DatabaseServices.Polyline value, int fromIndex, int segments) => ((ZcGiGeometry*)UnmanagedObject.ToPointer())->pline(value.UnmanagedObject, fromIndex, segments);
+        public virtual unsafe bool Polyline(Polyline polylineObj) => ((ZcGiGeometry*)UnmanagedObject.ToPointer())->polyline(polylineObj.UnmanagedObject);
+        public abstract bool PolyPolygon(EvnoTec.ZaldeLix.Geometry.UInt32Collection numPolygonPositions, EvnoTec.ZaldeLix.Geometry.Point3dCollection polygonPositions, EvnoTec.ZaldeLix.Geometry.UInt32Collection numPolygonPoints, EvnoTec.ZaldeLix.Geometry.Point3dCollection polygonPoints, Colors.EntityColorCollection outlineColors, LinetypeCollection outlineTypes, Colors.EntityColorCollection fillColors, Colors.TransparencyCollection fillOpacities);
+        public abstract bool PolyPolyline(PolylineCollection polylineCollection);
+        public abstract EvnoTec.ZaldeLix.Geometry.Matrix3d PushOrientationTransform(OrientationBehavior behavior);
+        public abstract EvnoTec.ZaldeLix.Geometry.Matrix3d PushPositionTransform(PositionBehavior behavior, EvnoTec.ZaldeLix.Geometry.Point3d offset);
+        public abstract EvnoTec.ZaldeLix.Geometry.Matrix3d PushPositionTransform(PositionBehavior behavior, EvnoTec.ZaldeLix.Geometry.Point2d offset);
+        public abstract EvnoTec.ZaldeLix.Geometry.Matrix3d PushScaleTransform(ScaleBehavior behavior, EvnoTec.ZaldeLix.Geometry.Point3d extents);
+        public abstract EvnoTec.ZaldeLix.Geometry.Matrix3d PushScaleTransform(ScaleBehavior behavior, EvnoTec.ZaldeLix.Geometry.Point2d extents);
     }
 }
