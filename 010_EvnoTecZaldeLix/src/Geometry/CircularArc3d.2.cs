@@ -9,39 +9,21 @@ namespace EvnoTec.ZaldeLix.Geometry
         {
             ZcGePoint3d* pPoints = null;
             int count = Module1.GeCircularArc3dClosestPointToPlane(GetUnmanagedObject(), plane.GetUnmanagedObject(), &pPoints, (ZcGeTol*)&tol);
-            Point3d[] result = new Point3d[count];
-            for (int i = 0; i < count; i++)
-            {
-                result[i] = ((Point3d*)pPoints)[i];
-            }
-            Module1.GeFreeArray(pPoints);
-            return result;
+            return GeArrays.TakePoints(pPoints, count);
         }
 
         public unsafe Point3d[] IntersectWith(PlanarEntity plane, Tolerance tol)
         {
             ZcGePoint3d* pPoints = null;
             int count = Module1.GeCircularArc3dIntersectWithPlane(GetUnmanagedObject(), plane.GetUnmanagedObject(), &pPoints, (ZcGeTol*)&tol);
-            Point3d[] result = new Point3d[count];
-            for (int i = 0; i < count; i++)
-            {
-                result[i] = ((Point3d*)pPoints)[i];
-            }
-            Module1.GeFreeArray(pPoints);
-            return result;
+            return GeArrays.TakePoints(pPoints, count);
         }
 
         public unsafe Point3d[] IntersectWith(LinearEntity3d line, Tolerance tol)
         {
             ZcGePoint3d* pPoints = null;
             int count = Module1.GeCircularArc3dIntersectWithLine(GetUnmanagedObject(), line.GetUnmanagedObject(), &pPoints, (ZcGeTol*)&tol);
-            Point3d[] result = new Point3d[count];
-            for (int i = 0; i < count; i++)
-            {
-                result[i] = ((Point3d*)pPoints)[i];
-            }
-            Module1.GeFreeArray(pPoints);
-            return result;
+            return GeArrays.TakePoints(pPoints, count);
         }
 
         public unsafe bool IsInside(Point3d pointValue, Tolerance tol)
@@ -53,13 +35,7 @@ namespace EvnoTec.ZaldeLix.Geometry
         {
             ZcGePoint3d* pPoints = null;
             int count = Module1.GeCircularArc3dProjectedIntersectWith(GetUnmanagedObject(), line.GetUnmanagedObject(), (ZcGeVector3d*)&projectionDirection, &pPoints, (ZcGeTol*)&tol);
-            Point3d[] result = new Point3d[count];
-            for (int i = 0; i < count; i++)
-            {
-                result[i] = ((Point3d*)pPoints)[i];
-            }
-            Module1.GeFreeArray(pPoints);
-            return result;
+            return GeArrays.TakePoints(pPoints, count);
         }
 
         public unsafe Line3d GetTangent(Point3d pointValue, Tolerance tol)
@@ -71,13 +47,7 @@ namespace EvnoTec.ZaldeLix.Geometry
         {
             ZcGePoint3d* pPoints = null;
             int count = Module1.GeCircularArc3dIntersectWithArc(GetUnmanagedObject(), arc.GetUnmanagedObject(), &pPoints, (ZcGeTol*)&tol);
-            Point3d[] result = new Point3d[count];
-            for (int i = 0; i < count; i++)
-            {
-                result[i] = ((Point3d*)pPoints)[i];
-            }
-            Module1.GeFreeArray(pPoints);
-            return result;
+            return GeArrays.TakePoints(pPoints, count);
         }
     }
 }

@@ -11,13 +11,7 @@ namespace EvnoTec.ZaldeLix.Geometry
         {
             ZcGePoint3d* pPoints = null;
             int count = Module1.GeCylinderIntersectWith(GetUnmanagedObject(), linearEntity.GetUnmanagedObject(), &pPoints, (ZcGeTol*)&tol);
-            Point3d[] result = new Point3d[count];
-            for (int i = 0; i < count; i++)
-            {
-                result[i] = ((Point3d*)pPoints)[i];
-            }
-            Module1.GeFreeArray(pPoints);
-            return result;
+            return GeArrays.TakePoints(pPoints, count);
         }
 
         public unsafe bool IsClosed(Tolerance tol)

@@ -14,13 +14,7 @@ namespace EvnoTec.ZaldeLix.Geometry
         {
             ZcGePoint2d* pPoints = null;
             int count = Module1.GeEllipticalArc2dIntersectWith(GetUnmanagedObject(), line.GetUnmanagedObject(), &pPoints, (ZcGeTol*)&tol);
-            Point2d[] result = new Point2d[count];
-            for (int i = 0; i < count; i++)
-            {
-                result[i] = ((Point2d*)pPoints)[i];
-            }
-            Module1.GeFreeArray(pPoints);
-            return result;
+            return GeArrays.TakePoints(pPoints, count);
         }
 
         public unsafe bool IsInside(Point2d point, Tolerance tol)

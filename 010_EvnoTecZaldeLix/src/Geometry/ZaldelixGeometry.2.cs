@@ -100,39 +100,21 @@ namespace EvnoTec.ZaldeLix.Geometry
 		{
 			ZcGePoint3d* pPoints = null;
 			int count = Module1.GePlanarEntityClosestPointToLinearEntity(GetUnmanagedObject(), &pPoints, line.GetUnmanagedObject(), (ZcGeTol*)&tolerance);
-			Point3d[] result = new Point3d[count];
-			for (int i = 0; i < count; i++)
-			{
-				result[i] = ((Point3d*)pPoints)[i];
-			}
-			Module1.GeFreeArray(pPoints);
-			return result;
+			return GeArrays.TakePoints(pPoints, count);
 		}
 
 		public unsafe Point3d[] ClosestPointToPlanarEntity(PlanarEntity otherPlane, Tolerance tolerance)
 		{
 			ZcGePoint3d* pPoints = null;
 			int count = Module1.GePlanarEntityClosestPointToPlanarEntity(GetUnmanagedObject(), &pPoints, otherPlane.GetUnmanagedObject(), (ZcGeTol*)&tolerance);
-			Point3d[] result = new Point3d[count];
-			for (int i = 0; i < count; i++)
-			{
-				result[i] = ((Point3d*)pPoints)[i];
-			}
-			Module1.GeFreeArray(pPoints);
-			return result;
+			return GeArrays.TakePoints(pPoints, count);
 		}
 
 		public unsafe Point3d[] IntersectWith(LinearEntity3d linearEntity, Tolerance tolerance)
 		{
 			ZcGePoint3d* pPoints = null;
 			int count = Module1.GePlanarEntityIntersectWith(GetUnmanagedObject(), &pPoints, linearEntity.GetUnmanagedObject(), (ZcGeTol*)&tolerance);
-			Point3d[] result = new Point3d[count];
-			for (int i = 0; i < count; i++)
-			{
-				result[i] = ((Point3d*)pPoints)[i];
-			}
-			Module1.GeFreeArray(pPoints);
-			return result;
+			return GeArrays.TakePoints(pPoints, count);
 		}
 
 		public unsafe bool IsCoplanarTo(PlanarEntity otherPlanarEntity, Tolerance tolerance)
@@ -298,26 +280,14 @@ namespace EvnoTec.ZaldeLix.Geometry
 		{
 			ZcGePoint3d* pPoints = null;
 			int count = Module1.GeLinearEntity3dIntersectWith(GetUnmanagedObject(), &pPoints, plane.GetUnmanagedObject(), (ZcGeTol*)&tolerance);
-			Point3d[] result = new Point3d[count];
-			for (int i = 0; i < count; i++)
-			{
-				result[i] = ((Point3d*)pPoints)[i];
-			}
-			Module1.GeFreeArray(pPoints);
-			return result;
+			return GeArrays.TakePoints(pPoints, count);
 		}
 
 		public unsafe Point3d[] IntersectWith(LinearEntity3d line, Tolerance tolerance)
 		{
 			ZcGePoint3d* pPoints = null;
 			int count = Module1.GeLinearEntity3dIntersectWith(GetUnmanagedObject(), &pPoints, line.GetUnmanagedObject(), (ZcGeTol*)&tolerance);
-			Point3d[] result = new Point3d[count];
-			for (int i = 0; i < count; i++)
-			{
-				result[i] = ((Point3d*)pPoints)[i];
-			}
-			Module1.GeFreeArray(pPoints);
-			return result;
+			return GeArrays.TakePoints(pPoints, count);
 		}
 
 		public unsafe bool IsColinearTo(LinearEntity3d line, Tolerance tolerance)
@@ -366,13 +336,7 @@ namespace EvnoTec.ZaldeLix.Geometry
 		{
 			ZcGePoint3d* pPoints = null;
 			int count = Module1.GeLinearEntity3dProjectedIntersectWith(GetUnmanagedObject(), &pPoints, line.GetUnmanagedObject(), (ZcGeVector3d*)&projectionDirection, (ZcGeTol*)&tolerance);
-			Point3d[] result = new Point3d[count];
-			for (int i = 0; i < count; i++)
-			{
-				result[i] = ((Point3d*)pPoints)[i];
-			}
-			Module1.GeFreeArray(pPoints);
-			return result;
+			return GeArrays.TakePoints(pPoints, count);
 		}
 	}
 
