@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using EvnoTec.ZaldeLix.Runtime;
 using System.Security.Permissions;
 using EvnoTec.ZaldeLix.DatabaseServices;
+using EvnoTec.ZaldeLix.ApplicationServices;
 using EvnoTec.ZaldeLix.Geometry;
 
 #pragma warning disable 1591

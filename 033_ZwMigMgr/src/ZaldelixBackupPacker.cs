@@ -8,6 +8,9 @@ using System.Security.Cryptography;
 
 using Microsoft.Win32;
 
+using ZwBase.Diag;
+using ZwWinBase.Data;
+using ZwWinBase.Infrastructure.Reflection;
 using ZwWinBase.FileSystem;
 using WelroVex;
 using WelroVex.Packers;
@@ -186,8 +189,8 @@ namespace ZwMigMgr
         protected void BulidLooseFileXML(List<string> handledFiles)
         {
             Dictionary<string, string> metaInfo = new Dictionary<string, string>();
-            metaInfo.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
-            metaInfo.Add(MigrateConstant.sSourceDataTypeName, FileType.Other.ToString());
+            metaInfo.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.DirectBin.ToString());
+            metaInfo.Add(MigrateConstant.sSourceDataTypeName, FileType.LooseFile.ToString());
             ZalraTia.Element dirElement = DirectoryInfo.AddElement(MigrateConstant.sLooseFilesTag,
                 DirectoryInfo.GenerateReasonableId(), null, metaInfo, null, DirectoryInfo.Root);
 

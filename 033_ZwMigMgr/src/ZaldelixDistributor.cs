@@ -5,10 +5,12 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
+using ZwWinBase.Data;
 using ZalraTia;
 using ZalraTiaWin;
 using ZwWinBase.FileSystem;
 using ZwBase;
+using ZwBase.Diag;
 using WelroVex.Distributor;
 using WelroVex;
 
@@ -143,7 +145,7 @@ namespace ZwMigMgr
             MigrateMethod migMethod = GetMigMethodFromDirInfo(elm);
             // Command aliases accept DiskFile as well as DirectBin; loose files accept only
             // DirectBin.
-            if (migMethod == MigrateMethod.Cover || migMethod == MigrateMethod.Cover)
+            if (migMethod == MigrateMethod.DirectBin || migMethod == MigrateMethod.DiskFile)
             {
                 DistributLogic.ConfigSingleDirectBinFiles(this, elm, true);
             }
@@ -178,7 +180,7 @@ namespace ZwMigMgr
                             continue;
                         switch (fileType)
                         {
-                            case FileType.ProfileStorage:
+                            case FileType.SettingsProfile:
                                 DistributLogic.ConfigSettingProfileStorageDir(this, child);
                                 break;
                         }
@@ -193,7 +195,7 @@ namespace ZwMigMgr
 
         protected override void ConfigLooseFilesDistribute(Element elm)
         {
-            if (!MigrateContext.MigrationConfig.HasFlag(FileType.Other))
+            if (!MigrateContext.MigrationConfig.HasFlag(FileType.LooseFile))
                 return;
 
             if (elm == null || elm.Attributs == null)
@@ -201,7 +203,7 @@ namespace ZwMigMgr
                     "null menu directory information");
 
             MigrateMethod migMethod = GetMigMethodFromDirInfo(elm);
-            if (migMethod == MigrateMethod.Cover)
+            if (migMethod == MigrateMethod.DirectBin)
             {
                 DistributLogic.ConfigMuiltyDirectBinFiles(this, elm, true);
             }

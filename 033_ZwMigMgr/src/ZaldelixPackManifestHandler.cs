@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
+using ZwWinBase.Data;
 using WelroVex;
 using WelroVex.Packers;
 

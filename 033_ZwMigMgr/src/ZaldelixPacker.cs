@@ -8,11 +8,15 @@ using System.Security.Cryptography;
 
 using Microsoft.Win32;
 
+using ZwBase.Diag;
+using ZwWinBase.Data;
+using ZwWinBase.Infrastructure.Reflection;
 using ZwWinBase.FileSystem;
 using WelroVex;
 using WelroVex.Packers;
 using ZalraTia;
 using ZalraTiaWin;
+using ZwWinBase.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Globalization;
 
@@ -63,8 +67,8 @@ namespace ZwMigMgr
             xmlDoc.Serialize(xmlStreamSerializer);
 
             Dictionary<string, string> metaInfo = new Dictionary<string, string>();
-            metaInfo.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.DirectXML.ToString());
-            metaInfo.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileRegistry.ToString());
+            metaInfo.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.XmlSerialize.ToString());
+            metaInfo.Add(MigrateConstant.sSourceDataTypeName, FileType.ProfileReg.ToString());
             // The directory item records how the entry was stored (XmlSerialize) so the
             // distributor can pick the matching restore method.
             Element dirElement = DirectoryInfo.AddElement(MigrateConstant.sDirItemTag,
@@ -109,7 +113,7 @@ namespace ZwMigMgr
 
             // create the directory information, related to this item in DirectoryInfo
             Dictionary<string, string> metaInfo = new Dictionary<string, string>();
-            metaInfo.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.Cover.ToString());
+            metaInfo.Add(MigrateConstant.sMigrateMethodName, MigrateMethod.DirectBin.ToString());
             metaInfo.Add(MigrateConstant.sSourceDataTypeName, FileType.CmdAlias.ToString());
             metaInfo.Add(MigrateConstant.sEntryName, commandAliasEntryPath);
             DirectoryInfo.AddElement(MigrateConstant.sDirItemTag, DirectoryInfo.GenerateReasonableId(),
