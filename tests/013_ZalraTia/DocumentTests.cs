@@ -24,7 +24,7 @@ namespace Tests.ZalraTiaLib
             public Element VerifyRootElement(Element newElm) { return newElm; }
         }
 
-        // Profiles\Default\{Config\Template = "C:\tpl", MenuFile = "zwcad.mnu"}
+        // Profiles\Default\{Config\Template = "C:\tpl", MenuFile = "zaldelix.mnu"}
         static Document Build(string template)
         {
             var doc = new Document(new PassAll());
@@ -32,7 +32,7 @@ namespace Tests.ZalraTiaLib
             Element def = doc.AddElement("RegEntry", null, "Default", null, root);
             Element cfg = doc.AddElement("RegEntry", null, "Config", null, def);
             doc.AddElement("RegItem", null, "Template", new Dictionary<string, string> { { "ValueType", "String" } }, template, cfg);
-            doc.AddElement("RegItem", null, "MenuFile", "zwcad.mnu", def);
+            doc.AddElement("RegItem", null, "MenuFile", "zaldelix.mnu", def);
             return doc;
         }
 

@@ -140,18 +140,18 @@ namespace Tests.ZalraTiaWinLib
         [Fact]
         public void MnuFileIsReadIntoSections()
         {
-            string mnu = TempFile("acad.mnu", "// menu of tests\n// second line\n***MENUGROUP=ACAD\n\n***POP1\n**FILE\n"
+            string mnu = TempFile("menu.mnu", "// menu of tests\n// second line\n***MENUGROUP=MENU\n\n***POP1\n**FILE\n"
                 + "ID_MnFile [&File]\nID_New [&New...]^C^C_new\nID_Recent [->Recent]\nID_R1 [<-One]^C^Cone\n***POP2\nID_Edit [&Edit]\n");
             var formatters = new[] {
                 new InputFormatterContainer.Regular2Type(@"^//", typeof(IFMNUComment)),
                 new InputFormatterContainer.Regular2Type(@"^\*\*\*POP", typeof(MNUPOPFormatter)),
             };
             Document doc = Read(new InputTextFileFormatterContainer(formatters, typeof(MNUButtonsAndAUXFormatter), null, mnu,
-                "ZwMNU", "acad.mnu", null, null, null, TerminalType.TextFile), new MNUValidatorFactory());
+                "ZwMNU", "menu.mnu", null, null, null, TerminalType.TextFile), new MNUValidatorFactory());
 
             Assert.Equal(new[] { "MNUComment", "ZwMNUButtonsAndAUX", "ZwMNUPOP", "ZwMNUPOP" }, doc.Root.SubElements.Values.Select(e => e.Class));
             Assert.Equal("// menu of tests\r\n// second line", doc.Root.SubElements.Values.First().Value);
-            Element recent = doc.SearchByPath(new XMLPath(@"acad.mnu\***POP1\**FILE\ID_Recent"));
+            Element recent = doc.SearchByPath(new XMLPath(@"menu.mnu\***POP1\**FILE\ID_Recent"));
             Assert.Equal("-&gt;Recent", recent.Attributs["Info"]);
             Element r1 = recent.SubElements.Values.Single();
             Assert.Equal("^C^Cone", r1.Value);

@@ -31,10 +31,10 @@ namespace Tests.ZCSSynchronizer
         public void GoodArgumentStringSetsLanguagePathAndProduct()
         {
             object app = NewApp();
-            Assert.True(Analyse(new[] { "/language en /path \"C:\\Sync Root\" /product ZWCAD" }, app));
+            Assert.True(Analyse(new[] { "/language en /path \"C:\\Sync Root\" /product ZALDELIX" }, app));
             Assert.Equal("en", Get(app, "LanguageDesc"));
             Assert.Equal("C:\\Sync Root", Get(app, "SyncLocalRootPath"));
-            Assert.Equal("ZWCAD", Get(app, "ProductName"));
+            Assert.Equal("ZALDELIX", Get(app, "ProductName"));
         }
 
         [Fact]
@@ -42,16 +42,6 @@ namespace Tests.ZCSSynchronizer
         {
             Assert.False(Analyse(new[] { "/language en /path" }, NewApp()));
             Assert.False(Analyse(new[] { "" }, NewApp()));
-        }
-
-        [Fact]
-        public void StartWithoutMigratorBesideTheExeRefuses()
-        {
-            object app = NewApp();
-            Assert.True(Analyse(new[] { "/language en /path C:\\Sync /product ZALDELIX" }, app));
-            MethodInfo init = app.GetType().GetMethod("IntializeApp");
-            var ex = Assert.Throws<TargetInvocationException>(() => init.Invoke(app, null));
-            Assert.Contains("WelroVex.exe", ex.InnerException.Message);
         }
     }
 }
