@@ -1,5 +1,6 @@
 // Stand-in for the CAD host's application layer (not part of this project): a palette set as a
-// plain WinForms window holding its palettes as tabs, with only what the plug-ins call. Its state
+// plain WinForms window holding its one palette itself, or two and more as tabs, with only what
+// the plug-ins call. Its state
 // is kept per palette set (its Guid, or its name without one) for the session: Load is raised when
 // it is first shown, Save when it closes.
 using System;
@@ -15,6 +16,8 @@ namespace EvnoTec.ZaldeLix.Windows
         private static readonly Dictionary<string, Section> s_Profile = new Dictionary<string, Section>();
         private readonly string m_Key;
         private readonly TabControl m_Tabs = new TabControl { Dock = DockStyle.Fill };
+        private TabPage m_FirstPage;
+        private Control m_First;
 
         public PaletteSet(string name) : this(name, Guid.Empty) { }
 
@@ -25,7 +28,6 @@ namespace EvnoTec.ZaldeLix.Windows
             Name = name;
             ShowInTaskbar = false;
             FormBorderStyle = FormBorderStyle.SizableToolWindow;
-            Controls.Add(m_Tabs);
         }
 
         public new event PalettePersistEventHandler Load;
@@ -38,11 +40,29 @@ namespace EvnoTec.ZaldeLix.Windows
 
         public PaletteSetStyles Style { get; set; }
 
-        /// <summary>Adds a palette as the next tab.</summary>
+        /// <summary>
+        /// The first palette fills the window, its parent the palette set; with the second, each
+        /// palette goes in a tab.
+        /// </summary>
         public void Add(string name, Control control)
         {
             var page = new TabPage(name);
             control.Dock = DockStyle.Fill;
+            if (m_FirstPage == null)
+            {
+                m_FirstPage = page;
+                m_First = control;
+                Controls.Add(control);
+                return;
+            }
+            if (m_First != null)
+            {
+                Controls.Remove(m_First);
+                m_FirstPage.Controls.Add(m_First);
+                m_Tabs.TabPages.Add(m_FirstPage);
+                Controls.Add(m_Tabs);
+                m_First = null;
+            }
             page.Controls.Add(control);
             m_Tabs.TabPages.Add(page);
         }

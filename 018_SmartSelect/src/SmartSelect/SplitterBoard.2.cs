@@ -1,16 +1,18 @@
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Controls;
 using EvnoTec.ZaldeLix.ApplicationServices;
+using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.EditorInput;
 using Application = EvnoTec.ZaldeLix.ApplicationServices.Application;
 namespace SmartSelect
 {
     /// <summary>
-    /// Filling the eight filter lists from the drawing, and the selection they make. Drawing
-    /// objects are read late-bound by their properties (ObjectName, Layer, Linetype, color,
-    /// Lineweight, Name, Path).
+    /// Filling the eight filter lists from the drawing, and the selection they make through a
+    /// selection filter. Drawing objects are read late-bound by their properties (ObjectName,
+    /// Layer, Linetype, color, Lineweight, Name, Path).
     /// </summary>
     public partial class SplitterBoard
     {
@@ -115,9 +117,14 @@ namespace SmartSelect
             ss.Dispose();
         }
 
+        /// <summary>Group code of each list's values in the selection filter, in arrObjList order.</summary>
+        private static readonly short[] s_FilterCode = { 100, 8, 6, 2, 2, 2, 62, 370 };
+
         /// <summary>
-        /// Selects the drawing objects the list selections describe: an object is taken when one
-        /// of its values is selected and, in every list where something is selected, its value is.
+        /// Selects the drawing objects the list selections describe. The chosen values of each list
+        /// make one OR group of the selection filter (Select_Filter), text values escaped; the host
+        /// takes the objects that pass every group, that is whose value is chosen in every list where
+        /// something is chosen. Nothing chosen selects nothing.
         /// </summary>
         public void Select_Items()
         {
@@ -125,53 +132,66 @@ namespace SmartSelect
             if (doc == null)
                 return;
             ListBox[] boxes = ListBoxes();
-            List<HashSet<string>> chosen = new List<HashSet<string>>();
+            List<TypedValue> filter = new List<TypedValue>();
             for (int i = 0; i <= m_ListUbound; i++)
             {
-                HashSet<string> set = new HashSet<string>();
+                object[] values = null;
                 foreach (var item in arrObjList[i])
                     item.IsSelected = false;
                 foreach (ObjectDatas item in boxes[i].SelectedItems)
                 {
                     item.IsSelected = true;
-                    set.Add(DataKey(i, item));
+                    values = (object[])Utils.CopyArray(values, new object[values == null ? 1 : values.Length + 1]);
+                    values[values.Length - 1] = FilterValue(i, DataKey(i, item));
                 }
-                chosen.Add(set);
+                if (Not_Null_Module.Not_Null(ref values) == 0)
+                    continue;
+                // Block and external references share a class name, so a value may come twice.
+                object list_items = values;
+                list_items = Others_Module.deldup(ref list_items);
+                list_items = Others_Module.sort_arr(ref list_items);
+                short code = s_FilterCode[i];
+                short[] sub_FilterType = null;
+                object[] sub_FilterData = null;
+                Select_Filter_Module.Select_Filter(ref list_items, ref code, ref sub_FilterType, ref sub_FilterData);
+                for (int k = 0; k < sub_FilterType.Length; k++)
+                    filter.Add(new TypedValue(sub_FilterType[k], sub_FilterData[k]));
             }
-            List<object> found = new List<object>();
+            SelectionSet found = null;
             Editor aced = doc.Editor;
             using (doc.LockDocument())
             {
-                PromptSelectionResult res = aced.SelectAll();
-                if (res.Status == PromptStatus.OK)
+                if (filter.Count != 0)
                 {
-                    for (int n = 0; n < res.Value.Count; n++)
-                    {
-                        string[] keys = EntityKeys(res.Value[n]);
-                        bool any = false;
-                        bool all = true;
-                        for (int i = 0; i <= m_ListUbound; i++)
-                        {
-                            if (keys[i] == "" | chosen[i].Count == 0)
-                                continue;
-                            if (chosen[i].Contains(keys[i]))
-                                any = true;
-                            else
-                                all = false;
-                        }
-                        if (any & all)
-                            found.Add(res.Value[n]);
-                    }
-                    res.Value.Dispose();
+                    PromptSelectionResult res = aced.SelectAll(new SelectionFilter(filter.ToArray()));
+                    if (res.Status == PromptStatus.OK)
+                        found = res.Value;
                 }
-                aced.SetImpliedSelection(found.Count == 0 ? null : new SelectionSet(found));
+                aced.SetImpliedSelection(found);
                 aced.UpdateScreen();
             }
-            if (found.Count == 0)
+            if (found == null)
                 TextBlock1.Text = FromZRX.LoadRes(154u, "Object selected: 0 found");
             else
                 TextBlock1.Text = FromZRX.LoadRes(155u, "Object selected: ") + " " + Conversions.ToString(found.Count) + " " + FromZRX.LoadRes(156u, " found");
         }
+
+        /// <summary>
+        /// The filter value of a shown list value: the class name of a type, the color index, the
+        /// line weight in hundredths of a millimetre (as EntityKeys read them); other names as shown.
+        /// Text is escaped for the filter's wildcards.
+        /// </summary>
+        private object FilterValue(int idx, string key)
+        {
+            object value;
+            if (!m_FilterValue[idx].TryGetValue(key, out value))
+                value = key;
+            string text = value as string;
+            return text == null ? value : transSpecialString(text);
+        }
+
+        /// <summary>The value read from the drawing for each shown type, color and line weight.</summary>
+        private Dictionary<string, object>[] m_FilterValue = Enumerable.Range(0, 8).Select(n => new Dictionary<string, object>()).ToArray();
 
         private static string DataKey(int idx, ObjectDatas data)
         {
@@ -250,12 +270,20 @@ namespace SmartSelect
             keys[0] = type;
             keys[1] = EntProp(ent, "Layer");
             keys[2] = EntProp(ent, "Linetype");
-            keys[6] = ColorName(EntProp(ent, "color"));
+            string color = EntProp(ent, "color");
+            keys[6] = ColorName(color);
             string lw = EntProp(ent, "Lineweight");
             string image = "";
             keys[7] = lw == "" ? "" : getLWFromEnt2Disp(lw, ref image);
             if (keys[7] != "")
+            {
                 m_LwImage[keys[7]] = image;
+                m_FilterValue[7][keys[7]] = Conversions.ToInteger(lw);
+            }
+            if (type != "")
+                m_FilterValue[0][type] = objName;
+            if (color != "")
+                m_FilterValue[6][keys[6]] = Conversions.ToShort(color);
             return keys;
         }
 
