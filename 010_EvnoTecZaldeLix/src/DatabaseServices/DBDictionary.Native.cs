@@ -1,8 +1,11 @@
+using System;
+using System.Collections;
 using EvnoTec.ZaldeLix.Runtime;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-  // The entries of DBDictionary (DBDictionary.3.cs) by key, over the native dictionary.
+  // The entries of DBDictionary (DBDictionary.3.cs) by key, over the native dictionary; then the
+  // interface hooks only DBDictionary.cs holds, as it holds them.
   public partial class DBDictionary
   {
     bool m_bSkipDeleted;
@@ -55,5 +58,43 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
       }
       return new ObjectId(&id);
     }
+
+    protected virtual IEnumerator IEnumerable_GetEnumerator() { return (IEnumerator)GetEnumerator(); }
+
+    /// <summary>
+    /// Stops at whichever ends first, the array or the entries; surplus entries are dropped
+    /// silently instead of throwing as ICollection.CopyTo usually does. An empty dictionary
+    /// writes nothing.
+    /// </summary>
+    protected virtual void ICollection_CopyTo(Array arr,int index)
+    {
+      DbDictionaryEnumerator it = GetEnumerator();
+      if (it.MoveNext())
+      {
+        for (; index < arr.Length; ++index)
+        {
+          DBDictionaryEntry entry = it.Entry;
+          arr.SetValue(entry, index);
+          if (!it.MoveNext())
+            break;
+        }
+      }
+    }
+
+    protected virtual void IDictionary_Add(Object key, Object value) { SetAt((string)key, (DBObject)value); }
+
+    /// <summary>
+    /// Clearing is not offered; remove entries one at a time by key.
+    /// </summary>
+    protected virtual void IDictionary_Clear() { throw new NotSupportedException(); }
+
+    /// <summary>
+    /// Throws InvalidCastException when the key is not a string.
+    /// </summary>
+    protected virtual bool IDictionary_Contains(Object key) { return Contains((string)key); }
+
+    protected virtual IDictionaryEnumerator IDictionary_GetEnumerator() { return GetEnumerator(); }
+
+    protected virtual void IDictionary_Remove(object key) { Remove((string)key); }
   }
 }

@@ -3,7 +3,8 @@ using System;
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
     // The items of GraphNodeCollection (GraphNodeCollection.5.cs) over the native array of graph
-    // nodes; an item wraps the native node, which the graph keeps owning.
+    // nodes; an item wraps the native node, which the graph keeps owning. Then the two members only
+    // the other copies (GraphNodeCollection.cs to .4) hold, as GraphNodeCollection.2.cs holds them.
     public sealed partial class GraphNodeCollection
     {
         unsafe public GraphNode this[int index]
@@ -58,6 +59,19 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             int index = IndexOf(value);
             if (index >= 0)
                 RemoveAt(index);
+        }
+
+        /// <summary>
+        /// Not synchronized, and SyncRoot is null, so callers must serialize access themselves.
+        /// </summary>
+        protected bool IsSynchronized
+        {
+            get { return false; }
+        }
+
+        protected object SyncRoot
+        {
+            get { return null; }
         }
     }
 }

@@ -9,7 +9,8 @@ namespace EvnoTec.ZaldeLix.Runtime
   {
     public unsafe int Count => (int)Module1.RxDictionaryNumEntries(GetUnmanagedObject());
 
-    // The two members only the other copies (Dictionary.cs, Dictionary.3.cs) hold, as they hold them.
+    // The members only the other copies (Dictionary.cs, Dictionary.2.cs, Dictionary.3.cs) hold, as
+    // they hold them.
 
     /// <summary>
     /// This base class reports false; derived classes may override it.
@@ -20,6 +21,35 @@ namespace EvnoTec.ZaldeLix.Runtime
     /// This base class reports sorted enumeration; derived classes may override it.
     /// </summary>
     public virtual bool IsSorted => true;
+
+    protected virtual IEnumerator IEnumerable_GetEnumerator()
+    {
+      return GetEnumerator();
+    }
+
+    protected virtual void IDictionary_Add(object key, object value)
+    {
+      // Keys must be strings and values RXObject; other types make the casts throw
+      // InvalidCastException.
+      AtPut((String)key, (RXObject)value);
+    }
+
+    protected virtual void IDictionary_Clear()
+    {
+      // Clear is not offered through IDictionary and always throws NotSupportedException.
+      throw new NotSupportedException();
+    }
+
+    protected virtual bool IDictionary_Contains(object key)
+    {
+      // A non-string key makes the cast throw rather than return false.
+      return Contains((String)key);
+    }
+
+    protected virtual void IDictionary_Remove(object key)
+    {
+      Remove((String)key);
+    }
 
     public unsafe RXObject At(string key)
     {
