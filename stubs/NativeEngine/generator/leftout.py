@@ -13,7 +13,7 @@ PHRASES={'CS1061':'calls members nobody writes yet','CS0117':'calls members nobo
  'CS0122':'uses members it cannot reach (protection level)','CS0138':'imports a class as a namespace','CS0121':'ambiguous calls'}
 def add(reason,f): groups.setdefault(reason,[]).append(f)
 for f,r in manual:
-    add(r.split(';')[0].startswith('repeat of class') and 'repeat of a class standing in several files; the most complete copy is the one built' or r, f)
+    add(r.startswith('repeat of class') and 'repeat of a class standing in several files; the most complete copy is the one built' or r.split(';')[0], f)
 for f,why in rows:
     m=re.match(r'\[(\d+)\] \S+?\(\d+\): (CS\d+) (.*)',why)
     rnd,code,msg=int(m.group(1)),m.group(2),m.group(3)
@@ -51,8 +51,10 @@ def compact(fs):
         d,_,n=x.rpartition('/')
         by.setdefault(d,[]).append(n[:-3] if n.endswith('.cs') else n)
     return '; '.join(('%s/: '%d if d else 'src/: ')+', '.join(ns) for d,ns in by.items())
+why=dict(manual)
 for r,fs in order:
-    md.append('| 010 %s | %s (%d files) |'%(compact(fs), r, len(fs)))
+    if all(f in why for f in fs): md+=['| 010 %s | %s |'%(compact([f]), why[f]) for f in sorted(fs)]
+    else: md.append('| 010 %s | %s (%d files) |'%(compact(fs), r, len(fs)))
 open(work+'/readme_rows.md','w').write('\n'.join(md)+'\n')
 print(sum(len(v) for v in final.values()), len(order))
 for r,fs in order: print(len(fs), r)
