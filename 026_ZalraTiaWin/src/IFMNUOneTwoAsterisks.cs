@@ -79,8 +79,7 @@ namespace ZalraTiaWin
                     (m_UpIsEmptyString && line.StartsWith(SegmentSymbleConstans.m_SlashComment))
                     )
                 {
-                    // cls is set only on this exit path; at end of input the method leaves cls
-                    // null and never pops the section context.
+                    // The end of input closes the section in the same way, below.
                     cls = m_SubElmClassName;
                     value = null == value ? null : value.TrimEnd();
                     IsEOS = true;
@@ -122,9 +121,11 @@ namespace ZalraTiaWin
                 }
             }
 
+            cls = m_SubElmClassName;
             value = null == value ? null : value.TrimEnd();
             IsEOS = true;
             m_bFirstRead = true;
+            PopContext();
         }
     }
 }

@@ -73,10 +73,11 @@ namespace ZalraTiaWin
             m_UpIsEmptyString = false;
             string line = null;
 
-            while (!Reader.EndOfStream)
+            while (true)
             {
-                line = Reader.ReadLine();
-                if (line.StartsWith(SegmentSymbleConstans.m_ThreeAsterisks) ||
+                // The end of input closes the section as a "***" line does.
+                line = Reader.EndOfStream ? null : Reader.ReadLine();
+                if (null == line || line.StartsWith(SegmentSymbleConstans.m_ThreeAsterisks) ||
                     (m_UpIsEmptyString && line.StartsWith(SegmentSymbleConstans.m_SlashComment))
                     )
                 {
@@ -146,6 +147,7 @@ namespace ZalraTiaWin
                                 );
                         }
                         parentId = Context.szId;
+                        value = null == value ? null : value.TrimEnd();
                         PushContext(m_SubElmClassName, null, line);
                         return;
                     }
@@ -171,12 +173,6 @@ namespace ZalraTiaWin
                     value = value + line + SegmentSymbleConstans.m_NewLine;
                 }
             }
-
-            // At end of input a pending child is not flushed and no context is popped, unlike the
-            // "***" path.
-            value = null == value ? null : value.TrimEnd();
-            IsEOS = true;
-            m_bFirstRead = true;
         }
     }
 }

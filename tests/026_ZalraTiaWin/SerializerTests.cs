@@ -159,6 +159,40 @@ namespace Tests.ZalraTiaWinLib
         }
 
         [Fact]
+        public void MnuFileRoundTripKeepsEveryBlock()
+        {
+            const string head = "// menu of tests\n// second line\n\n***MENUGROUP=TEST\n\n";
+            const string pop = "***POP1\n**FILE\nID_MnFile [&File]\nID_New [&New...]^C^C_new\n\n";
+            const string bars = "***TOOLBARS\n**TB_STD\nID_TbStd [_Toolbar(\"Standard\", _Top, _Show, 0, 0, 1)]\n\n"
+                + "**TB_DRAW\nID_TbDraw [_Toolbar(\"Draw\", _Left, _Show, 0, 0, 1)]\nID_Line [_Button(\"Line\", \"L16\")]^C^C_line\n\n";
+            const string help = "***HELPSTRINGS\nID_New [Creates a new drawing]\n";
+            Func<string, Document> read = path => Read(new InputTextFileFormatterContainer(new[] {
+                    new InputFormatterContainer.Regular2Type(@"^//", typeof(IFMNUComment)),
+                    new InputFormatterContainer.Regular2Type(@"^\*\*\*POP", typeof(IFMNUOneTwoAsterisks)),
+                    new InputFormatterContainer.Regular2Type(@"^\*\*\*TOOLBARS", typeof(IFMNUTwoTwoAsterisks)),
+                    new InputFormatterContainer.Regular2Type(@"^\*\*\*", typeof(IFMNUNoTwoAsterisks)),
+                }, typeof(DefaultTextFileFormatter), null, path, "ZwMNU", "menu.mnu", null, null, null, TerminalType.TextFile),
+                new MNUValidatorFactory());
+            // a section with blocks ends the file or not
+            string[] texts = { head + pop + bars + help, head + pop + bars, head + bars + pop };
+            for (int i = 0; i < texts.Length; i++)
+            {
+                Document doc = read(TempFile(i + ".mnu", texts[i]));
+                Assert.Equal("ID_MnFile [&amp;File]\r\nID_New [&amp;New...]^C^C_new", doc.SearchByPath(new XMLPath(@"menu.mnu\***POP1\**FILE")).Value);
+                Assert.Equal("ID_TbStd [_Toolbar(&quot;Standard&quot;, _Top, _Show, 0, 0, 1)]", doc.SearchByPath(new XMLPath(@"menu.mnu\***TOOLBARS\**TB_STD")).Value);
+                Assert.NotNull(doc.SearchByPath(new XMLPath(@"menu.mnu\***TOOLBARS\**TB_DRAW")));
+                string path = TempFile(i + "out.mnu");
+                Write(doc, new OutputTextFileFormatterContainer(new[] {
+                    new OutputFormatterContainer.Regular2Type(@"^//", typeof(OFMNUComment)),
+                    new OutputFormatterContainer.Regular2Type(@"^\*\*\*POP", typeof(OFMNUOneTwoAsterisks)),
+                    new OutputFormatterContainer.Regular2Type(@"^\*\*\*TOOLBARS", typeof(OFMNUTwoTwoAsterisks)),
+                    new OutputFormatterContainer.Regular2Type(@"^\*\*\*", typeof(OFMNUNoTwoAsterisks)),
+                }, typeof(DefaultOutputTextFileFormatter), path, Encoding.UTF8));
+                Assert.True(read(path).ContentEqualTo(doc, false), File.ReadAllText(path));
+            }
+        }
+
+        [Fact]
         public void TextFileIsReadAsOneSectionPerRecord()
         {
             string txt = TempFile("notes.txt", "first\nline one\nline two\n\nsecond\nline three\n");
