@@ -1,5 +1,6 @@
 // Stand-in for the CAD product's native engine (the host, not part of this project): native types
-// the generator cannot tell from managed ones by name, written by hand.
+// the generator cannot tell from managed ones by name, and the functions whose result the managed
+// code fills, frees or opens, which do that much; written by hand.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -19,6 +20,34 @@ internal unsafe struct SecurityParams
     public char* wszCertSerialNum;
     public char* wszComment;
     public char* wszTimeServer;
+}
+
+// The result buffer items the engine hands out (zeroed, of the type asked) and takes back, and the
+// plug-in path it checks, handed back as given.
+internal unsafe partial class Module1
+{
+    internal static resbuf* zcutNewRb(int a0) => zcutNewRb((short)a0);
+
+    internal static resbuf* zcutNewRb(short a0)
+    {
+        resbuf* item = (resbuf*)Marshal.AllocHGlobal(sizeof(resbuf));
+        *item = default;
+        item->restype = a0;
+        return item;
+    }
+
+    // Frees the items of the chain; a text or binary value they point to stays (not freed here).
+    internal static void zcutRelRb(resbuf* a0)
+    {
+        while (a0 != null)
+        {
+            resbuf* next = a0->next;
+            Marshal.FreeHGlobal((System.IntPtr)a0);
+            a0 = next;
+        }
+    }
+
+    internal static string ExtensionLoaderCheckFilePath(string a0) => a0;
 }
 
 // The character sets a text editor can be asked about.

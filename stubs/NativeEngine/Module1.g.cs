@@ -188,7 +188,6 @@ internal unsafe partial class Module1
     internal static global::System.IntPtr EdgeStyleCopy(global::ZcGiEdgeStyle* a0) => default;
     internal static int EntityGetGeomExtents(global::ZcDbEntity* a0, global::ZcDbExtents* a1) => default;
     internal static int EntityGetSubentPathsAtGsMarker(global::ZcDbEntity* a0, int a1, global::System.IntPtr a2, global::ZcGePoint3d* a3, global::ZcGeMatrix3d* a4, global::ZcDbObjectId* a5, int a6, global::ZcDbFullSubentPath** a7, int* a8) => default;
-    internal static string ExtensionLoaderCheckFilePath(string a0) => default;
     internal static global::System.IntPtr FaceStyleCopy(global::ZcGiFaceStyle* a0) => default;
     internal static int FieldChildCount(global::ZcDbField* a0) => default;
     internal static global::System.IntPtr FieldGetChild(global::ZcDbField* a0, int a1) => default;
@@ -1043,7 +1042,4 @@ internal unsafe partial class Module1
     internal static char* ZcString_kwszPtr(long a0) => default;
     internal static void zcutDelBuffer(void** a0) { }
     internal static void zcutDelString(char* a0) { }
-    internal static global::resbuf* zcutNewRb(int a0) => default;
-    internal static global::resbuf* zcutNewRb(short a0) => default;
-    internal static void zcutRelRb(global::resbuf* a0) { }
 }

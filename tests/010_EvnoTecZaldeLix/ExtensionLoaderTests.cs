@@ -56,5 +56,38 @@ public class Named : IExtensionApplication
             Assert.Equal(expected, AppDomain.CurrentDomain.GetData(name));
             Assert.True(ExtensionLoader.IsLoaded(file));
         }
+
+        // The host's holder type: Load1 builds it with the assembly and its entry-point instance.
+        private sealed class Holder : ExtensionApplicationHolder
+        {
+            public Holder(Assembly assembly, object application) : base((IExtensionApplication)application)
+            {
+            }
+
+            // Outside the test class, whose start would make the loader watch every load.
+            public static void LoadInThisDomain()
+            {
+                ExtensionLoader.Load1((string)AppDomain.CurrentDomain.GetData("file"), typeof(Holder), null);
+            }
+        }
+
+        [Fact]
+        public void Load1BuildsTheHolderWhichRunsInitialize()
+        {
+            string file = BuildPlugin("PluginLoadedWithHolder", "");
+            // A domain of its own, where the loader does not watch every load (Initialize) yet.
+            AppDomain domain = AppDomain.CreateDomain("Load1", null,
+                new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(typeof(Holder).Assembly.Location) });
+            try
+            {
+                domain.SetData("file", file);
+                domain.DoCallBack(Holder.LoadInThisDomain);
+                Assert.Equal("First", domain.GetData("PluginLoadedWithHolder"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
     }
 }

@@ -5,6 +5,9 @@ using System;
 // The application layer (the host's, stand-in in stubs/CadApplication) raises the API's event
 // arguments, whose constructors are internal.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("EvnoTec.ZaldeLix.Application")]
+// The tests derive a plug-in holder from ExtensionApplicationHolder (internal), as the host does
+// for ExtensionLoader.Load1.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
 
 namespace EvnoTec.ZaldeLix.Runtime
 {
