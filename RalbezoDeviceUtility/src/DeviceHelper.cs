@@ -89,21 +89,6 @@ namespace Ralbezo.DeviceUtility
         }
 
         /// <summary>
-        /// A service URL with its scheme, host and port replaced by the value of the environment
-        /// variable CLOUD_HOST_ and the host in capitals with '.' and '-' as '_' (for
-        /// https://a.goukuai.cn/1/ that is CLOUD_HOST_A_GOUKUAI_CN), when it is set; for example
-        /// http://127.0.0.1:8080 for a service on this machine.
-        /// </summary>
-        public static string ServiceUrl(string url)
-        {
-            Uri uri = new Uri(url);
-            string host = Environment.GetEnvironmentVariable("CLOUD_HOST_" + uri.Host.ToUpperInvariant().Replace('.', '_').Replace('-', '_'));
-            if (String.IsNullOrEmpty(host))
-                return url;
-            return host.TrimEnd('/') + uri.PathAndQuery;
-        }
-
-        /// <summary>
         /// The root directory of a device tree.
         /// </summary>
         public static DirectoryNode FindDirectory(this FileTree tree)

@@ -15,8 +15,10 @@ namespace Tests.QuaneRioDriver
 {
     public class SugarSyncDeviceTests : IDisposable
     {
-        // The service on 127.0.0.1 for the whole class (the template reads its base address once):
-        // the user's magic briefcase holds the folder "sync" (s1) with a.txt (f1).
+        // The service on 127.0.0.1 for the whole class (the template reads its base address once),
+        // naming each resource by its https URL as the service does: the user's magic briefcase
+        // holds the folder "sync" (s1) with a.txt (f1).
+        const string Service = "https://api.sugarsync.com/";
         static readonly LocalServer Server = new LocalServer(Serve);
         static readonly Dictionary<string, string[]> Files = new Dictionary<string, string[]>(); // id: name, content
         readonly string m_dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -44,7 +46,7 @@ namespace Tests.QuaneRioDriver
 
         static void Serve(HttpListenerContext ctx, byte[] body)
         {
-            string url = Server.Url, path = ctx.Request.Url.AbsolutePath, text = Encoding.UTF8.GetString(body);
+            string url = Service, path = ctx.Request.Url.AbsolutePath, text = Encoding.UTF8.GetString(body);
             if (path == "/authorization")
             {
                 if (!text.Contains(url + "app-authorization/good")) { ctx.Response.StatusCode = 401; return; }
@@ -87,7 +89,7 @@ namespace Tests.QuaneRioDriver
         {
             var token = new AuthorizeTokenFile(Path.Combine(m_dir, "host.token"));
             token.TokenValue = "old";
-            token.TokenSecret = Server.Url + "app-authorization/" + refreshToken;
+            token.TokenSecret = Service + "app-authorization/" + refreshToken;
             token.WriteTokenFile();
             return new Section("SugarSync", "ID", "SugarSync", "Path", "sync", "ReverseSync", "True",
                 "AuthorizeTokenHost", Path.Combine(m_dir, "host.token"), "AuthorizeTokenClient", Path.Combine(m_dir, "client.token"))

@@ -40,8 +40,8 @@ namespace QuaneRio
                 m_dsid = dsid.Replace(postfix, string.Empty);
 
             m_api = api;
-            // Throws on anything that is not a URL of the service.
-            if (!m_dsid.StartsWith("http"))
+            // Throws on any URL that does not start with "https".
+            if (!m_dsid.StartsWith("https"))
                 throw new ArgumentException(string.Format("SugarEntry wrong arg:{0}", m_dsid));
             if (null == m_api)
                 throw new ArgumentNullException("SugarEntry api null");

@@ -1,9 +1,8 @@
 // Stand-in for Spring.NET Social Dropbox (Spring.Social.Dropbox.dll), which no package registry
 // serves: the Dropbox (API version 1) operations the Dropbox client calls, the models it reads and
 // the service provider with its OAuth1 flow. Each request goes through RestTemplate, signed with
-// OAuth1. The service hosts api.dropbox.com, api-content.dropbox.com and www.dropbox.com can be
-// pointed elsewhere, as the drivers' hosts are: CLOUD_HOST_<host in capitals, '.' and '-' as '_'>
-// set to scheme://host:port. Own code, written from what the client calls.
+// OAuth1 (its hosts api.dropbox.com, api-content.dropbox.com and www.dropbox.com go elsewhere with a
+// CLOUD_HOST_ setting, see Spring.Rest's CloudHost). Own code, written from what the client calls.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -170,15 +169,8 @@ namespace Spring.Social.Dropbox.Api.Impl
             m_root = accessLevel == AccessLevel.Full ? "dropbox" : "sandbox";
         }
 
-        internal static string ServiceUrl(string url)
-        {
-            Uri uri = new Uri(url);
-            string host = Environment.GetEnvironmentVariable("CLOUD_HOST_" + uri.Host.ToUpperInvariant().Replace('.', '_').Replace('-', '_'));
-            return string.IsNullOrEmpty(host) ? url : host.TrimEnd('/') + uri.PathAndQuery;
-        }
-
-        private static string Api(string rest) { return ServiceUrl("https://api.dropbox.com/1/" + rest); }
-        private static string Content(string rest) { return ServiceUrl("https://api-content.dropbox.com/1/" + rest); }
+        private static string Api(string rest) { return "https://api.dropbox.com/1/" + rest; }
+        private static string Content(string rest) { return "https://api-content.dropbox.com/1/" + rest; }
 
         private static string EscapePath(string path)
         {
@@ -343,9 +335,9 @@ namespace Spring.Social.Dropbox.Connect
 
         public DropboxServiceProvider(string appKey, string appSecret, AccessLevel accessLevel)
             : base(appKey, appSecret, new OAuth1Template(appKey, appSecret,
-                DropboxTemplate.ServiceUrl("https://api.dropbox.com/1/oauth/request_token"),
-                DropboxTemplate.ServiceUrl("https://www.dropbox.com/1/oauth/authorize"),
-                DropboxTemplate.ServiceUrl("https://api.dropbox.com/1/oauth/access_token")))
+                "https://api.dropbox.com/1/oauth/request_token",
+                "https://www.dropbox.com/1/oauth/authorize",
+                "https://api.dropbox.com/1/oauth/access_token"))
         {
             m_accessLevel = accessLevel;
         }

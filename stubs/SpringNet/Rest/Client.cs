@@ -1,5 +1,6 @@
 // Stand-in for the Spring.NET REST client (Spring.Rest.dll): the request and response a callback,
-// an interceptor and an extractor see. Own code, written from what the cloud drivers call.
+// an interceptor and an extractor see, and CloudHost, where a request for a service host is sent.
+// Own code, written from what the cloud drivers call.
 using System;
 using System.IO;
 using System.Net;
@@ -20,7 +21,24 @@ namespace Spring.Http.Client
     }
 
     /// <summary>
-    /// Headers and body are collected first; Execute sends them through HttpWebRequest.
+    /// Not part of Spring.NET: the one place where the cloud services are pointed elsewhere. A URL
+    /// whose host has the environment variable CLOUD_HOST_ and the host in capitals with '.' and '-'
+    /// as '_' (for https://a.goukuai.cn/1/ that is CLOUD_HOST_A_GOUKUAI_CN) goes to that variable's
+    /// scheme://host:port instead, e.g. http://127.0.0.1:8080 for a server on this machine.
+    /// </summary>
+    public static class CloudHost
+    {
+        public static string Map(string url)
+        {
+            Uri uri = new Uri(url);
+            string host = Environment.GetEnvironmentVariable("CLOUD_HOST_" + uri.Host.ToUpperInvariant().Replace('.', '_').Replace('-', '_'));
+            return string.IsNullOrEmpty(host) ? url : host.TrimEnd('/') + uri.PathAndQuery;
+        }
+    }
+
+    /// <summary>
+    /// Headers and body are collected first; Execute sends them through HttpWebRequest, to the
+    /// server CloudHost names for the URL's host.
     /// </summary>
     internal class WebClientHttpRequest : IClientHttpRequest, Interceptor.IClientHttpRequestContext
     {
@@ -40,7 +58,7 @@ namespace Spring.Http.Client
 
         public IClientHttpResponse Execute(System.Threading.CancellationToken token)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Uri);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(CloudHost.Map(Uri.AbsoluteUri));
             request.Method = Method.ToString();
             foreach (var header in Headers)
             {

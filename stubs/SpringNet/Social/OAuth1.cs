@@ -10,6 +10,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Web;
 using Spring.Http;
+using Spring.Http.Client;
 using Spring.Http.Client.Interceptor;
 using Spring.Http.Converters;
 using Spring.Rest.Client;
@@ -127,7 +128,7 @@ namespace Spring.Social.OAuth1
 
         public string BuildAuthorizeUrl(string requestToken, OAuth1Parameters parameters)
         {
-            string url = m_authorizeUrl + (m_authorizeUrl.Contains("?") ? "&" : "?") + "oauth_token=" + Uri.EscapeDataString(requestToken);
+            string url = CloudHost.Map(m_authorizeUrl) + (m_authorizeUrl.Contains("?") ? "&" : "?") + "oauth_token=" + Uri.EscapeDataString(requestToken);
             if (parameters != null && parameters.CallbackUrl != null)
                 url += "&oauth_callback=" + Uri.EscapeDataString(parameters.CallbackUrl);
             return url;

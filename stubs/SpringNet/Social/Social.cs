@@ -8,6 +8,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using Spring.Http;
+using Spring.Http.Client;
 using Spring.Http.Client.Interceptor;
 using Spring.Http.Converters;
 using Spring.Http.Converters.FormHttp;
@@ -123,7 +124,7 @@ namespace Spring.Social.OAuth2
                 if (parameters.State != null)
                     query.Add("state=" + Uri.EscapeDataString(parameters.State));
             }
-            return m_authorizeUrl + (m_authorizeUrl.Contains("?") ? "&" : "?") + string.Join("&", query);
+            return CloudHost.Map(m_authorizeUrl) + (m_authorizeUrl.Contains("?") ? "&" : "?") + string.Join("&", query);
         }
 
         public Task<AccessGrant> ExchangeForAccessAsync(string authorizationCode, string redirectUri, NameValueCollection additionalParameters)

@@ -24,7 +24,7 @@ namespace SolbeRo.Social.GoogleDrive.Connect
         /// <param name="clientSecret">密钥</param>
         /// <param name="handler">刷新token回调</param>
         public GokuaiServiceProvider(string clientId, string clientSecret, IRefreshTokenHandler handler) :
-            base(new OAuth2Template(clientId, clientSecret, DeviceHelper.ServiceUrl("https://a.goukuai.cn/oauth2/authorize"), DeviceHelper.ServiceUrl("https://a.goukuai.cn/oauth2/token"), true))
+            base(new OAuth2Template(clientId, clientSecret, "https://a.goukuai.cn/oauth2/authorize", "https://a.goukuai.cn/oauth2/token", true))
         {
             _handler = handler;
             Api = null;

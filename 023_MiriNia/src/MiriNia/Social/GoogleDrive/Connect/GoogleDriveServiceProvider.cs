@@ -16,8 +16,8 @@ namespace MiriNia.Social.GoogleDrive.Connect
     {
         public GoogleDriveServiceProvider(string clientId, string clientSecret,Ralbezo.DeviceUtility.IRefreshTokenHandler handler)
             : base(new OAuth2Template(clientId, clientSecret,
-                    Ralbezo.DeviceUtility.DeviceHelper.ServiceUrl("https://accounts.google.com/o/oauth2/auth"),
-                    Ralbezo.DeviceUtility.DeviceHelper.ServiceUrl("https://accounts.google.com/o/oauth2/token"), true))
+                    "https://accounts.google.com/o/oauth2/auth",
+                    "https://accounts.google.com/o/oauth2/token", true))
         {
             _handler = handler;
             Api = null;

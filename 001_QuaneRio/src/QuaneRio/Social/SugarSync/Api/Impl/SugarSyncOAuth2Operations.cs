@@ -67,7 +67,7 @@ namespace QuaneRio.Social.SugarSync.Api.Impl
     {
       HttpEntityRequestCallback requestCallback = new HttpEntityRequestCallback(GetAppAuthorization().ToXmlDocument(), _restTemplate.MessageConverters);
       LocationHeaderResponseExtractor responseExtractor = new LocationHeaderResponseExtractor();
-      return _restTemplate.ExecuteAsync<Uri>(DeviceHelper.ServiceUrl("https://api.sugarsync.com/app-authorization"),
+      return _restTemplate.ExecuteAsync<Uri>("https://api.sugarsync.com/app-authorization",
           HttpMethod.POST, requestCallback, responseExtractor, CancellationToken.None);
     }
 
@@ -85,7 +85,7 @@ namespace QuaneRio.Social.SugarSync.Api.Impl
 
       HttpEntityRequestCallback requestCallback = new HttpEntityRequestCallback(tokenAuthRequest, _restTemplate.MessageConverters);
       AccessTokenConverterResponseExtractor responseExtractor = new AccessTokenConverterResponseExtractor(_restTemplate.MessageConverters);
-      return _restTemplate.ExecuteAsync<XElement>(DeviceHelper.ServiceUrl("https://api.sugarsync.com/authorization"),
+      return _restTemplate.ExecuteAsync<XElement>("https://api.sugarsync.com/authorization",
           HttpMethod.POST, requestCallback, responseExtractor, CancellationToken.None);
     }
 
@@ -101,7 +101,7 @@ namespace QuaneRio.Social.SugarSync.Api.Impl
 
       HttpEntityRequestCallback requestCallback = new HttpEntityRequestCallback(document.ToXmlDocument(), _restTemplate.MessageConverters);
       LocationHeaderResponseExtractor responseExtractor = new LocationHeaderResponseExtractor();
-      return _restTemplate.ExecuteAsync<Uri>(DeviceHelper.ServiceUrl("https://api.sugarsync.com/app-authorization"),
+      return _restTemplate.ExecuteAsync<Uri>("https://api.sugarsync.com/app-authorization",
           HttpMethod.POST, requestCallback, responseExtractor, CancellationToken.None);
     }
 

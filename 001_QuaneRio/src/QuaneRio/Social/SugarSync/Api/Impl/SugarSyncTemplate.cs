@@ -36,7 +36,7 @@ namespace QuaneRio.Social.SugarSync.Api.Impl
         #region members
 
         private static readonly Uri API_URI_BASE =
-        new Uri(DeviceHelper.ServiceUrl("https://api.SugarSync.com/1/"));
+        new Uri("https://api.SugarSync.com/1/");
 
         private RestTemplate _restTemplate;
 

@@ -32,7 +32,7 @@ namespace SolbeRo.Social.Gokuai.Api.Impl
         private static readonly ILog Log = LogManager.GetLogger(typeof(GokuaiTemplate));
 
 
-        private static readonly Uri API_URI_BASE = new Uri(DeviceHelper.ServiceUrl("https://a.goukuai.cn/1/"));
+        private static readonly Uri API_URI_BASE = new Uri("https://a.goukuai.cn/1/");
 
 
         public GokuaiTemplate(string clientsecret, IRefreshTokenHandler handler, string accesToken)

@@ -27,7 +27,7 @@ namespace MiriNia.Social.GoogleDrive.Api.Impl
         /// Relative paths such as "about" or "files/{id}" resolve against this base, so it must
         /// keep its trailing slash or the last segment would be replaced.
         /// </summary>
-        private static readonly Uri API_URI_BASE = new Uri(DeviceHelper.ServiceUrl("https://www.googleapis.com/drive/v2/"));
+        private static readonly Uri API_URI_BASE = new Uri("https://www.googleapis.com/drive/v2/");
         private IRefreshTokenHandler Handler { get; set; }
 
         private String locale = "zh-hans";
@@ -170,7 +170,7 @@ namespace MiriNia.Social.GoogleDrive.Api.Impl
             var responseExtractor = new LocationHeaderResponseExtractor();
             // The resumable upload uses a separate absolute upload endpoint; the session address
             // comes back in the Location header of this POST.
-            return RestTemplate.ExecuteAsync<Uri>(DeviceHelper.ServiceUrl("https://www.googleapis.com/upload/drive/v2/files?uploadType=resumable"), HttpMethod.POST, callback, responseExtractor, token);
+            return RestTemplate.ExecuteAsync<Uri>("https://www.googleapis.com/upload/drive/v2/files?uploadType=resumable", HttpMethod.POST, callback, responseExtractor, token);
         }
 
         JsonObject IFiles.InsertResumable(Stream fileStream, JsonObject property, CancellationToken token, Action<IUploadProgress> ProgressChanged)
