@@ -7,14 +7,18 @@ using System.Text;
 using Ralbezo.DeviceUtility;
 using Tests.DeviceUtility;
 using Xunit;
+using Tests.ZalvaViaEngine;
+using ZalvaVia;
 using ZalvaVia.File;
 
 namespace Tests.TelreBexDriver
 {
     public class WebDAVDeviceTests : IDisposable
     {
-        // A WebDAV folder tree under /dav, reached as me:secret with Basic authentication.
+        // A WebDAV folder tree under /dav, reached as me:secret with Basic authentication; as a
+        // standard server it dates each file and refuses a file or folder whose parent is missing.
         readonly Dictionary<string, byte[]> m_files = new Dictionary<string, byte[]> { { "/dav/sync/a.txt", Encoding.UTF8.GetBytes("hello") } };
+        readonly Dictionary<string, DateTime> m_dates = new Dictionary<string, DateTime> { { "/dav/sync/a.txt", new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc) } };
         readonly HashSet<string> m_dirs = new HashSet<string> { "/dav", "/dav/sync" };
         readonly LocalServer m_server;
         readonly string m_token = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "WebDAV.enc");
@@ -26,6 +30,7 @@ namespace Tests.TelreBexDriver
 
         public void Dispose()
         {
+            SyncManager.ReleaseSyncManager();
             m_server.Dispose();
             Directory.Delete(Path.GetDirectoryName(m_token), true);
         }
@@ -49,14 +54,23 @@ namespace Tests.TelreBexDriver
                     var xml = new StringBuilder("<d:multistatus xmlns:d=\"DAV:\">");
                     foreach (string p in items)
                         xml.Append("<d:response><d:href>" + p + "</d:href><d:propstat><d:prop><d:resourcetype>" + (m_dirs.Contains(p) ? "<d:collection/>" : "")
-                            + "</d:resourcetype>" + (m_files.ContainsKey(p) ? "<d:getcontentlength>" + m_files[p].Length + "</d:getcontentlength>" : "")
+                            + "</d:resourcetype>" + (m_files.ContainsKey(p) ? "<d:getcontentlength>" + m_files[p].Length + "</d:getcontentlength>"
+                            + "<d:getlastmodified>" + m_dates[p].ToString("r") + "</d:getlastmodified>" : "")
                             + "</d:prop></d:propstat></d:response>");
                     ctx.Response.StatusCode = 207;
                     LocalServer.Reply(ctx, xml.Append("</d:multistatus>").ToString(), "text/xml");
                     return;
                 case "GET": ctx.Response.OutputStream.Write(m_files[path], 0, m_files[path].Length); return;
-                case "PUT": m_files[path] = body; ctx.Response.StatusCode = 201; return;
-                case "MKCOL": m_dirs.Add(path); ctx.Response.StatusCode = 201; return;
+            }
+            if (!m_dirs.Contains(path.Substring(0, path.LastIndexOf('/')))) { ctx.Response.StatusCode = 409; return; }
+            switch (ctx.Request.HttpMethod)
+            {
+                case "PUT":
+                    m_files[path] = body;
+                    m_dates[path] = new DateTime(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond, DateTimeKind.Utc);
+                    ctx.Response.StatusCode = 201;
+                    return;
+                case "MKCOL": ctx.Response.StatusCode = m_dirs.Add(path) ? 201 : 405; return;
                 case "DELETE": m_files.Remove(path); ctx.Response.StatusCode = 204; return;
             }
         }
@@ -96,6 +110,40 @@ namespace Tests.TelreBexDriver
             dev.DeleteFile("a.txt");
             Assert.False(m_files.ContainsKey("/dav/sync/a.txt"));
             Assert.False(dev.HasFile("a.txt"));
+        }
+
+        [Fact]
+        public void SyncedWithAFolderSubfolderFilesGoUpAndServerChangesComeDownWithTheServerDate()
+        {
+            string dir = Path.Combine(Path.GetDirectoryName(m_token), "local");
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "sub", "plan.dwg"), "drawing");
+            var local = new FolderDevice("local", dir);
+            var dav = Device("secret");
+            var scheduler = new InlineScheduler();
+            SyncManager mgr = SyncManager.CreateSyncManager(scheduler, 1, true, false, false, AwareLevel.Slight, SyncManager.sDefaultMaxSingleFileSize);
+            mgr.AddNewDevice(local);
+            mgr.AddNewDevice(dav);
+            local.MakeFriends(dav);
+            mgr.StartSynchronize();
+            Assert.True(scheduler.CycleDone.Wait(10000));
+
+            Assert.Equal("drawing", Encoding.UTF8.GetString(m_files["/dav/sync/sub/plan.dwg"]));
+            Assert.Equal(m_dates["/dav/sync/sub/plan.dwg"].ToLocalTime(), File.GetLastWriteTime(Path.Combine(dir, "sub", "plan.dwg")));
+            Assert.Equal(m_dates["/dav/sync/a.txt"].ToLocalTime(), File.GetLastWriteTime(Path.Combine(dir, "a.txt")));
+
+            m_files["/dav/sync/a.txt"] = Encoding.UTF8.GetBytes("changed");
+            m_dates["/dav/sync/a.txt"] = new DateTime(2024, 6, 1, 0, 0, 0, DateTimeKind.Utc);
+            for (int cycle = 0; cycle < 2; ++cycle) // the second cycle starts after the change
+            {
+                scheduler.CycleDone.Reset();
+                Assert.True(scheduler.CycleDone.Wait(10000));
+            }
+            mgr.StopSynchronize();
+
+            Assert.Null(scheduler.Error);
+            Assert.Equal("changed", File.ReadAllText(Path.Combine(dir, "a.txt")));
+            Assert.Equal(new DateTime(2024, 6, 1, 0, 0, 0, DateTimeKind.Utc).ToLocalTime(), File.GetLastWriteTime(Path.Combine(dir, "a.txt")));
         }
 
         [Fact]

@@ -263,8 +263,7 @@ namespace TelreBex
                 if (SelfElement == null) {
                     return DateTime.MinValue;
                 }
-                // This looks up an unqualified child name, not a DAV-namespaced property.
-                var lastModified = SelfElement.Element("getlastmodified");
+                var lastModified = SelfElement.XPathSelectElement("d:propstat/d:prop/d:getlastmodified", NamespaceManager);
                 if (lastModified == null) {
                     return DateTime.MinValue; 
                 }

@@ -16,6 +16,11 @@ namespace TelreBex.WebDAV
 
         public Entry Data { get; set; }
 
+        /// <summary>
+        /// The open stream was opened for write (a read one is a read-write temp file too).
+        /// </summary>
+        private bool m_writing;
+
         public WebDAVFile(WebDAVDevice dev, string fileName, string filePath)
             : base(dev, fileName, filePath)
         {
@@ -51,6 +56,7 @@ namespace TelreBex.WebDAV
 
         protected override Stream SubOpenForWrite()
         {
+            m_writing = true;
             return DeviceHelper.GetTempStream();
         }
 
@@ -68,16 +74,19 @@ namespace TelreBex.WebDAV
         {
             try
             {
-                if (m_curStream.CanWrite)
+                if (m_writing)
                 {
                     m_curStream.Seek(0, SeekOrigin.Begin);
                     string path = Data != null ? Data.Path : ServerPath;
+                    if (Data == null && !String.IsNullOrEmpty(Path))
+                        Device.GetNodeEntry(Path); // makes the folders the server lacks (MKCOL)
                     Device.Proxy.Client.UploadSync(path, m_curStream).Wait(Token);
                     Data = new Entry(path, Device.Proxy.Client);
                 }
             }
             finally
             {
+                m_writing = false;
                 m_curStream.Dispose();
             }
         }
