@@ -9,7 +9,7 @@ namespace DaldaVo
     /// <summary>
     /// An item in a config section: an element without sub-elements, its text being the value
     /// </summary>
-    public class ConfigItem : IConfigItemProtocol
+    public class ConfigItem : MarshalByRefObject, IConfigItemProtocol
     {
         /// <summary>
         /// Like ConfigSection, holds only a reference to the element of the shared document tree.

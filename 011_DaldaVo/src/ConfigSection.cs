@@ -8,9 +8,9 @@ using ZalvaVia;
 namespace DaldaVo
 {
     /// <summary>
-    /// A section in config
+    /// A section in config; handed out of the app domain of its ConfigManager by reference
     /// </summary>
-    public class ConfigSection : IConfigSectionProtocol
+    public class ConfigSection : MarshalByRefObject, IConfigSectionProtocol
     {
         /// <summary>
         /// Holds only a reference to the element, so changes made through this wrapper go straight

@@ -293,7 +293,7 @@ namespace DaldaVo
             }
         }
 
-        private IConfigSectionProtocol DeviceSection(String provider)
+        public IConfigSectionProtocol DeviceSection(String provider)
         {
             if (String.IsNullOrEmpty(provider))
             {
@@ -305,7 +305,7 @@ namespace DaldaVo
         /// <summary>
         /// The device section whose destination is the provider
         /// </summary>
-        private IConfigSectionProtocol PairOf(String provider)
+        public IConfigSectionProtocol PairOf(String provider)
         {
             if (String.IsNullOrEmpty(provider))
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using ZalvaVia;
 
 namespace DaldaVo 
 {
@@ -100,6 +101,16 @@ namespace DaldaVo
         /// discard current configurations
         /// </summary>
         void DiscardSettings();
+
+        /// <summary>
+        /// the device section of a provider, null when there is none
+        /// </summary>
+        IConfigSectionProtocol DeviceSection(String provider);
+
+        /// <summary>
+        /// the device section whose destination is the provider
+        /// </summary>
+        IConfigSectionProtocol PairOf(String provider);
 
     }
 

@@ -390,7 +390,11 @@ namespace ZalvaVia
         }
         protected void TriggerOff()
         {
-            m_trigger.Change(-1, -1);
+            // Dispose releases the timer before it stops the sync, which turns the heartbeat off.
+            if (m_trigger != null)
+            {
+                m_trigger.Change(-1, -1);
+            }
         }
 		public void StartSynchronize()
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using CyneTia;
 using Xunit;
 using ZalvaVia;
 using ZalvaVia.File;
@@ -11,13 +12,21 @@ namespace Tests.ZalvaViaEngine
     public class SyncEngineTests : IDisposable
     {
         readonly string m_dir = Path.Combine(Path.GetTempPath(), "ZalvaViaTests");
-        readonly FolderDevice m_a, m_b;
+        readonly Folder m_a;
+        readonly FolderDevice m_b;
+
+        // The agent's folder device, with the count of the tasks fed back to it.
+        class Folder : FolderDevice
+        {
+            public Folder(string id, string root) : base(id, root) { }
+            public int FailedCount { get { return m_failedTasks.Count; } }
+        }
 
         public SyncEngineTests()
         {
             Directory.CreateDirectory(Path.Combine(m_dir, "a", "sub"));
             Directory.CreateDirectory(Path.Combine(m_dir, "b"));
-            m_a = new FolderDevice("local", Path.Combine(m_dir, "a"));
+            m_a = new Folder("local", Path.Combine(m_dir, "a"));
             m_b = new FolderDevice("cloud", Path.Combine(m_dir, "b"));
         }
 
@@ -79,7 +88,9 @@ namespace Tests.ZalvaViaEngine
             m_a.MakeFriends(m_b);
             Write(m_a, "x.txt", "x", DateTime.Now);
             m_a.GeneratePatchQueue();
-            m_b.MakeDirectory("x.txt"); // the destination tree holds a folder where the file goes
+            Directory.CreateDirectory(m_b.Disk("x.txt")); // the destination holds a folder where the file goes
+            Write(m_b, @"x.txt\in.txt", "in", DateTime.Now);
+            m_b.GeneratePatchQueue();
             ISyncTask task = new FileCreateSyncTask(m_a, m_a.GetFile("x.txt"));
 
             SyncTaskUtility.ExecuteSyncTask(new ParamObject(task, new byte[16]));

@@ -1,15 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using ZalvaVia;
 using ZalvaVia.Device;
 using ZalvaVia.File;
-using ZalvaVia.SyncTask;
-using ZalvaVia.Utility;
 
-namespace Tests.ZalvaViaEngine
+namespace CyneTia
 {
-    // The part a driver plays: a device over a folder on disk. Paths on the device use '\'.
-    class FolderDevice : StorageDeviceBase
+    /// <summary>
+    /// The local end of a sync pair: a device over a folder on disk. Paths on the device use '\'.
+    /// </summary>
+    public class FolderDevice : StorageDeviceBase
     {
         readonly FileTree m_tree;
         readonly FileSystemEventQueue m_queue = new FileSystemEventQueue();
@@ -22,7 +23,6 @@ namespace Tests.ZalvaViaEngine
         }
 
         public string Disk(string path) { return System.IO.Path.Combine(Path, path.Replace('\\', '/')); }
-        public int FailedCount { get { return m_failedTasks.Count; } }
 
         protected override FileTree Tree { get { return m_tree; } }
         public override FileSystemEventQueue EventQueue { get { return m_queue; } }
@@ -39,19 +39,43 @@ namespace Tests.ZalvaViaEngine
         public override void Disconnect() { m_connected = false; }
         public override void SavePatch() { }
 
-        // every file on disk the tree does not know yet is reported as created
+        /// <summary>
+        /// A file on disk the tree does not know yet is reported as created, one written since it
+        /// was last seen as modified, and a file of the tree gone from disk as deleted.
+        /// </summary>
         public override void GeneratePatchQueue()
         {
             foreach (string f in Directory.GetFiles(Path, "*", SearchOption.AllDirectories))
             {
-                string rel = f.Substring(Path.Length).Trim('/').Replace('/', '\\');
-                if (!TreeHasFile(rel))
-                    m_queue.RecordEventFileCreate(TreeCreateFile(rel));
+                string rel = f.Substring(Path.Length).Replace('/', '\\').Trim('\\');
+                DateTime time = System.IO.File.GetLastWriteTime(f);
+                FolderFile file = TreeFindFile(rel) as FolderFile;
+                if (file == null)
+                    m_queue.RecordEventFileCreate(file = TreeCreateFile(rel) as FolderFile);
+                else if (file.Seen != time)
+                    m_queue.RecordEventFileModify(file);
+                if (file != null)
+                    file.Seen = time;
+            }
+            List<IFile> known = new List<IFile>();
+            lock (m_tree)
+                m_tree.FindDirectory(null).GetAllFiles(known);
+            foreach (IFile file in known)
+            {
+                if (!file.Exists)
+                {
+                    TreeRemoveFile(file.RelativePathWithName);
+                    m_queue.RecordEventFileDelete(file.RelativePathWithName);
+                }
             }
         }
 
+        /// <summary>
+        /// The folder's changes since the last pulse go to the sync manager.
+        /// </summary>
         public override void Pulse()
         {
+            GeneratePatchQueue();
             int count = 0;
             foreach (FileSystemEventArg e in m_queue.Events)
             {
@@ -71,17 +95,20 @@ namespace Tests.ZalvaViaEngine
         public override bool Rename(string originalPath, string name) { throw new NotSupportedException(); }
         public override void MoveDirectory(string orgPath, string destPath) { throw new NotSupportedException(); }
         public override void DeleteDirectory(string path) { Directory.Delete(Disk(path), true); TreeRemovePath(path); }
-        public DirectoryNode MakeDirectory(string path) { return TreeCreateDirectory(path); }
 
         protected override string GetFileName(string path) { return path.Substring(path.LastIndexOf('\\') + 1); }
         protected override string GetDirectoryName(string path) { int i = path.LastIndexOf('\\'); return i < 0 ? "" : path.Substring(0, i); }
         protected override IFile CreateFileObject(string filename, string filePath) { return new FolderFile(this, filename, filePath); }
     }
 
-    class FolderFile : FileBase
+    public class FolderFile : FileBase
     {
         readonly FolderDevice m_dev;
         readonly string m_name;
+        /// <summary>
+        /// The file's time on disk when the device last looked.
+        /// </summary>
+        internal DateTime Seen;
 
         public FolderFile(FolderDevice dev, string name, string dir) : base(dev)
         {
@@ -98,10 +125,17 @@ namespace Tests.ZalvaViaEngine
         public override string FullName { get { return m_dev.Disk(RelativePathWithName); } }
         public override bool Exists { get { return System.IO.File.Exists(FullName); } }
         public override long Size { get { return Exists ? new FileInfo(FullName).Length : 0; } }
+        /// <summary>
+        /// The time the sync gives a file it wrote is no change of the folder.
+        /// </summary>
         public override DateTime LastModify
         {
             get { return System.IO.File.GetLastWriteTime(FullName); }
-            set { System.IO.File.SetLastWriteTime(FullName, value); }
+            set
+            {
+                System.IO.File.SetLastWriteTime(FullName, value);
+                Seen = LastModify;
+            }
         }
         public override DateTime Creation { get { return System.IO.File.GetCreationTime(FullName); } }
 
@@ -114,23 +148,5 @@ namespace Tests.ZalvaViaEngine
         protected override IFile SubCreate() { SubOpenForWrite().Dispose(); return this; }
         protected override bool SubDelete() { System.IO.File.Delete(FullName); return true; }
         protected override void SubClose() { m_curStream.Dispose(); }
-    }
-
-    // The part the sync agent plays: runs each task at once, on the heartbeat's thread.
-    class InlineScheduler : ITaskScheduler
-    {
-        public readonly System.Threading.ManualResetEventSlim CycleDone = new System.Threading.ManualResetEventSlim();
-        public Exception Error;
-
-        public bool StopHasRequired { get; private set; }
-        public bool IsBusy { get { return false; } }
-        public void Run() { StopHasRequired = false; }
-        public void Pause() { }
-        public void StartSycnTask(ISyncTask task) { SyncTaskUtility.ExecuteSyncTask(new ParamObject(task, new byte[4096])); }
-        public bool WaitIdle(TimeSpan timeout) { return true; }
-        public bool WaitStop(int ms) { StopHasRequired = true; return true; }
-        public void AllTaskDone() { CycleDone.Set(); }
-        public void HandleException(Exception e) { Error = e; }
-        public void Dispose() { }
     }
 }
