@@ -8,6 +8,7 @@ using Ralbezo.DeviceUtility;
 using Tests.DeviceUtility;
 using Xunit;
 using Tests.ZalvaViaEngine;
+using CyneTia;
 using ZalvaVia;
 using ZalvaVia.File;
 
