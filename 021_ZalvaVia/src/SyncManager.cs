@@ -37,6 +37,7 @@ namespace ZalvaVia
         private ISyncCoreInfoPresenter m_infoPresenter;
 
         private DeviceCollection m_devices;
+        private readonly object m_beat = new object();
 
 
 
@@ -50,27 +51,33 @@ namespace ZalvaVia
         }
         protected virtual void Dispose(bool disposing)
         {
-            // Order matters. The timer is disposed first so no new heartbeat starts, then syncing
-            // is stopped unless a stop was already requested, and only then are the scheduler and
-            // devices released.
+            // Order matters. Syncing is stopped first unless a stop was already requested, which
+            // turns the heartbeat off so no new one starts; a heartbeat still running ends before
+            // the timer, the scheduler and the devices are released.
             if (disposing)
             {
-                if (m_trigger != null)
-                {
-                    m_trigger.Dispose();
-                }
-                m_trigger = null;
                 if (m_scheduler != null)
                 {
                     if (false == m_scheduler.StopHasRequired)
                     {
                         StopSynchronize();
                     }
-                    m_scheduler.Dispose();
                 }
-                m_scheduler = null;
-                ReleaseAllDevice();
-                m_devices = null;
+                lock (m_beat)
+                {
+                    if (m_trigger != null)
+                    {
+                        m_trigger.Dispose();
+                    }
+                    m_trigger = null;
+                    if (m_scheduler != null)
+                    {
+                        m_scheduler.Dispose();
+                    }
+                    m_scheduler = null;
+                    ReleaseAllDevice();
+                    m_devices = null;
+                }
             }
         }
 #endregion
@@ -250,6 +257,18 @@ namespace ZalvaVia
         /// </summary>
         protected void Heartbeat(object obj)
         {
+            // One released meanwhile has nothing left to beat.
+            lock (m_beat)
+            {
+                if (m_scheduler != null)
+                {
+                    Beat();
+                }
+            }
+        }
+
+        private void Beat()
+        {
             TriggerOff();
             try
             {
@@ -390,11 +409,7 @@ namespace ZalvaVia
         }
         protected void TriggerOff()
         {
-            // Dispose releases the timer before it stops the sync, which turns the heartbeat off.
-            if (m_trigger != null)
-            {
-                m_trigger.Change(-1, -1);
-            }
+            m_trigger.Change(-1, -1);
         }
 		public void StartSynchronize()
 		{

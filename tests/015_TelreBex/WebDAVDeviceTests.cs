@@ -82,7 +82,7 @@ namespace Tests.TelreBexDriver
             token.TokenValue = "Server\nUser\nPassword";
             token.TokenSecret = m_server.Url + "dav\nme\n" + password;
             token.WriteTokenFile();
-            return new Section("WebDAV", "ID", "WebDAV", "Path", "sync", "ReverseSync", "True", "AuthorizeFile", m_token)
+            return new Section("WebDAV", "ID", "WebDAV", "Path", "sync", "ReverseSync", "True", "SyncDelete", "True", "AuthorizeFile", m_token)
                 .CreateDevice(typeof(TelreBex.WebDAVDevice));
         }
 
@@ -135,16 +135,24 @@ namespace Tests.TelreBexDriver
 
             m_files["/dav/sync/a.txt"] = Encoding.UTF8.GetBytes("changed");
             m_dates["/dav/sync/a.txt"] = new DateTime(2024, 6, 1, 0, 0, 0, DateTimeKind.Utc);
-            for (int cycle = 0; cycle < 2; ++cycle) // the second cycle starts after the change
+            Action twoCycles = () =>
             {
-                scheduler.CycleDone.Reset();
-                Assert.True(scheduler.CycleDone.Wait(10000));
-            }
-            mgr.StopSynchronize();
-
-            Assert.Null(scheduler.Error);
+                for (int cycle = 0; cycle < 2; ++cycle) // the second cycle starts after the change
+                {
+                    scheduler.CycleDone.Reset();
+                    Assert.True(scheduler.CycleDone.Wait(10000));
+                }
+            };
+            twoCycles();
             Assert.Equal("changed", File.ReadAllText(Path.Combine(dir, "a.txt")));
             Assert.Equal(new DateTime(2024, 6, 1, 0, 0, 0, DateTimeKind.Utc).ToLocalTime(), File.GetLastWriteTime(Path.Combine(dir, "a.txt")));
+
+            // The file changed on the server stays in the device's tree: a later delete here reaches it.
+            File.Delete(Path.Combine(dir, "a.txt"));
+            twoCycles();
+            mgr.StopSynchronize();
+            Assert.Null(scheduler.Error);
+            Assert.False(m_files.ContainsKey("/dav/sync/a.txt"));
         }
 
         [Fact]

@@ -83,9 +83,8 @@ namespace TelreBex
 
             if (node.IsFile)
             {
-                // The node is removed from the tree and its file object is re-queued as a modify
-                // event carrying the fresh entry.
-                var file = this.Tree.DeleteFile(path) as WebDAV.WebDAVFile;
+                // The file object is re-queued as a modify event carrying the fresh entry.
+                var file = (node as FileNode).FileObject as WebDAV.WebDAVFile;
                 file.Data = entry;
                 this.EventQueue.RecordEventFileModify(file);
             }
