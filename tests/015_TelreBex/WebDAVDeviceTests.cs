@@ -17,7 +17,8 @@ namespace Tests.TelreBexDriver
     public class WebDAVDeviceTests : IDisposable
     {
         // A WebDAV folder tree under /dav, reached as me:secret with Basic authentication; as a
-        // standard server it dates each file and refuses a file or folder whose parent is missing.
+        // standard server it dates each file, refuses a file or folder whose parent is missing and
+        // sends a folder's path without its closing '/' on to the path with it.
         readonly Dictionary<string, byte[]> m_files = new Dictionary<string, byte[]> { { "/dav/sync/a.txt", Encoding.UTF8.GetBytes("hello") } };
         readonly Dictionary<string, DateTime> m_dates = new Dictionary<string, DateTime> { { "/dav/sync/a.txt", new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc) } };
         readonly HashSet<string> m_dirs = new HashSet<string> { "/dav", "/dav/sync" };
@@ -46,6 +47,12 @@ namespace Tests.TelreBexDriver
                 return;
             }
             string path = Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath).TrimEnd('/');
+            if (m_dirs.Contains(path) && !ctx.Request.Url.AbsolutePath.EndsWith("/"))
+            {
+                ctx.Response.StatusCode = 301;
+                ctx.Response.RedirectLocation = path + "/";
+                return;
+            }
             switch (ctx.Request.HttpMethod)
             {
                 case "PROPFIND":

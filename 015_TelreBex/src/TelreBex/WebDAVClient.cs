@@ -22,8 +22,14 @@ namespace TelreBex
 
         private HttpWebRequest CreateRequest(string path, string method)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(Server.TrimEnd('/') + "/" + (path ?? string.Empty).Trim('/')));
+            return CreateRequest(new Uri(Server.TrimEnd('/') + "/" + (path ?? string.Empty).Trim('/')), method);
+        }
+
+        private HttpWebRequest CreateRequest(Uri uri, string method)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
             request.Method = method;
+            request.AllowAutoRedirect = false;
             if (!string.IsNullOrEmpty(User))
             {
                 request.Credentials = new NetworkCredential(User, Pass);
@@ -32,20 +38,39 @@ namespace TelreBex
             return request;
         }
 
-        private static void Send(HttpWebRequest request, Stream content)
+        /// <summary>
+        /// The response to the request once write has sent it. A standard server sends a folder's
+        /// path without its closing '/' on to the path with it; the request is made again there
+        /// with the credentials, which a followed redirect would drop.
+        /// </summary>
+        private WebResponse Respond(HttpWebRequest request, Action<HttpWebRequest> write)
         {
-            if (content == null)
+            write(request);
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            string location = response.Headers["Location"];
+            if ((int)response.StatusCode / 100 != 3 || location == null)
             {
-                request.ContentLength = 0;
+                return response;
             }
-            else
+            response.Close();
+            return Respond(CreateRequest(new Uri(request.RequestUri, location), request.Method), write);
+        }
+
+        private void Send(string path, string method, Stream content)
+        {
+            Respond(CreateRequest(path, method), request =>
             {
+                if (content == null)
+                {
+                    request.ContentLength = 0;
+                    return;
+                }
+                request.ContentLength = content.Length - content.Position;
                 using (Stream body = request.GetRequestStream())
                 {
                     content.CopyTo(body);
                 }
-            }
-            request.GetResponse().Close();
+            }).Close();
         }
 
         /// <summary>
@@ -56,16 +81,17 @@ namespace TelreBex
         {
             return Task.Factory.StartNew(() =>
             {
-                HttpWebRequest request = CreateRequest(path, "PROPFIND");
-                request.Headers.Add("Depth", depth.ToString());
-                request.ContentType = "text/xml; charset=utf-8";
                 byte[] body = Encoding.UTF8.GetBytes(PropfindBody);
-                request.ContentLength = body.Length;
-                using (Stream stream = request.GetRequestStream())
+                using (WebResponse response = Respond(CreateRequest(path, "PROPFIND"), request =>
                 {
-                    stream.Write(body, 0, body.Length);
-                }
-                using (WebResponse response = request.GetResponse())
+                    request.Headers.Add("Depth", depth.ToString());
+                    request.ContentType = "text/xml; charset=utf-8";
+                    request.ContentLength = body.Length;
+                    using (Stream stream = request.GetRequestStream())
+                    {
+                        stream.Write(body, 0, body.Length);
+                    }
+                }))
                 using (Stream stream = response.GetResponseStream())
                 {
                     return XElement.Load(stream);
@@ -75,12 +101,12 @@ namespace TelreBex
 
         public Task CreateDirSync(string path)
         {
-            return Task.Factory.StartNew(() => Send(CreateRequest(path, "MKCOL"), null));
+            return Task.Factory.StartNew(() => Send(path, "MKCOL", null));
         }
 
         public Task DeleteSync(string path)
         {
-            return Task.Factory.StartNew(() => Send(CreateRequest(path, "DELETE"), null));
+            return Task.Factory.StartNew(() => Send(path, "DELETE", null));
         }
 
         /// <summary>
@@ -90,7 +116,7 @@ namespace TelreBex
         {
             return Task.Factory.StartNew(() =>
             {
-                using (WebResponse response = CreateRequest(path, "GET").GetResponse())
+                using (WebResponse response = Respond(CreateRequest(path, "GET"), request => { }))
                 using (Stream stream = response.GetResponseStream())
                 {
                     stream.CopyTo(target);
@@ -100,12 +126,7 @@ namespace TelreBex
 
         public Task UploadSync(string path, Stream content)
         {
-            return Task.Factory.StartNew(() =>
-            {
-                HttpWebRequest request = CreateRequest(path, "PUT");
-                request.ContentLength = content.Length - content.Position;
-                Send(request, content);
-            });
+            return Task.Factory.StartNew(() => Send(path, "PUT", content));
         }
     }
 }
