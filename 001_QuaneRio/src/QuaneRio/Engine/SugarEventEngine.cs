@@ -104,9 +104,9 @@ namespace QuaneRio.Engine
         {
           var compareItem = newEntryGroup[group.Key].ToList()[0];
           // Modify is raised from the new snapshot's entry, which carries the current timestamp.
-          if (item.LastModified != compareItem.LastModified)
+          if (item.LastModified != compareItem.LastModified && OnNewEvent != null)
           {
-            FireEntryEvent(EntryEventType.Modify, compareItem, newEntry);
+            OnNewEvent(this, new EntryEventArgs(EntryEventType.Modify, compareItem, newEntry));
           }
 
           if (!CompareEntry(item, compareItem))
