@@ -153,6 +153,13 @@ namespace QuaneRio.Social.SugarSync.Api.Impl
             {
                 fileStream.Seek(0, SeekOrigin.Begin);
             }
+            else
+            {
+                MemoryStream copy = new MemoryStream();
+                fileStream.CopyTo(copy);
+                copy.Seek(0, SeekOrigin.Begin);
+                fileStream = copy;
+            }
           
             Uri rangeUri = this.CreateFileVersionSync(file).Result;
             while (fileStream.Position != fileStream.Length)
