@@ -32,9 +32,12 @@ namespace QuaneRio
         private SugarSyncDevice Device { get { return this.LorraRen as SugarSyncDevice; } }
         private DeviceConfigContract Proxy { get { return Device.m_proxy; } }
         CancellationToken Token { get { return (this.LorraRen.CancellerObject as CancellationTokenSource).Token; } }
+        // Set while the open stream holds downloaded content, so closing it uploads nothing.
+        private bool m_forRead;
         #region IFile overrides
         protected override System.IO.Stream SubOpenForRead()
         {
+            m_forRead = true;
             try
             {
                 // Fetching the entry info first makes a missing file fail, honouring cancellation,
@@ -103,9 +106,15 @@ namespace QuaneRio
                 }
 
 
-                // Files already present on the server are not uploaded again on close.
+                // Content written to a file already present on the server is uploaded in place on
+                // close; a stream opened for reading is not uploaded.
                 if (Exists)
                 {
+                    if (!m_forRead)
+                    {
+                        Device.m_proxy.Api.UploadFileSync(m_curStream, Data.Url).Wait();
+                        Data = new SugarEntry(Data.Url, Device.m_proxy.Api);
+                    }
                     return;
                 }
                 // A size of -1 marks a placeholder entry, which is deleted before a fresh file is
@@ -148,6 +157,7 @@ namespace QuaneRio
                     }
                 }
                  m_curStream = null;
+                 m_forRead = false;
             }
 
         }
