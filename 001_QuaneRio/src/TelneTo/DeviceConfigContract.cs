@@ -322,7 +322,14 @@ namespace TelneTo
                 // Each successful call creates a new timer without disposing the previous one.
                 this.tokenTimer = new System.Threading.Timer((o) =>
                 {
-                     this.AccessGrantInfo = Provider.OAuthOperations.GetAccessTokenSync(this.m_TokenHost.TokenSecret).Result;
+                    try
+                    {
+                        this.AccessGrantInfo = Provider.OAuthOperations.GetAccessTokenSync(this.m_TokenHost.TokenSecret).Result;
+                    }
+                    catch (Exception ex)
+                    {
+                        LogMsg(ex);
+                    }
                }
                 , null, ts, ts);
             }
@@ -371,10 +378,18 @@ namespace TelneTo
         {
             // Nothing is cleared unless both token files hold tokens and the API reports
             // authorized.
-            if (!this.m_TokenHost.HasToken || !this.m_TokenClient.HasToken || !this.IsAuthorized)
+            if (!this.HaveTokenHost || !this.HaveTokenClient || !this.IsAuthorized)
             { return; }
+            if (null != this.tokenTimer)
+            {
+                this.tokenTimer.Dispose();
+                this.tokenTimer = null;
+            }
             this.m_TokenHost = null;
             this.m_TokenClient = null;
+            this.UserInfo = null;
+            this.accesGrant = null;
+            this.Provider = null;
 
 
         }
