@@ -1035,7 +1035,7 @@ namespace DropClient
             {
             }
 
-            if ((null == df) || (null == df.Content) || (df.Content.Length <= 0))
+            if ((null == df) || (null == df.Content) || ((df.Content.Length <= 0) && (data.filesize > 0L)))
             {
                 throw new Exception(@"download fail");
             }
