@@ -945,7 +945,7 @@ namespace RaltaRen
             if ((fs = base.read(filer, cc)) != FilerStatus.kOk) { return fs; }
 
             Node pNode = filer.CurrentNode;
-            this.xlate = bool.Parse(pNode.getAttribute("xlate", null));
+            this.xlate = bool.Parse(pNode.getAttribute("xlate", "false"));
             this.UID = pNode.getAttribute("UID", null);
             this.mValue = pNode.Content;
 
