@@ -528,6 +528,7 @@ namespace WelroVex.ManifestHandlers
                                     // sMenuLoadExts is added to both sides, so a missing variant
                                     // only reports an error for that file.
                                     string cvp1 = MigrateFileUtility.GetCorrespondingFilePathOfCurrentVer(ctx, vp1, FromVersion, CurrentVersion);
+                                    if (string.IsNullOrEmpty(cvp1)) continue;
                                     foreach (string expd in sMenuLoadExts)
                                     {
                                         if (!string.IsNullOrEmpty(expd))
@@ -616,9 +617,9 @@ namespace WelroVex.ManifestHandlers
         protected void StartupPathHandler(ZaldeLixMigrateContext ctx, Element elm, XMLPath xPath)
         {
             if (ctx == null || elm == null) return;
-            // This handler does nothing when the StarupSuite flag is set and runs only when it is
-            // clear.
-            if (ctx.MigrationConfig.HasFlag(FileType.StarupSuite))
+            // This handler does nothing when the StarupSuite flag is clear and runs only when it is
+            // set.
+            if (!ctx.MigrationConfig.HasFlag(FileType.StarupSuite))
                 return;
             ProgressSvc.Notify("Migrating startup load files...");
             foreach (KeyValuePair<string, Element> kp in elm.SubElements)
