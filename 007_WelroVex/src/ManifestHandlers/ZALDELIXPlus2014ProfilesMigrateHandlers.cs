@@ -37,7 +37,7 @@ namespace WelroVex.ManifestHandlers {
 			if( string.IsNullOrEmpty( maybe_path_from ) ) {
 				return;
 			}
-			maybe_path_from = maybe_path_from.Trim( '\\' );
+			maybe_path_from = maybe_path_from.TrimEnd( '\\' );
 
 			string resStrss;
 			// When the palette files cannot be copied, nothing else runs and the registry is left
