@@ -131,7 +131,7 @@ namespace WelroVex {
 			}
 
 			try {
-				SimpleFileCopyMigrate( elm.Value, maybePathTo, bOverWrite );
+				SimpleFileCopyMigrate( maybeFromPath, maybePathTo, bOverWrite );
 
 				elm.Value = maybePathTo;
 				MigrateRegistryUtility.WriteRegistry( ctx, elm, regEntry );
