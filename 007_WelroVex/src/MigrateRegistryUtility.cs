@@ -93,7 +93,12 @@ namespace WelroVex {
 				return;
 			}
 
-			string regParent = profilePath.Trim( '\\' ) + @"\" + path.RemoveFirst();
+			XMLPath regPath = path.RemoveFirst();
+			if( regPath.Depth <= 0 ) {
+				//ignore it, this situation should never happen
+				return;
+			}
+			string regParent = profilePath.Trim( '\\' ) + @"\" + regPath.RemoveLast();
 
 			try {
 				if( !string.IsNullOrEmpty( regParent ) ) {
@@ -162,55 +167,60 @@ namespace WelroVex {
 				return;
 			}
 
-			Dictionary<string, string> attrs = elm.Attributs;
-			if( elm.Class == SystemRegisterDeserializer.s_strItem ) {
-				string valueType = null == attrs ? null : attrs.ContainsKey( SystemRegisterDeserializer.s_strAttType ) ?
-					attrs[SystemRegisterDeserializer.s_strAttType] : null;
+			try {
+				Dictionary<string, string> attrs = elm.Attributs;
+				if( elm.Class == SystemRegisterDeserializer.s_strItem ) {
+					string valueType = null == attrs ? null : attrs.ContainsKey( SystemRegisterDeserializer.s_strAttType ) ?
+						attrs[SystemRegisterDeserializer.s_strAttType] : null;
 
-				if( string.IsNullOrEmpty( valueType ) ) {
-					throw new LogicalException( "ZALDELIX2012Handlers", "WriteRegistry", string.Format( "registry item without a \"{0}\" attribute", SystemRegisterDeserializer.s_strAttType ) );
-				}
+					if( string.IsNullOrEmpty( valueType ) ) {
+						throw new LogicalException( "ZALDELIX2012Handlers", "WriteRegistry", string.Format( "registry item without a \"{0}\" attribute", SystemRegisterDeserializer.s_strAttType ) );
+					}
 
-				RegistryValueKind rvk = RegistryValueKind.None;
-				// TryParse also accepts numeric strings that match no member, so IsDefined is
-				// needed to reject them.
-				if( !Enum.TryParse<RegistryValueKind>( valueType, out rvk ) ||
-					!Enum.IsDefined( typeof( RegistryValueKind ), rvk ) ) {
-					throw new LogicalException( "ZALDELIX2012Handlers", "WriteRegistry", string.Format( "unrecognized registry value type \"{0}\"", valueType ) );
-				}
+					RegistryValueKind rvk = RegistryValueKind.None;
+					// TryParse also accepts numeric strings that match no member, so IsDefined is
+					// needed to reject them.
+					if( !Enum.TryParse<RegistryValueKind>( valueType, out rvk ) ||
+						!Enum.IsDefined( typeof( RegistryValueKind ), rvk ) ) {
+						throw new LogicalException( "ZALDELIX2012Handlers", "WriteRegistry", string.Format( "unrecognized registry value type \"{0}\"", valueType ) );
+					}
 
-				string valueCount = attrs.ContainsKey( SystemRegisterDeserializer.s_strAttCount ) ?
-					attrs[SystemRegisterDeserializer.s_strAttCount] : null;
-				// -1 means there was no count attribute; Binary and MultiString reject this, and
-				// the other types ignore it.
-				int iValueCount = -1;
-				if( !string.IsNullOrEmpty( valueCount ) ) {
-					if( !int.TryParse( valueCount, out iValueCount ) ) {
-						throw new LogicalException( "ZALDELIX2012Handlers", "WriteRegistry", string.Format( "unrecognized registry value count \"{0}\"", valueCount ) );
+					string valueCount = attrs.ContainsKey( SystemRegisterDeserializer.s_strAttCount ) ?
+						attrs[SystemRegisterDeserializer.s_strAttCount] : null;
+					// -1 means there was no count attribute; Binary and MultiString reject this, and
+					// the other types ignore it.
+					int iValueCount = -1;
+					if( !string.IsNullOrEmpty( valueCount ) ) {
+						if( !int.TryParse( valueCount, out iValueCount ) ) {
+							throw new LogicalException( "ZALDELIX2012Handlers", "WriteRegistry", string.Format( "unrecognized registry value count \"{0}\"", valueCount ) );
+						}
+					}
+
+					try {
+						MigrateRegistryUtility.WriteRegistryItem( ctx, regKey, elm.Name, rvk, iValueCount, elm.Value );
+					}
+					catch( Exception ex ) {
+						ExceptionHandlerUtility.HandleSysException( ctx, ex );
 					}
 				}
-
-				try {
-					MigrateRegistryUtility.WriteRegistryItem( ctx, regKey, elm.Name, rvk, iValueCount, elm.Value );
-				}
-				catch( Exception ex ) {
-					ExceptionHandlerUtility.HandleSysException( ctx, ex );
-				}
-			}
-			else if( elm.Class == SystemRegisterDeserializer.s_strEntry ) {
-				try {
-					string registryName = elm.Name;
-					if( !string.IsNullOrEmpty( registryName ) ) {
-						registryName = EntityRefToPunctuaton( registryName );
+				else if( elm.Class == SystemRegisterDeserializer.s_strEntry ) {
+					try {
+						string registryName = elm.Name;
+						if( !string.IsNullOrEmpty( registryName ) ) {
+							registryName = EntityRefToPunctuaton( registryName );
+						}
+						SystemRegistry.OpenRegistry( regKey, registryName, false, true );
 					}
-					SystemRegistry.OpenRegistry( regKey, registryName, false, true );
+					catch( Exception ex ) {
+						ExceptionHandlerUtility.HandleSysException( ctx, ex );
+					}
 				}
-				catch( Exception ex ) {
-					ExceptionHandlerUtility.HandleSysException( ctx, ex );
+				else {
+					throw new LogicalException( "ZALDELIX2012Handlers", "WriteRegistry", string.Format( "unexpected class name \"{0}\"", elm.Class ) );
 				}
 			}
-			else {
-				throw new LogicalException( "ZALDELIX2012Handlers", "WriteRegistry", string.Format( "unexpected class name \"{0}\"", elm.Class ) );
+			finally {
+				regKey.Close();
 			}
 		}
 
