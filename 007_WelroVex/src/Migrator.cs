@@ -83,13 +83,13 @@ namespace WelroVex
             // The source version is taken from the profiles handler only; the user config
             // handler's version is never checked against it.
             ZaldeLixVer srcVer = profilesDelegate.FromVersion;
-            // The version is used as an index into sVersionDispNames, so anything outside 0 to
-            // Length-1 is rejected before registry work starts. This throw is outside the try
-            // below, so it reaches no error callback.
-            if ((int)srcVer < 0 || (int)srcVer >= MigrateVersioning.sVersionDispNames.Length)
-                throw new LogicalException("", "", "unrecognized zaldelix version");
             try
             {
+                // The version is used as an index into sVersionDispNames, so anything outside 0 to
+                // Length-1 is rejected before registry work starts. This throw is inside the try,
+                // so it reaches the error callback.
+                if ((int)srcVer < 0 || (int)srcVer >= MigrateVersioning.sVersionDispNames.Length)
+                    throw new LogicalException("", "", "unrecognized zaldelix version");
                 //step 1, handle manifest for profiles registry
                 #region handle profile manifest only
                 //set source saved registry xml path by zaldelix version and language
@@ -141,11 +141,10 @@ namespace WelroVex
                 //step 5.  additional files
                 #region additional files
                 IAdditionalFilesMigrater addtnlMigrt = migrator.m_additionalFilesMigrate;
-                // Without a file migrater the method returns here and the success callback below
-                // is never raised.
-                if (addtnlMigrt == null)
-                    return;
-                addtnlMigrt.Migrate();
+                // Without a file migrater this step is skipped and the success callback below
+                // is still raised.
+                if (addtnlMigrt != null)
+                    addtnlMigrt.Migrate();
                 #endregion
             }
             catch (Exception e)
