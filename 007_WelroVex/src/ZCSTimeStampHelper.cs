@@ -253,7 +253,7 @@ namespace WelroVex
                 return false;
             // Copies the whole source from its start into the destination from its start. The
             // destination is never truncated, so it should be no longer than the source.
-            if (!srcStream.CanRead || (0L != srcStream.Position && !srcStream.CanSeek)
+            if (!srcStream.CanRead || !srcStream.CanSeek
                 || !destStream.CanWrite || (0L != destStream.Position && !destStream.CanSeek))
             {
                 return false;
