@@ -193,7 +193,7 @@ namespace WelroVex
 			// The exit record names the parent folder after leaving, e.g. leaving "a\b" records
 			// "<a", and leaving the top folder records "<" alone, which resets the prefix to
 			// empty.
-			DirStructure.Add(s_dirExitMarker + CurFolder);
+			DirStructure.Add(s_dirExitMarker + CurrentDir);
 			// record the operation of exiting the current directory
 		}
 
