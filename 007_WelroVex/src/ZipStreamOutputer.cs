@@ -262,8 +262,13 @@ namespace WelroVex
         /// </summary>
         public override void Flush()
         {
-            // Pushes the buffered characters into the ZIP stream; this creates the writer if none
-            // exists yet.
+            // Pushes the buffered characters into the ZIP stream; does nothing before the entry
+            // has been opened.
+            if (m_bVeryBegining)
+            {
+                return;
+            }
+
             Writer.Flush();
         }
 
