@@ -791,11 +791,12 @@ namespace WelroVex {
             }
             if (chbSelectAll.Checked) {
                 // Checking selects every type that the selected version can supply. Unchecking
-                // returns to FileType.Default, which need not be empty.
+                // returns to the migratable part of FileType.Default, which need not be empty.
                 m_migCtx.MigrationConfig = FileType.All;
                 m_migCtx.MigrationConfig &= GetMigratableTypes();
             } else {
                 m_migCtx.MigrationConfig = FileType.Default;
+                m_migCtx.MigrationConfig &= GetMigratableTypes();
             }
             RefreshMigrateSelection(true);
         }
