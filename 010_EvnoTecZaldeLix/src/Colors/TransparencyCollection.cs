@@ -199,9 +199,9 @@ namespace EvnoTec.ZaldeLix.Colors
 
 		void System.Collections.ICollection.CopyTo(Array array, int index)
 		{
-			// Copies the whole backing array including spare slots, so the destination must hold
-			// Capacity elements, not just Count.
-			this.m_imp.CopyTo(array, index);
+			// Copies only the live items, so the destination needs room for Count elements
+			// starting at index.
+			Array.Copy(this.m_imp, 0, array, index, this.m_count);
 			return;
 		}
 		IEnumerator System.Collections.IEnumerable.GetEnumerator()
@@ -382,8 +382,8 @@ namespace EvnoTec.ZaldeLix.Colors
 			// With Count 0 this leaves a zero-length array, and the next Add then depends on
 			// Grow(1) to reach capacity 1.
 			Transparency[] tmp = new Transparency[this.m_count];
-			this.m_imp = tmp;
 			this.CopyTo(tmp, 0);
+			this.m_imp = tmp;
 			return;
 		}
 
