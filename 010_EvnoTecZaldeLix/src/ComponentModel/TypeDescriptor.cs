@@ -45,8 +45,8 @@ namespace EvnoTec.ZaldeLix.ComponentModel
 		}
 		public virtual ReadOnlyCollection<IPropertyProvider> GetPerInstancePropertyProviders()
 		{
-			// Throws if the providers were never initialized, because the list is still null; call
-			// HasPerInstancePropertyProviders or an Add or Remove method first.
+			// Initializes the providers from the attributes first if that has not happened yet.
+			this.InitPerInstancePropertyProviders();
 			return new ReadOnlyCollection<IPropertyProvider>(this.m_perInstancePropProviders);
 		}
 	
