@@ -136,9 +136,9 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		}
 
 		/// <summary>
-		/// Not virtual, so derived classes cannot replace this default; it always throws.
+		/// Derived classes may replace this default; it throws NotImplementedYet.
 		/// </summary>
-		public unsafe ObjectIdCollection GetDependenciesOverride(
+		public virtual unsafe ObjectIdCollection GetDependenciesOverride(
 			/* [In] */ [MarshalAs(UnmanagedType.U1)] bool readDependenciesWanted, 
 			/* [In] */ [MarshalAs(UnmanagedType.U1)] bool writeDependenciesWanted
 			)
@@ -153,9 +153,9 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		}
 
 		/// <summary>
-		/// Also not virtual and always throws.
+		/// Also overridable; the default throws NotImplementedYet.
 		/// </summary>
-		public ObjectIdCollection GetDependentObjectsOverride(
+		public virtual ObjectIdCollection GetDependentObjectsOverride(
 			/* [In] */[MarshalAs(UnmanagedType.U1)] bool readDependenciesWanted, 
 			/* [In] */[MarshalAs(UnmanagedType.U1)] bool writeDependenciesWanted
 			)
