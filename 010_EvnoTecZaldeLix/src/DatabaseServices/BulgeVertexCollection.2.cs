@@ -7,7 +7,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
   /// Typed list of BulgeVertex items; every insert or set through the base IList is checked by
   /// OnValidate, so only BulgeVertex values are stored.
   /// </summary>
-  public class BulgeVertexCollection : CollectionBase
+  public class BulgeVertexCollection : CollectionBase, IList
   {
     public BulgeVertexCollection()
     {
