@@ -93,13 +93,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         }
 
         /// <summary>
-        /// A null other also gives false, so equality and inequality are both false against null.
+        /// A null other gives true, the opposite of equality against null.
         /// </summary>
         public unsafe bool op_Inequality(CompoundObjectId other)
         {
             if (null == other)
             {
-                return false;
+                return true;
             }
             ZcDbCompoundObjectId* pbm = other.GetUnmanagedObject();
             return !(bool) Module1.oin(this.GetUnmanagedObject(), pbm);
