@@ -84,7 +84,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
         public FieldEvaluationResult EvaluateFields(FieldEvaluationContext context)
         {
-            return EvaluateFields(FieldEvaluationContext.Regen, (string)null);
+            return EvaluateFields(context, (string)null);
         }
 
         public FieldEvaluationResult EvaluateFields()
