@@ -11,7 +11,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
     /// the native array object.
     /// </summary>
     [Wrapper("ZcDbDynBlockReferencePropertyArray")]
-    public sealed class DynamicBlockReferencePropertyCollection : DisposableWrapper, ICollection, IEnumerable
+    public sealed partial class DynamicBlockReferencePropertyCollection : DisposableWrapper, ICollection, IEnumerable
     {
         internal DynamicBlockReferencePropertyCollection(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete, BlockReference reference)
             : base(unmanagedPointer, autoDelete)
