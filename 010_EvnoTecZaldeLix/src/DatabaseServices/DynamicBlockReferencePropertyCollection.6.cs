@@ -79,9 +79,8 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
         void ICollection.CopyTo(Array arr, int size)
         {
-            // The loop runs over the destination's full length, not over Count. A destination
-            // longer than Count throws out of range, and a nonzero size offset overruns the array.
-            for (int i = 0; i < arr.Length; ++i)
+            // The loop runs over Count, writing each element at its index plus the size offset.
+            for (int i = 0; i < Count; ++i)
                 arr.SetValue(this[i], i + size);
         }
 
@@ -103,7 +102,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
         public void CopyTo(DynamicBlockReferenceProperty[] arr, int size)
         {
-            for (int i = 0; i < arr.Length; ++i)
+            for (int i = 0; i < Count; ++i)
                 arr[i + size] = this[i];
         }
         
