@@ -192,7 +192,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
         /// with Equals.
         /// </summary>
         public override int GetHashCode() => 
-            base.UnmanagedObject.ToInt32();
+            base.UnmanagedObject.GetHashCode();
     }
 }
 namespace EvnoTec.ZaldeLix.DatabaseServices
@@ -671,13 +671,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
         /// <summary>
         /// The current suffix is read before the new string is built so that it survives. For an
-        /// empty or null sysvar, the prefix is returned alone with no "&lt;&gt;". Setting "x" on ""
-        /// stores "x", and a later Prefix read returns an empty string because there is no marker.
+        /// empty or null sysvar, the prefix is returned followed by "&lt;&gt;". Setting "x" on ""
+        /// stores "x&lt;&gt;", and a later Prefix read returns "x".
         /// </summary>
         private static string WriteDimensionPrefix(string sysvar, string prefix)
         {
             string str = ReadDimensionSuffix(sysvar);
-            return (string.IsNullOrEmpty(sysvar) ? prefix : (prefix + "<>" + str));
+            return (string.IsNullOrEmpty(sysvar) ? (prefix + "<>") : (prefix + "<>" + str));
         }
 
         /// <summary>
