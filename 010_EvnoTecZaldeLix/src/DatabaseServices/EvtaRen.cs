@@ -61,10 +61,8 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         }
         public int CompareTo(ObjectId other)
         {
-            // The 64-bit difference is cast to int, so ids more than int.MaxValue apart can wrap
-            // and give the wrong sign. Example: 0 minus 0x100000000 truncates to 0, reporting
-            // equal.
-            return (int)(m_id - other.m_id);
+            // The full 64-bit values are compared, so the sign follows the ordering of the ids.
+            return m_id.CompareTo(other.m_id);
         }
         public override int GetHashCode()
         {
