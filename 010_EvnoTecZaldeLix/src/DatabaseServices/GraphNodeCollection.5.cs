@@ -50,9 +50,8 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
         void ICollection.CopyTo(Array arr, int size)
         {
-            // Walks the destination's length, not Count. A longer destination or a nonzero offset
-            // goes past the valid range.
-            for( int i = 0; i < arr.Length; ++i )
+            // Walks Count elements, writing each one at its position plus the start offset.
+            for( int i = 0; i < Count; ++i )
                 arr.SetValue(this[i], i + size);
         }
 
@@ -71,7 +70,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 
         public void CopyTo(GraphNode[] arr, int size)
         {
-            for( int i = 0; i < arr.Length; ++i )
+            for( int i = 0; i < Count; ++i )
                 arr[i + size] = this[i];
         }
         
