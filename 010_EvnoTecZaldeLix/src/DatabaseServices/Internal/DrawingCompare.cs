@@ -6,7 +6,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices.Internal
 	public class DrawingCompare
 	{
 		/// <summary>
-		/// Diff notifications are raised through this public field, not through ObjectDiffEvent.
+		/// Diff notifications are raised through this public field and through ObjectDiffEvent.
 		/// </summary>
 		public ObjectDiffEventHandler m_ObjectDiffEvent;
 
@@ -19,12 +19,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices.Internal
 		}
 
 		/// <summary>
-		/// Throws NullReferenceException if no handler was assigned to m_ObjectDiffEvent.
+		/// Notifies handlers assigned to m_ObjectDiffEvent and subscribers of ObjectDiffEvent, if any.
 		/// </summary>
 		public unsafe void OnDiffDetected(int drawingId, ulong* handle, int changeType)
 		{
 			ObjectDiffEventArgs e = new ObjectDiffEventArgs(drawingId, handle, changeType);
-			m_ObjectDiffEvent(this, e);
+			m_ObjectDiffEvent?.Invoke(this, e);
+			ObjectDiffEvent?.Invoke(this, e);
 		}
 	}
 }
