@@ -84,9 +84,9 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		{
 			get
 			{
-				// This sets the reconcile flag to false, which is already its starting value.
+				// This sets the reconcile flag to true, so reconciled layers are skipped.
 				LayerTable obj = (LayerTable)Copy();
-				obj.m_skipReconciled = false;
+				obj.m_skipReconciled = true;
 				return obj;
 			}
 		}
