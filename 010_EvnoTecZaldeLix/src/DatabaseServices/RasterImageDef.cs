@@ -7,10 +7,10 @@ using EvnoTec.ZaldeLix.Runtime;
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
 	/// <summary>
-	/// The Wrapper attribute names the image type, while the getter casts to the raster image
-	/// definition type.
+	/// The Wrapper attribute names the raster image definition type, matching the type the getter
+	/// casts to.
 	/// </summary>
-	[Wrapper("ZcDbImage")]
+	[Wrapper("ZcDbRasterImageDef")]
 	public class RasterImageDef : DBObject
 	{
 		internal unsafe ZcDbRasterImageDef* GetUnmanagedObject()
