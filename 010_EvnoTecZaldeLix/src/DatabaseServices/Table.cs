@@ -296,13 +296,13 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             }
         }
         /// <summary>
-        /// This is true when all four bounds are zero or greater.
+        /// This is true when any of the four bounds is below zero.
         /// </summary>
         public unsafe bool IsNull
         {
             get
             {
-                return mnTopRow >= 0 && mnLeftColumn >= 0 && mnBottomRow >= 0 && mnRightColumn >= 0;
+                return !(mnTopRow >= 0 && mnLeftColumn >= 0 && mnBottomRow >= 0 && mnRightColumn >= 0);
             }
         }
         /// <summary>
@@ -478,11 +478,11 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             return (ZcDbLinkedTableData*)UnmanagedObject.ToPointer();
         }
         /// <summary>
-        /// Both arguments are ignored here.
+        /// Wraps the given native pointer with the given ownership flag.
         /// </summary>
         protected internal static LinkedTableData Create(IntPtr unmanagedPointer, bool autoDelete)
         {
-            return new LinkedTableData();
+            return new LinkedTableData(unmanagedPointer, autoDelete);
         }
         protected internal LinkedTableData(IntPtr unmanagedObjPtr, bool autoDelete) : base(unmanagedObjPtr, autoDelete)
         {
