@@ -27,9 +27,9 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 		{
 			get
 			{
-				// True whenever the four bounds are not all equal. For example, (0,0,0,0) gives
-				// false and (0,0,1,1) gives true.
-				return ((this.m_minRow != this.m_minCol) || ((this.m_minRow != this.m_maxCol) || (this.m_minRow != this.m_maxRow)));
+				// True when the range holds no cells, that is when a first bound lies past its last bound.
+				// For example, (0,0,0,0) and (0,0,1,1) give false.
+				return ((this.m_minRow > this.m_maxRow) || (this.m_minCol > this.m_maxCol));
 			}
 		}
 
