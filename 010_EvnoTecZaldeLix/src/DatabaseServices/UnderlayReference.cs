@@ -106,8 +106,8 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 				if ((byte)((definitionId.m_id == 0L) ? 1u : 0u) == 0)
 				{
 					ObjectId definitionId2 = DefinitionId;
-					// The definition is opened for read even though ItemName is assigned.
-					UnderlayDefinition underlayDefinition = definitionId2.GetObject(OpenMode.ForRead, false, false) as UnderlayDefinition;
+					// Opened for write because ItemName is assigned.
+					UnderlayDefinition underlayDefinition = definitionId2.GetObject(OpenMode.ForWrite, false, false) as UnderlayDefinition;
 					if (underlayDefinition != null)
 					{
 						underlayDefinition.ItemName = value;
