@@ -31,9 +31,9 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 						Module1.delete((void*)ptr, 136uL);
 					}
 				}
-				// The wrapper is created with autoDelete false, so disposing it does not free the
+				// The wrapper is created with autoDelete true, so it owns and frees the
 				// native parameters.
-				return (ToneOperatorParameters)RXObject.Create((nint)new System.IntPtr((long)Module1.nse((ZcDbAbstractViewTableRecord*)GetUnmanagedObject(), (ZcGiToneOperatorParameters*)parameters)), false);
+				return (ToneOperatorParameters)RXObject.Create((nint)new System.IntPtr((long)Module1.nse((ZcDbAbstractViewTableRecord*)GetUnmanagedObject(), (ZcGiToneOperatorParameters*)parameters)), true);
 			}
 			set
 			{
