@@ -43,8 +43,10 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
           Module1.delete((void*) memory, 136UL);
           throw;
         }
-        // The returned wrapper is created with autoDelete false.
-        return (ToneOperatorParameters) RXObject.Create(new IntPtr((int) Module1.orm(this.GetUnmanagedObject(), (ZcGiToneOperatorParameters*) parameters)), false);
+        // The parameters are read into the new native object, which the returned wrapper owns
+        // (autoDelete true).
+        Module1.orm(this.GetUnmanagedObject(), (ZcGiToneOperatorParameters*) parameters);
+        return (ToneOperatorParameters) RXObject.Create(new IntPtr((void*) parameters), true);
       }
     }
   }
