@@ -40,7 +40,7 @@ namespace EvnoTec.ZaldeLix.Geometry
             {
                 bool flag = value.orientation2d;
                 // numElements is passed as given, so it should match the array lengths.
-                this.Set(value.numElements, value.curve3ds, value.curve2ds, flag, flag);
+                this.Set(value.numElements, value.curve3ds, value.curve2ds, value.orientation3d, flag);
             }
         }
     }
