@@ -22,7 +22,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
         /// <summary>
         /// Sealed so every glyph reports the same attributes and logical flags. World draw returns
-        /// true, so all drawing is left to the viewport pass.
+        /// false, so all drawing is left to the viewport pass.
         /// </summary>
         protected internal sealed override int SubSetAttributes(DrawableTraits traits) => 
             ((int) 1);
@@ -31,7 +31,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
             1;
 
         protected internal sealed override bool SubWorldDraw(WorldDraw wd) => 
-            true;
+            false;
 
         /// <summary>
         /// Each concrete glyph positions itself here.
