@@ -40,6 +40,6 @@ public sealed partial class MaterialColor : RXObject
 	public sealed override int GetHashCode()
 	{
 		// The hash comes from the same pointer that Equals compares.
-		return UnmanagedObject.ToInt32();
+		return UnmanagedObject.GetHashCode();
 	}
 }
