@@ -52,14 +52,15 @@ public sealed partial class MaterialMap : RXObject
 
 	public sealed override int GetHashCode()
 	{
-		return UnmanagedObject.ToInt32();
+		// Equality is decided by native map content, which is not reachable here, so all maps share one hash.
+		return 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool operator ==(MaterialMap lhs, MaterialMap rhs)
 	{
-		// A null left side always gives false, even when the right side is also null.
-		return lhs?.Equals(rhs) ?? false;
+		// A null left side is equal only to a null right side.
+		return lhs?.Equals(rhs) ?? rhs is null;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
