@@ -45,15 +45,15 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
 
 		public sealed override bool Equals(object obj)
 		{
-			// Always false, even for the same instance, so a == b is false unless both are null.
-			return false;
+			// True only for the same instance.
+			return ReferenceEquals(this, obj);
 		}
 
 		public sealed override int GetHashCode()
 		{
-			// Based on the native address, so the value truncates on 64-bit and is 0 when no
+			// Based on the native address, so the value is folded on 64-bit and is 0 when no
 			// native object exists.
-			return UnmanagedObject.ToInt32();
+			return UnmanagedObject.GetHashCode();
 		}
 
 		public static bool operator ==(ShadowParameters2 a, ShadowParameters2 b)
