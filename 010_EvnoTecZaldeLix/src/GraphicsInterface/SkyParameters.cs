@@ -74,10 +74,9 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
         /// <returns>The hash code.</returns>
         public sealed override int GetHashCode()
         {
-            // Hashes the same pointer Equals compares, so equal wrappers hash alike; ToInt32
-            // throws OverflowException in a 64-bit process when the address does not fit in 32
-            // bits.
-            return UnmanagedObject.ToInt32();
+            // Hashes the same pointer Equals compares, so equal wrappers hash alike; the pointer's
+            // own hash covers the full address width in a 64-bit process.
+            return UnmanagedObject.GetHashCode();
         }
 
         /// <summary>
