@@ -346,10 +346,10 @@ namespace EvnoTec.ZaldeLix.Runtime
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				// Passes the current IsReadOnly value and the calling assembly to getAppId.
+				// Passes the requested read-only value and the calling assembly to getAppId.
 				// GetCallingAssembly depends on the stack, so inlining or moving this into a
 				// helper changes which assembly is reported.
-				void* appId = Module1.getAppId(IsReadOnly, Assembly.GetCallingAssembly());
+				void* appId = Module1.getAppId(value, Assembly.GetCallingAssembly());
 				// The new value is applied under that app id; a native refusal throws through
 				// Interop.Check.
 				Interop.Check(Module1.tzl(GetUnmanagedObject(), value, appId, 0));
