@@ -20,7 +20,7 @@ public abstract class ExceptionFilter
     }
 
     /// <summary>
-    /// Every exception from the worker goes to Catcher and is not rethrown.
+    /// Every exception from the worker that Filter accepts goes to Catcher and is not rethrown.
     /// </summary>
     public void Invoke()
     {
@@ -28,7 +28,7 @@ public abstract class ExceptionFilter
         {
             InvokeWorker();
         }
-        catch (Exception ex2)
+        catch (Exception ex2) when (Filter(ex2))
         {
             // Sets the Visual Basic project error around the Catcher call and clears it
             // afterwards.
