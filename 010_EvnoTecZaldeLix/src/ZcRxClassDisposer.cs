@@ -17,7 +17,11 @@ class ZcRxClassDisposer : IDisposable
     {
         if (disposing)
         {
-            EvnoTec.ZaldeLix.DatabaseServices.ImpMethods.deleteZcRxClass(m_pClass);
+            if (m_pClass != null)
+            {
+                EvnoTec.ZaldeLix.DatabaseServices.ImpMethods.deleteZcRxClass(m_pClass);
+                m_pClass = null;
+            }
         }
         else
         {
