@@ -115,9 +115,8 @@ namespace DaldaVo
                 {
                     if (item.Value != null)
                     {
-                        // A childless element with an empty value is counted here, yet Sections
-                        // and ItemCount also treat it differently. The count can then be larger
-                        // than the number of sections Sections fills in.
+                        // A childless element with an empty value is counted here, and ItemCount
+                        // also counts it as an item.
                         if (item.Value.SubElements.Count > 0)
                         {
                             result++;
@@ -146,8 +145,8 @@ namespace DaldaVo
                     return new ConfigSection[] { };
                 }
 
-                // Slots that are not filled stay null when the count includes childless empty
-                // elements, so callers must skip null entries, as RemoveAllSection does.
+                // Slots that are not filled stay null if the sub-elements change between counting
+                // and filling, so callers must skip null entries, as RemoveAllSection does.
                 ConfigSection[] css = new ConfigSection[cnt];
                 int nIdx = 0;
                 foreach (var item in m_data.SubElements)
@@ -158,9 +157,9 @@ namespace DaldaVo
                         {
                             break;
                         }
-                        // Only elements with children become entries here, even though
-                        // SectionCount also counted childless empty ones.
-                        if (item.Value.SubElements.Count > 0)
+                        // Same test as SectionCount, so childless empty elements also become
+                        // entries here.
+                        if (item.Value.SubElements.Count > 0 || string.IsNullOrEmpty(item.Value.Value))
                         {
                             css[nIdx] = new ConfigSection(this, item.Value);
                             nIdx++;
