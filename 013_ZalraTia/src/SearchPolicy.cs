@@ -163,6 +163,7 @@ namespace ZalraTia
                 if (string.IsNullOrEmpty(value))
                     throw new InvalidOperationException("are you search for nothing?");
                 m_searchValue = value;
+                m_regex = null;
             }
         }
 
@@ -213,8 +214,8 @@ namespace ZalraTia
         {
             get
             {
-                // The regex is compiled once and cached, so changing SearchFor afterwards does not
-                // change the cached pattern.
+                // The regex is compiled once and cached until SearchFor is set again, which clears
+                // the cached pattern.
                 if (m_regex != null)
                     return m_regex;
                 // This tests the Reguler bit rather than equality, so any method value with bit 4
