@@ -33,7 +33,7 @@ namespace TelteTo
 
         /// <summary>
         /// Delta cursor. It is null until the first page arrives, and each page's cursor replaces
-        /// it so the next poll continues from there. Connect does not reset it.
+        /// it so the next poll continues from there. Connect resets it when it builds a new tree.
         /// </summary>
         string m_deltaString;
         System.Threading.CancellationTokenSource m_canceller;
@@ -65,7 +65,16 @@ namespace TelteTo
         }
         protected void StartTimer(TimeSpan nextTriger)
         {
-            m_syncTimer.Change(nextTriger, nextTriger);
+            var timer = m_syncTimer;
+            if (null == timer)
+                return;
+            try
+            {
+                timer.Change(nextTriger, nextTriger);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
         }
         #endregion
         /// <summary>
@@ -201,7 +210,7 @@ namespace TelteTo
                                         else if(newPath.Equals(origionPath, StringComparison.CurrentCultureIgnoreCase))
                                         {
                                             //“new/update” entry
-                                            var node = TreeCreateDirectory(entry.Path);
+                                            var node = TreeCreateDirectory(newPath);
                                             if (null != node)
                                                 node.DirectoryObject = entry.Metadata;
                                         }
@@ -420,6 +429,7 @@ namespace TelteTo
             //check dir
             m_tree = TreeCreate(Path);
             m_tree.PathSeparator = PathSeparator;
+            m_deltaString = null;
 
             TriggerFileTreeSynchronization(null);
             return true;
@@ -436,11 +446,17 @@ namespace TelteTo
             // The node is removed before the remote move, so when Move returns null the file is
             // left out of the tree.
             TreeRemoveFile(orgPath);
-            var fileEntry = m_proxy.Move(orgPath, destPath);
+            var fileEntry = m_proxy.Move(GetRemotePath(orgPath), GetRemotePath(destPath));
             if (null == fileEntry)
                 return null;
             var newInstance = new DropboxFile(this, fileEntry);
             return TreeCreateFile(newInstance);
+        }
+        private string GetRemotePath(string relativePath)
+        {
+            if (String.IsNullOrEmpty(Path))
+                return relativePath;
+            return Path.Trim(PathSeparator) + PathSeparator + relativePath;
         }
         public override void MoveDirectory(string orgPath, string destPath)
         {
