@@ -30,6 +30,19 @@ namespace TelreBex.Engine
             m_client = client;
             m_device = device;
             oldEntry = GetNewEntry();
+            LoadChildren(oldEntry);
+        }
+
+        private static void LoadChildren(Entry entry)
+        {
+            if (entry == null || entry.IsFile || entry.Children == null)
+            {
+                return;
+            }
+            foreach (Entry item in entry.Children)
+            {
+                LoadChildren(item);
+            }
         }
         /// <summary>
         /// get root entry from device
