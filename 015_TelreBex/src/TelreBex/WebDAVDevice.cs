@@ -90,7 +90,6 @@ namespace TelreBex
             }
             else
             {
-                this.Tree.DeleteDirectory(path);
                 (node as DirectoryNode).DirectoryObject = entry;
                 this.EventQueue.RecordEventDirModify(path, path);
             }
