@@ -142,13 +142,11 @@ namespace PowerSelection
             Document document = Application.DocumentManager.MdiActiveDocument;
             if (m_Palette.Visible)
             {
-                if (this.m_AddEventFlag)
-                {
-                    // This path adds the handler without removing it first and relies on the flag
-                    // to add it only once.
-                    document.ImpliedSelectionChanged += (ImpliedSelectionChanged);
-                    this.m_AddEventFlag = false;
-                }
+                // The handler is removed before it is added so it is attached at most once to the
+                // document that became current.
+                document.ImpliedSelectionChanged -= (ImpliedSelectionChanged);
+                document.ImpliedSelectionChanged += (ImpliedSelectionChanged);
+                this.m_AddEventFlag = false;
                 m_MainBoard.Initialize(true);
             }
             else if (this.m_PaletteOn)
