@@ -407,6 +407,10 @@ namespace TelneTo
                 String authorizationCode = result.AuthorizeCode;
                 var task = Provider.OAuthOperations.ExchangeForAccessAsync(authorizationCode, null,null);
                 AccessGrantInfo = task.Result;
+                if (!LoginQuietly())
+                {
+                    return false;
+                }
             }
             catch (Exception ex)
             {
@@ -439,6 +443,13 @@ namespace TelneTo
             {
                 return;
             }
+
+            if (null != tokenTimer)
+            {
+                tokenTimer.Dispose();
+                tokenTimer = null;
+            }
+            Provider = null;
 
             // and invalidate local tokens
             m_TokenHost = null;
