@@ -412,22 +412,42 @@ namespace DaldaVo
         private void InitializeForm()
         {
             this.Icon = SybleContractRes.SybleICO;
+            if (!String.IsNullOrEmpty(m_titleicon))
+            {
+                this.Icon = new Icon(m_titleicon);
+            }
             // A text field left null gets the built-in default text.
             if (m_titletext == null)
             {
                 this.Text = CloudFolderBrowser.sDefultTitleText;
             }
+            else
+            {
+                this.Text = m_titletext;
+            }
             if (m_newfoldertext == null)
             {
                 this.btnNewFolder.Text = CloudFolderBrowser.sDefultNewFolderText;
+            }
+            else
+            {
+                this.btnNewFolder.Text = m_newfoldertext;
             }
             if (m_oktext == null)
             {
                 this.btnOK.Text = CloudFolderBrowser.sDefultOkText;
             }
+            else
+            {
+                this.btnOK.Text = m_oktext;
+            }
             if (m_canceltext == null)
             {
                 this.btnCancel.Text = CloudFolderBrowser.sDefultCancelText;
+            }
+            else
+            {
+                this.btnCancel.Text = m_canceltext;
             }
         }
 
@@ -527,9 +547,9 @@ namespace DaldaVo
             if (!String.IsNullOrEmpty(e.Label))
             {
                 String path = m_selectpath;
-                // Backslashes at either end are trimmed before one is added. For example,
+                // Trailing backslashes are trimmed before one is added. For example,
                 // "C:\Root\" with label "New" gives "C:\Root\New".
-                path = path.Trim(DaldaVo.CloudFolderBrowser.sDoubleSlash.ToCharArray()) +
+                path = path.TrimEnd(DaldaVo.CloudFolderBrowser.sDoubleSlash.ToCharArray()) +
                         DaldaVo.CloudFolderBrowser.sDoubleSlash + e.Label.ToString();
                 e.Node.Name = path;
                 e.Node.Text = e.Label.ToString();
