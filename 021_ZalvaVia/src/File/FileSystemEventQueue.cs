@@ -209,16 +209,19 @@ namespace ZalvaVia.File
 		public int Clear(int front)
 		{
 			// Example: with 5 events, Clear(2) leaves 3 and returns 3; Clear(9) empties the queue
-			// and returns 0. This method does not take lockObj.
-			if (front <= 0)
-				return m_events.Count;
-			if (front >= m_events.Count)
+			// and returns 0. This method takes lockObj.
+			lock (lockObj)
 			{
-				m_events.Clear();
-				return 0;
+				if (front <= 0)
+					return m_events.Count;
+				if (front >= m_events.Count)
+				{
+					m_events.Clear();
+					return 0;
+				}
+				m_events.RemoveRange(0, front);
+				return m_events.Count;
 			}
-			m_events.RemoveRange(0, front);
-			return m_events.Count;
 		}
 
 		#endregion
