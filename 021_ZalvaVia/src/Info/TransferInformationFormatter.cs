@@ -64,10 +64,11 @@ namespace ZalvaVia.Info
             _totalTransfered += info._transfered;
 
             //if download is complete,remove the information
-            if (info._totalSize <= info._transfered)
+            if (info._totalSize <= dict[info._fileId]._transfered)
             {
                 dict.Remove(info._fileId);
                 _totalTransfered -= info._totalSize;
+                _totalSize -= info._totalSize;
             }
         }
 
