@@ -148,7 +148,8 @@ namespace ZalvaVia
 			{
 				return false;
 			}
-			return 0 == path.IndexOf(Path, (int)0, Path.Length, StringComparison.CurrentCultureIgnoreCase );
+			return 0 == path.IndexOf(Path, (int)0, Path.Length, StringComparison.CurrentCultureIgnoreCase )
+				&& ( path[Path.Length] == PathSeparator || Path[Path.Length - 1] == PathSeparator );
 		}
 		/// <summary>
 		/// Returns the path below the device root with separators trimmed from both ends. With root
@@ -163,14 +164,15 @@ namespace ZalvaVia
 				return path;
 			}
 			path = path.Trim( new char[] { PathSeparator }  );
-			if( Path.Length >= path.Length )
+			string root = Path.Trim( new char[] { PathSeparator } );
+			if( root.Length >= path.Length )
 			{
 				return (String)null;
 			}
-			int nPos = path.IndexOf(Path, (int)0, Path.Length, StringComparison.CurrentCultureIgnoreCase );
-			if( nPos == 0 )
+			int nPos = path.IndexOf(root, (int)0, root.Length, StringComparison.CurrentCultureIgnoreCase );
+			if( nPos == 0 && ( root.Length == 0 || path[root.Length] == PathSeparator ) )
 			{
-				path = path.Remove( nPos, Path.Length );
+				path = path.Remove( nPos, root.Length );
 				path = path.Trim( new char[]{PathSeparator} );
 			}
 			else
