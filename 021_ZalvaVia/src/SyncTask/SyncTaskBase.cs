@@ -322,7 +322,7 @@ namespace ZalvaVia.SyncTask
 
       // A nonzero source size is final. Zero covers both an empty file and a missing source file,
       // for example a delete.
-      if (_size != 0)
+      if (_size != 0 || DestDevice == null)
       {
         return;
       }
