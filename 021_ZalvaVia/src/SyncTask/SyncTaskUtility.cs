@@ -63,7 +63,7 @@ namespace ZalvaVia.SyncTask {
 				do {
 					ret = src.Read(cache, offset, need);
 					dest.Write(cache, offset, ret);
-				} while (ret >= need);
+				} while (ret > 0);
 				if (src.CanSeek) {
 					src.Seek(0, System.IO.SeekOrigin.Begin);
 				}
