@@ -144,7 +144,7 @@ namespace SolbeRo
                 //文件夹没有filesize属性
                 if (Data.JsonObject.ContainsName("filesize"))
                 {
-                    return Data.JsonObject.GetValue<int>("filesize");
+                    return Data.JsonObject.GetValue<long>("filesize");
                 }
                 return 0;
             }
