@@ -68,14 +68,14 @@ namespace SolbeRo.Social.Gokuai.Api.Impl
                 string params_str = dict.Select<KeyValuePair<string, string>, string>(x => x.Value).Aggregate((current, next) => current + "\n" + next);
                 byte[] sign_bytes = new HMACSHA1(UTF8Encoding.UTF8.GetBytes(ClientSecret)).ComputeHash(UTF8Encoding.UTF8.GetBytes(params_str));
                 // Base64 output can contain '+', '/' and '='. Escaping keeps them intact in the
-                // query string. The other values are appended as they are.
+                // query string. The other values are escaped when the URL is built.
                 string sign = Uri.EscapeDataString(Convert.ToBase64String(sign_bytes));
                 dict.Add("sign", sign);
             }
 
             // Pairs are appended as "&k=v" and the leading '&' is trimmed. For example:
             // "file/info?fullpath=a&sign=...&token=t".
-            return url + "?" + dict.Aggregate(string.Empty, (current, next) => current + "&" + next.Key + "=" + next.Value).TrimStart(new char[] { '&' });
+            return url + "?" + dict.Aggregate(string.Empty, (current, next) => current + "&" + next.Key + "=" + (next.Key == "sign" ? next.Value : Uri.EscapeDataString(next.Value ?? string.Empty))).TrimStart(new char[] { '&' });
         }
 
         public bool IsAuthorized
@@ -192,7 +192,7 @@ namespace SolbeRo.Social.Gokuai.Api.Impl
             // The content is saved to a temp file. The caller owns the returned read stream.
             string tempFile = Path.GetTempFileName();
             new WebClient().DownloadFile(downloadUri, tempFile);
-            return File.OpenRead(tempFile);
+            return new FileStream(tempFile, FileMode.Open, FileAccess.Read, FileShare.Read, 4096, FileOptions.DeleteOnClose);
         }
 
         public Task DeleteSync(string fullPath)
