@@ -324,8 +324,15 @@ namespace TelneTo
                 //设定Token在过期之前自动刷新
                 tokenTimer = new Timer((o) =>
                     {
+                    try
+                    {
                     AccessGrantInfo = Provider.OAuthOperations.RefreshAccessAsync(m_TokenHost.TokenSecret, null, null).Result;
                     Provider.GetApi(AccessGrantInfo.AccessToken);
+                    }
+                    catch (Exception timerEx)
+                    {
+                        LogMsg(timerEx);
+                    }
                     },null,retTime, retTime);
             }
             catch (Exception ex)
@@ -414,6 +421,11 @@ namespace TelneTo
              if (  !m_TokenHost.HasToken || !m_TokenClient.HasToken||!IsAuthorized)
                  return;
 
+             if (tokenTimer != null)
+             {
+                 tokenTimer.Dispose();
+                 tokenTimer = null;
+             }
              m_TokenHost = null;//清空Token信息
              m_TokenClient = null;//清空Token信息
          }
