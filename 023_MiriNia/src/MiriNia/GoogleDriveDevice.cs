@@ -89,9 +89,9 @@ namespace MiriNia
                 catch (Exception e)
                 {
                     Log.Error(e.ToString());
-                    // A failed page ends the loop, so the code falls through and inserts a new
-                    // folder even if a match existed on a later page.
-                    pageToken = null;
+                    // A failed page is passed to the caller, so no folder is inserted on an
+                    // incomplete listing.
+                    throw;
                 }
             } while (!String.IsNullOrEmpty(pageToken));
             Log.ErrorFormat("\nOpenOrInsert id:{0},name:{1}\n",parentId,name);
@@ -485,7 +485,7 @@ namespace MiriNia
                     if (oldNode ==null)
                     {//create
                         // Unknown ids become creates unless the entry was explicitly trashed.
-                        if (!file.ContainsName("explicitlyTrashed") || !file.GetValue<bool>("explicitlyTrashed") )
+                        if (parNode != null && (!file.ContainsName("explicitlyTrashed") || !file.GetValue<bool>("explicitlyTrashed")))
                         {
                             ScanCreate(parNode, modifiedDate, file, isFolder);
                         }
@@ -760,10 +760,11 @@ namespace MiriNia
                 if (node == null || node.DirectoryObject == null) return;
                 var entry = node.DirectoryObject as JsonObject;
                 var id = entry.GetValue<string>("id");
-                // Removes the folder only from its first parent. The local node is deleted after
-                // the remote call completes, whether or not it succeeded.
+                // Removes the folder only from its first parent. The local node is deleted only
+                // after the remote call succeeds.
                 var parId = entry.GetValue<List<JsonValue>>("parents")[0].GetValue<string>("id");
-                m_proxy.Api.ChildrenOperations.DeleteSync(parId, id).ContinueWith(task => { Tree.DeleteDirectory(node); }).Wait(Token);
+                m_proxy.Api.ChildrenOperations.DeleteSync(parId, id).Wait(Token);
+                Tree.DeleteDirectory(node);
             }
             catch (Exception e)
             {
