@@ -77,10 +77,10 @@ namespace MiriNia
             m_curStream = SubOpenForWrite();
             int offset = 0;
             int length = 1024 * 1024;
-            // fileSize is read as an int, so files of 2 GiB or more do not fit.
-            long fileSize = Data.GetValue<int>("fileSize");
-            // A chunk that fails with a general exception is logged and tried again at the same
-            // offset, so a persistent error keeps this loop running.
+            // fileSize is read as a long, so files of 2 GiB or more fit.
+            long fileSize = Data.GetValue<long>("fileSize");
+            // A chunk that fails with a general exception is logged and the read ends with that
+            // exception.
             while (m_curStream.Length != fileSize)
             {
                 if (_taskCompletionSource == null)
@@ -111,11 +111,14 @@ namespace MiriNia
                 catch (GoogleDriveApiException e)
                 {
                     Log.Error(e);
-                    break;
+                    _taskCompletionSource.TrySetResult(0);
+                    throw;
                 }
                 catch (Exception e)
                 {
                     Log.Error(e);
+                    _taskCompletionSource.TrySetResult(0);
+                    throw;
                 }
             }
             if (_taskCompletionSource != null)
@@ -312,7 +315,7 @@ namespace MiriNia
                 {
                     return 0;
                 }
-                return Data.ContainsName("fileSize") ? Data.GetValue<int>("fileSize") : 0;
+                return Data.ContainsName("fileSize") ? Data.GetValue<long>("fileSize") : 0;
             }
         }
         public override string RelativePathWithName
