@@ -225,6 +225,7 @@ namespace MiriNia.Social.GoogleDrive.Api.Impl
                 }
                 catch (Exception)
                 {
+                    if (token.IsCancellationRequested) return result;
                     //网络异常或其它异常导致上传失败，部分分块已写入服务器
 
                     //先发一次请求获取写入文件的长度
