@@ -97,12 +97,13 @@ namespace TelneTo
         public AccessGrant AccessGrantInfo
         {
             get { return accesGrant; }
-            // Writes the new access and refresh tokens to the host token file before caching the
-            // grant; m_TokenHost must already exist, so Init has to run first.
+            // Writes the new access token, and the refresh token when the grant carries one, to the
+            // host token file before caching the grant; m_TokenHost must already exist, so Init has to run first.
             set
             {
                 m_TokenHost.TokenValue = value.AccessToken;
-                m_TokenHost.TokenSecret = value.RefreshToken;
+                if (!string.IsNullOrEmpty(value.RefreshToken))
+                    m_TokenHost.TokenSecret = value.RefreshToken;
                 m_TokenHost.WriteTokenFile();
                 accesGrant = value;
             }
@@ -172,8 +173,15 @@ namespace TelneTo
                     // lifetime of the first grant.
                     tokenTimer = new System.Threading.Timer(o =>
                     {
-                        AccessGrantInfo = Provider.OAuthOperations.RefreshAccessAsync(m_TokenHost.TokenSecret, null, null).Result;
-                        Provider.GetApi(AccessGrantInfo.AccessToken);
+                        try
+                        {
+                            AccessGrantInfo = Provider.OAuthOperations.RefreshAccessAsync(m_TokenHost.TokenSecret, null, null).Result;
+                            Provider.GetApi(AccessGrantInfo.AccessToken);
+                        }
+                        catch (Exception ex)
+                        {
+                            LogMsg(ex);
+                        }
                     }, null, expiredTime, expiredTime);
                     return IsAuthorized;
                 }
@@ -277,6 +285,7 @@ namespace TelneTo
 
             m_TokenHost = null;
             m_TokenClient = null;
+            Provider = null;
         }
         #endregion
         /// <summary>
