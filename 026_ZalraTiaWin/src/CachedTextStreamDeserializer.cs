@@ -85,7 +85,7 @@ namespace ZalraTiaWin
         protected bool NeeadReadNextBlock()
         {
             // A new block is needed once the position has run past the last valid index.
-            return m_bufPos > m_bufValidPos || 0 == m_bufValidPos;
+            return m_bufPos > m_bufValidPos || null == m_buf;
         }
 
         /// <summary>
