@@ -34,8 +34,9 @@ namespace ZalraTiaWin
             set
             {
                 m_encoding = value;
-                // Dropping the writer makes the next Writer access open the file again with the
-                // new encoding.
+                // Closing and dropping the writer makes the next Writer access open the file again
+                // with the new encoding.
+                if (null != m_writer) m_writer.Dispose();
                 m_writer = null;
             }
             get
