@@ -85,9 +85,9 @@ namespace ZalraTiaWin
             value = Hint + SegmentSymbleConstans.m_NewLine;
             parentId = Parent.RootID;
             id = doc.GenerateReasonableId();
-            // Starts at 1 for the "(" assumed to be in the Hint line; the brackets in Hint itself
-            // are never counted.
-            m_bracketcount = 1;
+            // Starts from the brackets found in the Hint line itself.
+            m_bracketcount = 0;
+            BracketMatch(Hint);
             string line = null;
 
             // A line that brings the count to zero is still included, so the closing ")" stays in
