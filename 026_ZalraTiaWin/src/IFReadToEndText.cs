@@ -55,7 +55,10 @@ namespace ZalraTiaWin
             cls = m_ElmClassName;
             // ReadToEnd returns an empty string when nothing is left, so the element may have an
             // empty value.
-            value = Reader.ReadToEnd().TrimEnd();
+            value = Reader.ReadToEnd();
+            if (Hint != null)
+                value = Hint + SegmentSymbleConstans.m_NewLine + value;
+            value = value.TrimEnd();
             parentId = Parent.RootID;
             id = doc.GenerateReasonableId();
             // No ExitString is set, because no line is left over for another formatter.
