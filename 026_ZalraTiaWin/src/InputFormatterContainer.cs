@@ -241,7 +241,11 @@ namespace ZalraTiaWin
         {
             get
             {
-                return this.Reader.EndOfStream;
+                if (false == this.Reader.EndOfStream)
+                    return false;
+                if (null == m_curFormatter)
+                    return true;
+                return m_curFormatter.IsEOS && string.IsNullOrEmpty(m_curFormatter.ExitString);
             }
         }
 
