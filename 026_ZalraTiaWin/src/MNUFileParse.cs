@@ -504,10 +504,15 @@ namespace ZalraTiaWin
             string s1 = null;
             //找中括号
             int i1 = line.IndexOf('[');
-            // Unlike MNUFileParse.ParseLine, brackets are not checked for. A line with neither
-            // bracket has both indices at -1, so Substring(0, -1) throws
-            // ArgumentOutOfRangeException.
+            // As in MNUFileParse.ParseLine, a line with no '[', such as a comment, is kept as value
+            // only.
             int i2 = line.IndexOf(']');
+
+            if (i1 < 0)
+            {
+                value = line;
+                return;
+            }
 
             if (i2 < i1)
             {
