@@ -30,6 +30,7 @@ namespace ZalraTiaWin
         private static readonly string SubNode = "SubNode";
 
         private bool m_bFirstRead = true;
+        private bool m_bGroupOpen = false;
 
         public MNUTableFormatter()
             : base()
@@ -80,21 +81,24 @@ namespace ZalraTiaWin
                     IsEOS = true;
                     m_bFirstRead = true;
                     ExitString = line;
-                    // Two pops assume both a group and the section are on the stack, so the
-                    // section must have held at least one "**" line.
-                    PopContext();
+                    // The open group, if any, and the section are popped from the stack.
+                    if (m_bGroupOpen)
+                        PopContext();
+                    m_bGroupOpen = false;
                     PopContext();
                     return;
                 }
                 else if (line.StartsWith(SegmentSymbleConstans.m_TwoAsterisks))
                 {
-                    // Each "**" pushes a new group without popping the previous one, so a second
-                    // group nests under the first.
+                    // Each "**" closes the previous group, if any, before pushing a new one.
+                    if (m_bGroupOpen)
+                        PopContext();
                     cls = TwoAsterisksNode;
                     name = line;
                     parentId = Context.szId;
                     id = doc.GenerateReasonableId();
                     PushContext(cls, id, null);
+                    m_bGroupOpen = true;
                 }
                 else
                 {
@@ -109,8 +113,10 @@ namespace ZalraTiaWin
                 IsEOS = true;
                 m_bFirstRead = true;
                 ExitString = null;
-                // Same double pop as above; end of input also closes the group and the section.
-                PopContext();
+                // Same pops as above; end of input also closes the open group and the section.
+                if (m_bGroupOpen)
+                    PopContext();
+                m_bGroupOpen = false;
                 PopContext();
             }
 
