@@ -255,7 +255,7 @@ namespace ZalraTiaWin
             {
                 WriteValue(value);
             }
-            EndWriteElement(next);
+            EndWriteElement(!next);
         }
         public void WriteElementLine(
             string cls,
