@@ -177,7 +177,7 @@ namespace ZalraTiaWin
 
             // Non-empty names must be unique among the parent's children. The Root check skips
             // this while the document has no root yet.
-            if (!string.IsNullOrEmpty(name) && m_doc.Root != null
+            if (!string.IsNullOrEmpty(name) && m_doc.Root != null && m_element.Parent != null
                 && (m_element.Parent.GetSubElementByName(name, false) != null))
             {
                 throw new ValidateFailException(this.GetType().FullName, "VerifyNameModify",
