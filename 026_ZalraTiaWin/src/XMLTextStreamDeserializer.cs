@@ -426,7 +426,8 @@ namespace ZalraTiaWin
                         mark++;
                     }
                 }
-                else if (m_buf[m_bufPos] == Constan.s_strSpace[0] || m_buf[m_bufPos] == Constan.s_strTab[0])
+                else if (m_buf[m_bufPos] == Constan.s_strSpace[0] || m_buf[m_bufPos] == Constan.s_strTab[0] ||
+                         m_buf[m_bufPos] == '\r' || m_buf[m_bufPos] == '\n')
                 {
                     // Leading blanks are skipped, so a token never starts with a space or tab.
                     if (strResult.ToString() == String.Empty)
@@ -551,13 +552,13 @@ namespace ZalraTiaWin
             }
 
             // The order of these checks matters. Id and name tokens are matched before general
-            // attributes, and any token that contains those markers is treated as one.
-            if (str.Contains(Constan.s_strId))
+            // attributes, and only a token that begins with one of those markers is treated as one.
+            if (str.StartsWith(Constan.s_strId))
             {
                 GetEquationFrom(str, out str1, out str2);
                 return eElementInfoType.Id;
             }
-            else if (str.Contains(Constan.s_strName))
+            else if (str.StartsWith(Constan.s_strName))
             {
                 GetEquationFrom(str, out str1, out str2);
                 return eElementInfoType.Name;
