@@ -93,11 +93,11 @@ namespace ZwInstallAction
                     // With /all, the product full name is set only after ZwInstall and
                     // ZwInitUserData have run, so only ZwInstallLP sees it; /all takes precedence
                     // over /a when both carry a non-empty value.
-                    if (commands.Has("/all") && (string)(commands.Has("/all") ? commands.Get("/all").Next : "") != "")
+                    if (commands.Has("/all") && (object)commands.Get("/all").Next != null && (string)(commands.Has("/all") ? commands.Get("/all").Next : "") != "")
                     {
                         Actions.ProductFullName = (string)(commands.Has("/all") ? commands.Get("/all").Next : "");
                     }
-                    else if (commands.Has("/a") && (string)(commands.Has("/a") ? commands.Get("/a").Next : "") != "")
+                    else if (commands.Has("/a") && (object)commands.Get("/a").Next != null && (string)(commands.Has("/a") ? commands.Get("/a").Next : "") != "")
                     {
                         Actions.ProductFullName = (string)(commands.Has("/a") ? commands.Get("/a").Next : "");
                     }
