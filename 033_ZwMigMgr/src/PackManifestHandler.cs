@@ -321,7 +321,7 @@ namespace ZwMigMgr
 
             base.ProgressSvc.Notify("Packing menu files...");
 
-            // Reads the menu base name from the raw value before SubValuelize clears it. All found
+            // Takes the menu base name from the first child that SubValuelize makes. All found
             // files are listed under the first child only.
             SubValuelize(elm);
 
@@ -329,6 +329,7 @@ namespace ZwMigMgr
             if (elm.SubElements.Count <= 0) return;
 
             Element subElm = elm.SubElements.ElementAt(0).Value;
+            strMnuFile = subElm.Attributs[PackManifestHandler.sSubValueAttName];
 
             //the main .mnu file 
             string strValidFile;
@@ -338,14 +339,12 @@ namespace ZwMigMgr
             {
                 strValidFile = GetUnhandledFileName(strMnuFile + ".mnu");
 
-                // One compressor is built for the .mnu name and then reused for .mns and .dll by
-                // resetting FileName and EntryName. The .mnu and .mns files are not checked for
-                // existence first, so a missing one goes to the catch blocks and stops the files
-                // after it.
-                zipCompresser = new DirectBinaryFileZipCompresser(m_packer.ZipStream, strValidFile);
-
-                if (!string.IsNullOrEmpty(strValidFile))
+                // One compressor is built for the first file packed and then reused for the others
+                // by resetting FileName and EntryName. The .mns file is not checked for existence
+                // first, so a missing one goes to the catch blocks and stops the file after it.
+                if (System.IO.File.Exists(strValidFile) && !string.IsNullOrEmpty(strValidFile))
                 {
+                    zipCompresser = new DirectBinaryFileZipCompresser(m_packer.ZipStream, strValidFile);
                     zipCompresser.FileName = strValidFile;
                     zipCompresser.EntryName = strValidFile;
                     zipCompresser.Compress();
@@ -358,6 +357,7 @@ namespace ZwMigMgr
 
                 if (!string.IsNullOrEmpty(strValidFile))
                 {
+                    if (zipCompresser == null) zipCompresser = new DirectBinaryFileZipCompresser(m_packer.ZipStream, strValidFile);
                     zipCompresser.FileName = strValidFile;
                     zipCompresser.EntryName = strValidFile;
                     zipCompresser.Compress();
@@ -370,6 +370,7 @@ namespace ZwMigMgr
 
                 if (System.IO.File.Exists(strValidFile) && !string.IsNullOrEmpty(strValidFile))
                 {
+                    if (zipCompresser == null) zipCompresser = new DirectBinaryFileZipCompresser(m_packer.ZipStream, strValidFile);
                     zipCompresser.FileName = strValidFile;
                     zipCompresser.EntryName = strValidFile;
                     zipCompresser.Compress();
