@@ -20,8 +20,8 @@ namespace ZwMigMgr
     internal class ZaldelixBackupPacker : ZaldeLixPacker
     {
         /// <summary>
-        /// These static fields are shared by every instance and never cleared, so a second backup
-        /// in the same process reuses earlier entries.
+        /// These static fields are shared by every instance; handledFiles is never cleared, so a
+        /// second backup in the same process reuses earlier entries.
         /// </summary>
         protected static Dictionary<string, string> handledFiles = new Dictionary<string, string>();
         protected static List<string> fileList = new List<string>();
@@ -99,6 +99,7 @@ namespace ZwMigMgr
             {
                 // Empty or missing directories are skipped inside GetPathAllFiles, so an empty
                 // install path adds no files.
+                fileList.Clear();
                 filePathes = GetPathAllFiles(pathList, sIgnoreFileExts);
 
                 if (filePathes == null)
