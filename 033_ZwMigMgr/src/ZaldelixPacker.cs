@@ -108,7 +108,11 @@ namespace ZwMigMgr
                 HandleSysException(exception);
             }
             // This runs even when compression failed, so the path is still marked handled; if
-            // CommandAliasFileName threw, commandAliasEntryPath is null here and ToLower throws.
+            // CommandAliasFileName threw, there is no path and nothing is recorded.
+            if (commandAliasEntryPath == null)
+            {
+                return handledFiles;
+            }
             handledFiles.Add(commandAliasEntryPath.ToLower(System.Globalization.CultureInfo.CurrentUICulture), String.Empty);
 
             // create the directory information, related to this item in DirectoryInfo
