@@ -643,7 +643,7 @@ namespace ZwMigMgr
                 {
                     if (!string.IsNullOrEmpty(installPath) &&
                         this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.FontAndShape) &&
-                        tmpElm.Value.Contains(installPath))
+                        tmpElm.Attributs[sSubValueAttName].Contains(installPath))
                     {
                         PackAndRecordFilesInPath(tmpElm, "*.shx", FileType.FontAndShape);
                         PackAndRecordFilesInPath(tmpElm, "*.shp", FileType.FontAndShape);
