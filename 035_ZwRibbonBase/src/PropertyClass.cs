@@ -755,7 +755,10 @@ namespace ZwRibbonBase
                         // The stream is rewound before Image.FromStream, which reads from the
                         // current position.
                         ms.Seek(0, SeekOrigin.Begin);//将流移到最开始的位置
-                        image = System.Drawing.Image.FromStream(ms);
+                        using (System.Drawing.Image tmpImage = System.Drawing.Image.FromStream(ms))
+                        {
+                            image = new System.Drawing.Bitmap(tmpImage);
+                        }
                         bw.Close();
                         ms.Close();
                         break;
