@@ -38,7 +38,10 @@ namespace ZwRibbonBase
             {
                 res = new ZwResourceNET(sResFile);
             }
-            res.FileName = sResFile;
+            if(res != null)
+            {
+                res.FileName = sResFile;
+            }
             return res;
         }
 
