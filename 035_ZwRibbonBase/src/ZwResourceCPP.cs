@@ -110,9 +110,13 @@ namespace ZwRibbonBase
                     // FormatException.
                     uint uid = Convert.ToUInt32(sID);
                     // bt is one 1024-byte buffer per instance, reused by every string lookup.
+                    Array.Clear(bt, 0, bt.Length);
                     Win32.LoadString(m_hLib, uid, bt, 1024);
 
-                    data = Encoding.Default.GetString(bt);
+                    int len = Array.IndexOf(bt, (byte)0);
+                    if (len < 0)
+                        len = bt.Length;
+                    data = Encoding.Default.GetString(bt, 0, len);
                     break;
                 case EnumResourceType.RT_Image:
                 case EnumResourceType.RT_Icon:
