@@ -111,7 +111,8 @@ namespace ZwRibbonBase
             if (res is System.Drawing.Icon)
                 (res as System.Drawing.Icon).Save(stream);
             else if (res is System.Windows.Media.Imaging.BitmapImage)
-                (res as System.Drawing.Bitmap).Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                return iSize == (res as System.Windows.Media.Imaging.BitmapImage).Width ? res : null;
+            stream.Position = 0;
             IconBitmapDecoder decoder = new IconBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
 
             // Matches width alone. Asking for 16 returns the first 16-wide frame, whatever its
