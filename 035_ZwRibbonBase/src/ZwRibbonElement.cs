@@ -137,17 +137,15 @@ namespace ZwRibbonBase
             {
                 if (this.Attrs.ContainsKey("SeparatorStyle"))
                 {
-                    // With a SeparatorStyle attribute present, that key gets two rows: the
-                    // drop-down bound to the field and a plain text row holding the attribute
-                    // value.
+                    // With a SeparatorStyle attribute present, that key gets one row: the
+                    // drop-down bound to the field.
                     foreach (KeyValuePair<string, object> node in this.Attrs)
                     {
                         if (string.Compare("SeparatorStyle", node.Key, true) == 0)
                         {
                             result.Add(ZwPropertyInfo.CreateProperty("SeparatorStyle", this.SeparatorStyle, EnumPropertyType.eDropDown));
                         }
-
-                        if (string.Compare("UID", node.Key, true) == 0)
+                        else if (string.Compare("UID", node.Key, true) == 0)
                         {
                             result.Add(ZwPropertyInfo.CreateProperty("UID", node.Value, EnumPropertyType.eTextNoEdit));
                         }
