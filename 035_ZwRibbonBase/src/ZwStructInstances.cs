@@ -824,8 +824,7 @@ namespace ZwRibbonBase
         }
 
         /// <summary>
-        /// KeyTip is listed by GetProperties but is not accepted here, so an edit to it returns
-        /// early and is ignored.
+        /// KeyTip is listed by GetProperties and is accepted here alongside UID and CommandID.
         /// </summary>
         public override void UpdateField(string sName, object value)
         {
@@ -836,6 +835,10 @@ namespace ZwRibbonBase
             else if (string.Compare(sName, "CommandID", true) == 0)
             {
                 CommandID = value.ToString();
+            }
+            else if (string.Compare(sName, "KeyTip", true) == 0)
+            {
+                KeyTip = value.ToString();
             }
             else
             {
@@ -985,9 +988,9 @@ namespace ZwRibbonBase
             tar.KeyTip = this.KeyTip;
             tar.ModifiedRev = this.ModifiedRev.Clone();
             tar.Name = this.Name.Clone();
-            // panelBreak is copied by reference, not cloned, so the source and the copy share one
-            // break object. The rows and the dialog launcher are cloned instead.
-            tar.panelBreak = this.panelBreak;
+            // panelBreak is cloned, like the rows and the dialog launcher, so the copy gets its
+            // own break object with a fresh UID.
+            tar.panelBreak = this.panelBreak.Clone();
             tar.Row1 = this.Row1.Clone();
             foreach (ZwRibbonRow row in this.Row2)
             {
