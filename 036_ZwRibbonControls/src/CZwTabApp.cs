@@ -22,7 +22,7 @@ namespace ZwRibbonControls
         /// </summary>
         public const string APP_ID = "ID_AppTab";
         /// <summary>
-        /// Prefix for group names, followed by the group name with its spaces removed.
+        /// Prefix for group names, followed by the group name with all but letters, digits and underscores removed.
         /// </summary>
         public const string APP_ID_Pre = "ID_APP_";
 
@@ -142,9 +142,9 @@ namespace ZwRibbonControls
                 try
                 {
                     RibbonGroup tabgroup = new RibbonGroup();
-                    // Spaces are removed because an element name cannot contain them: "My Tools"
-                    // becomes "ID_APP_MyTools".
-                    tabgroup.Name = APP_ID_Pre + group.Name.Replace(" ", "");
+                    // Characters other than letters, digits and underscores are removed because an
+                    // element name cannot contain them: "My Tools" becomes "ID_APP_MyTools".
+                    tabgroup.Name = APP_ID_Pre + new string(Array.FindAll(group.Name.ToCharArray(), c => char.IsLetterOrDigit(c) || c == '_'));
                     tabgroup.Header = group.label;
                     foreach (ZwAppData item in group.m_GroupItems)
                     {
