@@ -116,6 +116,23 @@ namespace Tests.QuaneRioDriver
         }
 
         [Fact]
+        public void WritingAnExistingFileUploadsTheNewContentAndReadingUploadsNothing()
+        {
+            IStorageDevice dev = Device("good");
+            Assert.True(dev.Connect());
+
+            IFile a = dev.GetFile("a.txt");
+            Assert.Equal("hello", new StreamReader(a.OpenForRead()).ReadToEnd());
+            Files["f1"][1] = "other";
+            a.Close();
+            Assert.Equal("other", Files["f1"][1]);
+
+            a.OpenForWrite().Write(Encoding.UTF8.GetBytes("new"), 0, 3);
+            a.Close();
+            Assert.Equal("new", Files["f1"][1]);
+        }
+
+        [Fact]
         public void RefusedRefreshTokenLeavesTheDeviceDisconnected()
         {
             IStorageDevice dev = Device("stale");
