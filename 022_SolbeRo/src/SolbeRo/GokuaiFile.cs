@@ -23,6 +23,9 @@ namespace SolbeRo
         /// </summary>
         public Entry Data { get; set; }
 
+        // Set while the open stream holds downloaded content, so closing it uploads nothing.
+        private bool m_forRead;
+
         /// <summary>
         /// A null data argument marks a file that is not yet on the remote server.
         /// </summary>
@@ -61,6 +64,7 @@ namespace SolbeRo
         /// </summary>
         protected override Stream SubOpenForRead()
         {
+            m_forRead = true;
             m_curStream = SubOpenForWrite();
             using (Stream stream = Device.m_proxy.Api.DownloadFile(RelativePathWithName))
             {
@@ -91,9 +95,9 @@ namespace SolbeRo
                     m_curStream.Seek(0, SeekOrigin.Begin);
                 }
 
-                // Uploads only when no remote entry with a hash exists, so an existing remote file
-                // is not overwritten.
-                if (!this.Exists)
+                // Written content is uploaded, also over an existing remote file; a stream opened
+                // for reading is uploaded only when no remote entry with a hash exists.
+                if (!m_forRead || !this.Exists)
                 {
                     // Called for its side effect of caching Entry objects on the parent directory
                     // chain.
@@ -130,6 +134,7 @@ namespace SolbeRo
                     }
                 }
                 m_curStream = null;
+                m_forRead = false;
             }
         }
 
