@@ -61,6 +61,8 @@ namespace MiriNia
             }
         }
         TaskCompletionSource<int> _taskCompletionSource = null;
+        // Set while the open stream holds downloaded content, so closing it uploads nothing.
+        private bool m_forRead;
         public Task ProcessTask
         {
             get
@@ -74,6 +76,7 @@ namespace MiriNia
         /// </summary>
         protected override Stream SubOpenForRead()
         {
+            m_forRead = true;
             m_curStream = SubOpenForWrite();
             int offset = 0;
             int length = 1024 * 1024;
@@ -257,8 +260,8 @@ namespace MiriNia
             Log.ErrorFormat("status:{0},sent bytes:{1},error:{2}", progress.Status, progress.BytesSent, progress.Exception);
         }
         /// <summary>
-        /// Uploads the buffered stream only when the file has no Drive id yet, so files that
-        /// already exist on Drive are never re-uploaded here.
+        /// Uploads written content, replacing a file of the same title; a stream opened for
+        /// reading is uploaded only when the file has no Drive id yet.
         /// </summary>
         protected override void SubClose()
         {
@@ -266,7 +269,7 @@ namespace MiriNia
             {
                 if (m_curStream == null || !m_curStream.CanRead)
                     throw new NullReferenceException("stream must not be null or can read");
-               if (Data.ContainsName("id"))  return;
+               if (m_forRead && Data.ContainsName("id"))  return;
                 // Exist has already deleted the matching file, so the delete below is sent for an
                 // id that was already removed.
                 JsonObject prevFile = Exist();
@@ -305,6 +308,7 @@ namespace MiriNia
                     }
                 }
                 m_curStream = null;
+                m_forRead = false;
             }
         }
         public override long Size
