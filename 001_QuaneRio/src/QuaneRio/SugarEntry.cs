@@ -96,10 +96,9 @@ namespace QuaneRio
             get { return Info.Name.LocalName.Equals("file"); }
         }
 
-        public int Size
+        public long Size
         {
-            // int.Parse throws for sizes above int.MaxValue.
-            get { return (Info.Element("size")!=null)? int.Parse(Info.Element("size").Value):0; }
+            get { return (Info.Element("size")!=null)? long.Parse(Info.Element("size").Value):0; }
         }
 
         public void RefreshChildren()
