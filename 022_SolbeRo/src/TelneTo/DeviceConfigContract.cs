@@ -384,6 +384,8 @@ namespace TelneTo
                 string authorizeCode = result.AuthorizeCode;
 
                 AccessGrantInfo = Provider.OAuthOperations.ExchangeForAccessAsync(authorizeCode, redirect_url, null).Result;
+                if (!LoginQuietly())
+                    return false;
             }
             catch (Exception ex)//已经加载了Token，但是访问Token的文件可能无法读取或者该Token为非法Token
             {
@@ -417,8 +419,8 @@ namespace TelneTo
         /// </summary>
          public  void Logoff()
          {
-             // Only clears state when fully logged in; the Provider API keeps its current token.
-             if (  !m_TokenHost.HasToken || !m_TokenClient.HasToken||!IsAuthorized)
+             // Only clears state when fully logged in.
+             if (  !HaveTokenHost || !HaveTokenClient||!IsAuthorized)
                  return;
 
              if (tokenTimer != null)
@@ -428,6 +430,7 @@ namespace TelneTo
              }
              m_TokenHost = null;//清空Token信息
              m_TokenClient = null;//清空Token信息
+             Provider = null;
          }
          /// <summary>
          /// Called through IRefreshTokenHandler when a request reports an expired token.
