@@ -245,6 +245,10 @@ namespace TelneTo
                 string authorizeCode = result.AuthorizeCode;
 
                 AccessGrantInfo = Provider.OAuthOperations.ExchangeForAccessAsync(authorizeCode, DeviceConfigContract.redirect_url, null).Result;
+                if (!LoginGoogleDriveQuietly())
+                {
+                    return false;
+                }
             }
             catch (Exception e)
             {
@@ -278,7 +282,7 @@ namespace TelneTo
             }
             // Clears the token files only when both hold tokens and the session is authorized;
             // otherwise they are kept.
-            if (!m_TokenHost.HasToken || !m_TokenClient.HasToken || !IsAuthorized)
+            if (!HaveTokenHost || !HaveTokenClient || !IsAuthorized)
             {
                 return;
             }
