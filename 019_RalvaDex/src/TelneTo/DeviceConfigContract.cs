@@ -439,7 +439,7 @@ namespace TelneTo
         {
             // Only signs out when both token files hold tokens and an API exists; the token
             // objects are dropped but the files stay as they are.
-            if (!m_TokenHost.HasToken || !m_TokenClient.HasToken || !IsAuthorized)
+            if (!HaveTokenHost || !HaveTokenClient || !IsAuthorized)
             {
                 return;
             }
