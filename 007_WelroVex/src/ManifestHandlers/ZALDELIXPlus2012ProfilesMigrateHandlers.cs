@@ -77,12 +77,12 @@ namespace WelroVex.ManifestHandlers
             if (!ctx.MigrationConfig.HasFlag(ft)) return false;
             string sp = MigrateFileUtility.GetMigrateFileFullPath(ctx, searchPath, FromVersion);
             if (string.IsNullOrEmpty(sp)) return false;
-            // Trailing and leading backslashes are stripped so that Substring below leaves a
-            // relative part that starts with a backslash.
-            sp = sp.Trim('\\');
+            // Trailing backslashes are stripped so that Substring below leaves a relative part
+            // that starts with a backslash; leading ones stay, as a network path needs them.
+            sp = sp.TrimEnd('\\');
             toPath = MigrateFileUtility.GetCorrespondingFilePathOfCurrentVer(ctx, sp, FromVersion, CurrentVersion);
             if (string.IsNullOrEmpty(toPath)) return false;
-            toPath = toPath.Trim('\\');
+            toPath = toPath.TrimEnd('\\');
             string[] fps = MigrateFileUtility.SearchFileByExtName(sp, searchExt, so);
             // A null search result still counts as success, so the translated path is still
             // registered.
@@ -125,7 +125,7 @@ namespace WelroVex.ManifestHandlers
             if (string.IsNullOrEmpty(sp)) return false;
             toPath = MigrateFileUtility.GetCorrespondingFilePathOfCurrentVer(ctx, sp, FromVersion, CurrentVersion);
             if (string.IsNullOrEmpty(toPath)) return false;
-            toPath = toPath.Trim('\\');
+            toPath = toPath.TrimEnd('\\');
             for (int i = 0; i < searchExt.Length; ++i)
             {
                 if (!string.IsNullOrEmpty(searchExt[i]))
@@ -138,8 +138,8 @@ namespace WelroVex.ManifestHandlers
                             if (!string.IsNullOrEmpty(fp))
                             {
                                 string tpp = System.IO.Path.GetFileName(fp);
-                                // The separator is added here because toPath had its backslashes
-                                // trimmed above.
+                                // The separator is added here because toPath had its trailing
+                                // backslashes trimmed above.
                                 tpp = toPath + '\\' + tpp;
                                 try
                                 {
