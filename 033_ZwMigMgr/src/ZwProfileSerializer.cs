@@ -56,6 +56,7 @@ namespace ZwMigMgr
             // Files attach only to the first Value child. Further ';' entries keep their values
             // but get no files.
             Element valElm = elm.SubElements.ElementAt(0).Value;
+            menuFileFullName = valElm.Attributs[sSubValueAttName];
 
             string filename = null;
             DirectBinaryFileZipCompresser compresser = null;
@@ -63,12 +64,13 @@ namespace ZwMigMgr
             {
                 // pack mnu file
                 filename = GetUnhandledFileName(menuFileFullName + ".mnu");
-                // One compressor is created and then retargeted for each file by resetting
-                // FileName and EntryName. The entry name equals the path stored in the File child,
-                // and GetSourceFileLocation rebuilds the extracted location from that same path.
-                compresser = new DirectBinaryFileZipCompresser(ZipStream, filename);
-                if (!string.IsNullOrEmpty(filename))
+                // One compressor is created for the first file packed and then retargeted for each
+                // file by resetting FileName and EntryName. The entry name equals the path stored
+                // in the File child, and GetSourceFileLocation rebuilds the extracted location from
+                // that same path.
+                if (System.IO.File.Exists(filename) && !string.IsNullOrEmpty(filename))
                 {
+                    compresser = new DirectBinaryFileZipCompresser(ZipStream, filename);
                     compresser.FileName = filename;
                     compresser.EntryName = filename;
                     compresser.Compress();
@@ -80,6 +82,7 @@ namespace ZwMigMgr
                 filename = GetUnhandledFileName(menuFileFullName + ".mns");
                 if (!string.IsNullOrEmpty(filename))
                 {
+                    if (null == compresser) compresser = new DirectBinaryFileZipCompresser(ZipStream, filename);
                     compresser.FileName = filename;
                     compresser.EntryName = filename;
                     compresser.Compress();
@@ -92,6 +95,7 @@ namespace ZwMigMgr
                 // The .dll is packed only when it exists.
                 if (System.IO.File.Exists(filename) && !string.IsNullOrEmpty(filename))
                 {
+                    if (null == compresser) compresser = new DirectBinaryFileZipCompresser(ZipStream, filename);
                     compresser.FileName = filename;
                     compresser.EntryName = filename;
                     compresser.Compress();
