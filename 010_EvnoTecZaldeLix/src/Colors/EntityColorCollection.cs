@@ -393,12 +393,9 @@ namespace EvnoTec.ZaldeLix.Colors
     /// </summary>
     public virtual void TrimToSize()
     {
-      // Here too m_imp is replaced before CopyTo, so it copies from the new array into itself and
-      // the old items are not kept.
       EntityColor[] array = new EntityColor[m_count];
-      m_imp = array;
-
       CopyTo(array, 0);
+      m_imp = array;
     }
 
     /// <summary>
