@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using EvnoTec.ZaldeLix.Colors;
 using EvnoTec.ZaldeLix.DatabaseServices;
 using EvnoTec.ZaldeLix.Geometry;
 using Xunit;
@@ -64,6 +66,23 @@ namespace Tests.EvnoTecZaldeLix.Geometry
                 seenInts.Add(i);
             }
             Assert.Equal(new[] { 2, 3, 4 }, seenInts);
+        }
+
+        [Fact]
+        public void ColorCollectionsCopyAndTrimTheirItems()
+        {
+            TransparencyCollection transparencies = new TransparencyCollection();
+            transparencies.Add(new Transparency { mWhole = 7 });
+            transparencies.Add(new Transparency { mWhole = 9 });
+            Transparency[] copied = new Transparency[2];
+            ((ICollection)transparencies).CopyTo(copied, 0);
+            Assert.Equal(new[] { 7, 9 }, Array.ConvertAll(copied, t => t.mWhole));
+            transparencies.TrimToSize();
+            Assert.Equal(9, transparencies[1].mWhole);
+
+            EntityColorCollection colors = new EntityColorCollection(new[] { new EntityColor { m_whole = 3 } });
+            colors.TrimToSize();
+            Assert.Equal(3, colors[0].m_whole);
         }
     }
 }
