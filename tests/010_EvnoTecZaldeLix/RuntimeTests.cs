@@ -41,5 +41,12 @@ namespace Tests.EvnoTecZaldeLix
             borrower.Dispose();
             Assert.Equal(0, borrower.Deleted);
         }
+
+        [Fact]
+        public void NativeClassesMapToTheirOwnWrappers()
+        {
+            Assert.Equal(typeof(EvnoTec.ZaldeLix.DatabaseServices.RasterImageDef), RXClass.ManagedType("ZcDbRasterImageDef"));
+            Assert.Equal(typeof(EvnoTec.ZaldeLix.DatabaseServices.Image), RXClass.ManagedType("ZcDbImage"));
+        }
     }
 }
