@@ -461,7 +461,7 @@ namespace TelteTo
         public override void MoveDirectory(string orgPath, string destPath)
         {
             TreeRemovePath(orgPath);
-            var dir = m_proxy.Move(orgPath, destPath);
+            var dir = m_proxy.Move(GetRemotePath(orgPath), GetRemotePath(destPath));
             if (null == dir)
                 return;
             TreeCreateDirectory(destPath);
