@@ -25,7 +25,7 @@ namespace ZalvaVia.SyncTask
         public override void Execute(byte[] cache, int offset, int length)
         {
             DirRenameEventArg arg = EventArg as DirRenameEventArg;
-            if (arg == null)
+            if (arg == null || DestDevice == null)
             {
                 return;
             }
