@@ -124,9 +124,9 @@ namespace TelreBex.Engine
                 {
                     // A changed timestamp fires a modify before the entry is compared further
                     // down.
-                    if (item.Value.LastModified != newEntryDic[item.Key].LastModified)
+                    if (item.Value.LastModified != newEntryDic[item.Key].LastModified && OnNewEvent != null)
                     {
-                        FireEntryEvent(EntryEventType.Modify, newEntryDic[item.Key], newEntry);
+                        OnNewEvent(this, new EntryEventArgs(EntryEventType.Modify, newEntryDic[item.Key], newEntry));
                     }
                     if (!CompareEntry(item.Value, newEntryDic[item.Key]))
                     {
