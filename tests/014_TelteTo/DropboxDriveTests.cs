@@ -56,6 +56,15 @@ namespace Tests.TelteToDriver
                 LocalServer.Reply(ctx, "{\"entries\":[[\"/sync/a.txt\"," + Metadata("/sync/a.txt") + "]],\"reset\":false,\"cursor\":\"c1\",\"has_more\":false}");
                 return;
             }
+            if (path == "/1/fileops/move")
+            {
+                string from = "/" + ctx.Request.QueryString["from_path"].Trim('/'), to = "/" + ctx.Request.QueryString["to_path"].Trim('/');
+                if (!m_files.ContainsKey(from)) { ctx.Response.StatusCode = 404; LocalServer.Reply(ctx, "{\"error\":\"not found\"}"); return; }
+                m_files[to] = m_files[from];
+                m_files.Remove(from);
+                LocalServer.Reply(ctx, Metadata(to));
+                return;
+            }
             string file = path.Substring(path.IndexOf("/dropbox/") + 8);
             if (path.StartsWith("/1/files_put/dropbox/"))
             {
@@ -74,7 +83,7 @@ namespace Tests.TelteToDriver
             ctx.Response.StatusCode = 404;
         }
 
-        IStorageDevice Device(string userToken)
+        IStorageDevice Device(string userToken, string root = "sync")
         {
             var app = new DropboxAuthorizeTokenFile(Path.Combine(m_dir, "app.token"));
             app.TokenValue = "appkey";
@@ -84,7 +93,7 @@ namespace Tests.TelteToDriver
             user.TokenValue = userToken;
             user.TokenSecret = "usersecret";
             user.WriteTokenFile();
-            return m_dev = new Section("Dropbox", "ID", "Dropbox", "Path", "sync", "ReverseSync", "True",
+            return m_dev = new Section("Dropbox", "ID", "Dropbox", "Path", root, "ReverseSync", "True",
                 "AuthorizeTokenHost", Path.Combine(m_dir, "app.token"), "AuthorizeTokenClient", Path.Combine(m_dir, "user.token"))
                 .CreateDevice(typeof(DropboxDrive));
         }
@@ -110,6 +119,17 @@ namespace Tests.TelteToDriver
             b.Close();
             Assert.Equal("new", m_files["/sync/b.txt"]);
             Assert.True(b.Exists);
+        }
+
+        [Fact]
+        public void AMoveAndARootPathWithALeadingSlashStayUnderTheRoot()
+        {
+            IStorageDevice dev = Device("usertok", "/sync");
+            Assert.True(dev.Connect());
+            Assert.True(dev.HasFile("a.txt"));
+            Assert.NotNull(dev.MoveFile("a.txt", "c.txt"));
+            Assert.Equal("hello", m_files["/sync/c.txt"]);
+            Assert.True(dev.HasFile("c.txt"));
         }
 
         [Fact]
