@@ -62,8 +62,8 @@ namespace Tests.TelreBexDriver
                     var xml = new StringBuilder("<d:multistatus xmlns:d=\"DAV:\">");
                     foreach (string p in items)
                         xml.Append("<d:response><d:href>" + p + "</d:href><d:propstat><d:prop><d:resourcetype>" + (m_dirs.Contains(p) ? "<d:collection/>" : "")
-                            + "</d:resourcetype>" + (m_files.ContainsKey(p) ? "<d:getcontentlength>" + m_files[p].Length + "</d:getcontentlength>"
-                            + "<d:getlastmodified>" + m_dates[p].ToString("r") + "</d:getlastmodified>" : "")
+                            + "</d:resourcetype>" + (m_files.ContainsKey(p) ? "<d:getcontentlength>" + m_files[p].Length + "</d:getcontentlength>" : "")
+                            + (m_dates.ContainsKey(p) ? "<d:getlastmodified>" + m_dates[p].ToString("r") + "</d:getlastmodified>" : "")
                             + "</d:prop></d:propstat></d:response>");
                     ctx.Response.StatusCode = 207;
                     LocalServer.Reply(ctx, xml.Append("</d:multistatus>").ToString(), "text/xml");
@@ -160,6 +160,26 @@ namespace Tests.TelreBexDriver
             mgr.StopSynchronize();
             Assert.Null(scheduler.Error);
             Assert.False(m_files.ContainsKey("/dav/sync/a.txt"));
+        }
+
+        [Fact]
+        public void ServerChangesAfterConnectReachTheTreeAndAChangedFolderKeepsItsFiles()
+        {
+            m_dirs.Add("/dav/sync/sub");
+            m_dates["/dav/sync/sub"] = new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            m_files["/dav/sync/sub/x.txt"] = Encoding.UTF8.GetBytes("x");
+            m_dates["/dav/sync/sub/x.txt"] = new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            var dev = Device("secret");
+            Assert.True(dev.Connect());
+            m_files["/dav/sync/b.txt"] = Encoding.UTF8.GetBytes("b");
+            m_dates["/dav/sync/b.txt"] = new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            dev.FileEventHandler = (s, e) => { };
+            dev.Pulse();
+            Assert.True(dev.HasFile("b.txt"));
+
+            m_dates["/dav/sync/sub"] = new DateTime(2024, 6, 1, 0, 0, 0, DateTimeKind.Utc);
+            dev.Pulse();
+            Assert.True(dev.HasFile("sub/x.txt"));
         }
 
         [Fact]
