@@ -72,6 +72,16 @@ namespace Tests.ZalraTiaWinLib
         }
 
         [Fact]
+        public void XmlHeadOverSeveralLinesKeepsItsAttributes()
+        {
+            string path = TempFile("cfg.xml", "<Root>\r\n\t<Device name=\"Box\"\r\n\t\tGuid=\"a1\"\r\n\t\tHostname=\"h\">x</Device>\r\n</Root>\r\n");
+            Element dev = Read(new XMLFileDeserializer(path), new ValidatorFactory()).Root.SubElements.Values.Single();
+            Assert.Equal("Box", dev.Name);
+            Assert.Equal("a1", dev.Attributs["Guid"]);
+            Assert.Equal("h", dev.Attributs["Hostname"]);
+        }
+
+        [Fact]
         public void RegistryRoundTripThroughAnXmlFile()
         {
             // export as SilentOperation does, import by writing the document back to the registry
