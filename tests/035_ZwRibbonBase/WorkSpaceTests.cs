@@ -42,5 +42,19 @@ namespace Tests.ZwRibbonBase
                 ZwWpfHelp.m_MsgCenter.UnSubscribeMsg(l, MsgType.Msg_CUI_NameUpdated);
             }
         }
+
+        [Fact]
+        public void PanelCopyGetsItsOwnBreakAndLauncherKeyTipEditsAreKept()
+        {
+            ZwRibbonPanelSource panel = new ZwRibbonPanelSource();
+            panel.panelBreak.UID = "B1";
+            ZwRibbonPanelSource copy = (ZwRibbonPanelSource)panel.Clone();
+            copy.panelBreak.Id = "moved";
+            Assert.NotEqual("B1", copy.panelBreak.UID);
+            Assert.Null(panel.panelBreak.Id);
+
+            panel.DialogBoxLauncher.UpdateField("KeyTip", "D");
+            Assert.Equal("D", panel.DialogBoxLauncher.KeyTip);
+        }
     }
 }
