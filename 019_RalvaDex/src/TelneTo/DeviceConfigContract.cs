@@ -407,6 +407,10 @@ namespace TelneTo
                 String authorizationCode = result.AuthorizeCode;
                 var task = Provider.OAuthOperations.ExchangeForAccessAsync(authorizationCode, null,null);
                 AccessGrantInfo = task.Result;
+                if (!LoginQuietly())
+                {
+                    return false;
+                }
             }
             catch (Exception ex)
             {
@@ -435,10 +439,17 @@ namespace TelneTo
         {
             // Only signs out when both token files hold tokens and an API exists; the token
             // objects are dropped but the files stay as they are.
-            if (!m_TokenHost.HasToken || !m_TokenClient.HasToken || !IsAuthorized)
+            if (!HaveTokenHost || !HaveTokenClient || !IsAuthorized)
             {
                 return;
             }
+
+            if (null != tokenTimer)
+            {
+                tokenTimer.Dispose();
+                tokenTimer = null;
+            }
+            Provider = null;
 
             // and invalidate local tokens
             m_TokenHost = null;

@@ -324,8 +324,15 @@ namespace TelneTo
                 //设定Token在过期之前自动刷新
                 tokenTimer = new Timer((o) =>
                     {
+                    try
+                    {
                     AccessGrantInfo = Provider.OAuthOperations.RefreshAccessAsync(m_TokenHost.TokenSecret, null, null).Result;
                     Provider.GetApi(AccessGrantInfo.AccessToken);
+                    }
+                    catch (Exception timerEx)
+                    {
+                        LogMsg(timerEx);
+                    }
                     },null,retTime, retTime);
             }
             catch (Exception ex)
@@ -377,6 +384,8 @@ namespace TelneTo
                 string authorizeCode = result.AuthorizeCode;
 
                 AccessGrantInfo = Provider.OAuthOperations.ExchangeForAccessAsync(authorizeCode, redirect_url, null).Result;
+                if (!LoginQuietly())
+                    return false;
             }
             catch (Exception ex)//已经加载了Token，但是访问Token的文件可能无法读取或者该Token为非法Token
             {
@@ -410,12 +419,18 @@ namespace TelneTo
         /// </summary>
          public  void Logoff()
          {
-             // Only clears state when fully logged in; the Provider API keeps its current token.
-             if (  !m_TokenHost.HasToken || !m_TokenClient.HasToken||!IsAuthorized)
+             // Only clears state when fully logged in.
+             if (  !HaveTokenHost || !HaveTokenClient||!IsAuthorized)
                  return;
 
+             if (tokenTimer != null)
+             {
+                 tokenTimer.Dispose();
+                 tokenTimer = null;
+             }
              m_TokenHost = null;//清空Token信息
              m_TokenClient = null;//清空Token信息
+             Provider = null;
          }
          /// <summary>
          /// Called through IRefreshTokenHandler when a request reports an expired token.

@@ -61,6 +61,8 @@ namespace MiriNia
             }
         }
         TaskCompletionSource<int> _taskCompletionSource = null;
+        // Set while the open stream holds downloaded content, so closing it uploads nothing.
+        private bool m_forRead;
         public Task ProcessTask
         {
             get
@@ -74,13 +76,14 @@ namespace MiriNia
         /// </summary>
         protected override Stream SubOpenForRead()
         {
+            m_forRead = true;
             m_curStream = SubOpenForWrite();
             int offset = 0;
             int length = 1024 * 1024;
-            // fileSize is read as an int, so files of 2 GiB or more do not fit.
-            long fileSize = Data.GetValue<int>("fileSize");
-            // A chunk that fails with a general exception is logged and tried again at the same
-            // offset, so a persistent error keeps this loop running.
+            // fileSize is read as a long, so files of 2 GiB or more fit.
+            long fileSize = Data.GetValue<long>("fileSize");
+            // A chunk that fails with a general exception is logged and the read ends with that
+            // exception.
             while (m_curStream.Length != fileSize)
             {
                 if (_taskCompletionSource == null)
@@ -111,11 +114,14 @@ namespace MiriNia
                 catch (GoogleDriveApiException e)
                 {
                     Log.Error(e);
-                    break;
+                    _taskCompletionSource.TrySetResult(0);
+                    throw;
                 }
                 catch (Exception e)
                 {
                     Log.Error(e);
+                    _taskCompletionSource.TrySetResult(0);
+                    throw;
                 }
             }
             if (_taskCompletionSource != null)
@@ -254,8 +260,8 @@ namespace MiriNia
             Log.ErrorFormat("status:{0},sent bytes:{1},error:{2}", progress.Status, progress.BytesSent, progress.Exception);
         }
         /// <summary>
-        /// Uploads the buffered stream only when the file has no Drive id yet, so files that
-        /// already exist on Drive are never re-uploaded here.
+        /// Uploads written content, replacing a file of the same title; a stream opened for
+        /// reading is uploaded only when the file has no Drive id yet.
         /// </summary>
         protected override void SubClose()
         {
@@ -263,7 +269,7 @@ namespace MiriNia
             {
                 if (m_curStream == null || !m_curStream.CanRead)
                     throw new NullReferenceException("stream must not be null or can read");
-               if (Data.ContainsName("id"))  return;
+               if (m_forRead && Data.ContainsName("id"))  return;
                 // Exist has already deleted the matching file, so the delete below is sent for an
                 // id that was already removed.
                 JsonObject prevFile = Exist();
@@ -302,6 +308,7 @@ namespace MiriNia
                     }
                 }
                 m_curStream = null;
+                m_forRead = false;
             }
         }
         public override long Size
@@ -312,7 +319,7 @@ namespace MiriNia
                 {
                     return 0;
                 }
-                return Data.ContainsName("fileSize") ? Data.GetValue<int>("fileSize") : 0;
+                return Data.ContainsName("fileSize") ? Data.GetValue<long>("fileSize") : 0;
             }
         }
         public override string RelativePathWithName

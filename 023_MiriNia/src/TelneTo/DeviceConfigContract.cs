@@ -97,12 +97,13 @@ namespace TelneTo
         public AccessGrant AccessGrantInfo
         {
             get { return accesGrant; }
-            // Writes the new access and refresh tokens to the host token file before caching the
-            // grant; m_TokenHost must already exist, so Init has to run first.
+            // Writes the new access token, and the refresh token when the grant carries one, to the
+            // host token file before caching the grant; m_TokenHost must already exist, so Init has to run first.
             set
             {
                 m_TokenHost.TokenValue = value.AccessToken;
-                m_TokenHost.TokenSecret = value.RefreshToken;
+                if (!string.IsNullOrEmpty(value.RefreshToken))
+                    m_TokenHost.TokenSecret = value.RefreshToken;
                 m_TokenHost.WriteTokenFile();
                 accesGrant = value;
             }
@@ -172,8 +173,15 @@ namespace TelneTo
                     // lifetime of the first grant.
                     tokenTimer = new System.Threading.Timer(o =>
                     {
-                        AccessGrantInfo = Provider.OAuthOperations.RefreshAccessAsync(m_TokenHost.TokenSecret, null, null).Result;
-                        Provider.GetApi(AccessGrantInfo.AccessToken);
+                        try
+                        {
+                            AccessGrantInfo = Provider.OAuthOperations.RefreshAccessAsync(m_TokenHost.TokenSecret, null, null).Result;
+                            Provider.GetApi(AccessGrantInfo.AccessToken);
+                        }
+                        catch (Exception ex)
+                        {
+                            LogMsg(ex);
+                        }
                     }, null, expiredTime, expiredTime);
                     return IsAuthorized;
                 }
@@ -237,6 +245,10 @@ namespace TelneTo
                 string authorizeCode = result.AuthorizeCode;
 
                 AccessGrantInfo = Provider.OAuthOperations.ExchangeForAccessAsync(authorizeCode, DeviceConfigContract.redirect_url, null).Result;
+                if (!LoginGoogleDriveQuietly())
+                {
+                    return false;
+                }
             }
             catch (Exception e)
             {
@@ -270,13 +282,14 @@ namespace TelneTo
             }
             // Clears the token files only when both hold tokens and the session is authorized;
             // otherwise they are kept.
-            if (!m_TokenHost.HasToken || !m_TokenClient.HasToken || !IsAuthorized)
+            if (!HaveTokenHost || !HaveTokenClient || !IsAuthorized)
             {
                 return;
             }
 
             m_TokenHost = null;
             m_TokenClient = null;
+            Provider = null;
         }
         #endregion
         /// <summary>

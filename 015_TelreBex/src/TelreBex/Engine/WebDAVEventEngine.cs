@@ -30,6 +30,19 @@ namespace TelreBex.Engine
             m_client = client;
             m_device = device;
             oldEntry = GetNewEntry();
+            LoadChildren(oldEntry);
+        }
+
+        private static void LoadChildren(Entry entry)
+        {
+            if (entry == null || entry.IsFile || entry.Children == null)
+            {
+                return;
+            }
+            foreach (Entry item in entry.Children)
+            {
+                LoadChildren(item);
+            }
         }
         /// <summary>
         /// get root entry from device
@@ -111,9 +124,9 @@ namespace TelreBex.Engine
                 {
                     // A changed timestamp fires a modify before the entry is compared further
                     // down.
-                    if (item.Value.LastModified != newEntryDic[item.Key].LastModified)
+                    if (item.Value.LastModified != newEntryDic[item.Key].LastModified && OnNewEvent != null)
                     {
-                        FireEntryEvent(EntryEventType.Modify, newEntryDic[item.Key], newEntry);
+                        OnNewEvent(this, new EntryEventArgs(EntryEventType.Modify, newEntryDic[item.Key], newEntry));
                     }
                     if (!CompareEntry(item.Value, newEntryDic[item.Key]))
                     {
