@@ -33,7 +33,7 @@ namespace Tests.ZCSSynchronizer
                 // A result arrives once WelroVex has run and ended. Each start reads the process list,
                 // which under mono throws while a process that ended is not yet reaped, so the stand-in
                 // is given that time; should a pulse or a start still fail so (another process ended),
-                // the centre goes back to idle and the pulse is tried again (three times at most).
+                // the centre goes back to idle and the pulse is tried again, a little later (ten times at most).
                 Action<int> post = code =>
                 {
                     Thread.Sleep(100);
@@ -41,8 +41,10 @@ namespace Tests.ZCSSynchronizer
                 };
                 Func<int, string> compare = code =>
                 {
-                    for (int i = 0; i < 3; i++)
+                    for (int i = 0; i < 10; i++)
                     {
+                        if (i > 0)
+                            Thread.Sleep(200);
                         t.GetMethod("OnTrigger", Any).Invoke(mc, new object[] { timer, EventArgs.Empty });
                         if (state() != "Comparing")
                             continue;
