@@ -4,8 +4,8 @@ using EvnoTec.ZaldeLix.Runtime;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-  // The entries of DBDictionary (DBDictionary.3.cs) by key, over the native dictionary; then the
-  // interface hooks only DBDictionary.cs holds, as it holds them.
+  // The entries of DBDictionary (DBDictionary.Built.cs) by key, over the native dictionary; then
+  // the interface hooks only DBDictionary.cs holds, as it holds them.
   public partial class DBDictionary
   {
     bool m_bSkipDeleted;

@@ -4,8 +4,9 @@ using EvnoTec.ZaldeLix.Runtime;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-    // The dimension variables of a dimension (EvtaRen.2.cs) that its unit, zero-suppression and
-    // center-mark properties read and write, and the enumeration of symbol tables.
+    // The dimension variables of a dimension (EvtaRen.DatabaseObjects.cs) that its unit,
+    // zero-suppression and center-mark properties read and write, and the enumeration of symbol
+    // tables.
     public abstract partial class Dimension
     {
         public virtual unsafe int Dimzin

@@ -7,9 +7,10 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
   {
     internal unsafe dy* GetUnmanagedObject() => (dy*)GetImpObj();
 
-    // The members only the other copies (DynamicBlockReferencePropertyCollection.cs to .5.cs) hold:
-    // the checked copy as .4.cs holds it (over the native class of this copy), the sync members as
-    // .5.cs holds them.
+    // The members only the other copies (DynamicBlockReferencePropertyCollection.cs and the
+    // .BasicRepeat, .ClearingRepeat, .OffsetRepeat and .SizeFieldRepeat files) hold: the checked
+    // copy as .OffsetRepeat.cs holds it (over the native class of this copy), the sync members as
+    // .SizeFieldRepeat.cs holds them.
 
     internal unsafe void CopyTo(Array a, int index)
     {

@@ -2,7 +2,7 @@ using System;
 
 namespace EvnoTec.ZaldeLix.GraphicsInterface
 {
-    // ShadowParameters (DatabaseServices/EvtaRen.2.cs) as ShadowParameters2 reaches it.
+    // ShadowParameters (DatabaseServices/EvtaRen.DatabaseObjects.cs) as ShadowParameters2 reaches it.
     public partial class ShadowParameters
     {
         /// <summary>
