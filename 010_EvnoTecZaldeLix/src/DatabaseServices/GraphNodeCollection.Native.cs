@@ -2,9 +2,10 @@ using System;
 
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
-    // The items of GraphNodeCollection (GraphNodeCollection.5.cs) over the native array of graph
+    // The items of GraphNodeCollection (GraphNodeCollection.List.cs) over the native array of graph
     // nodes; an item wraps the native node, which the graph keeps owning. Then the two members only
-    // the other copies (GraphNodeCollection.cs to .4) hold, as GraphNodeCollection.2.cs holds them.
+    // the other copies (GraphNodeCollection.cs, .VoidPointerArray.cs, .NodeArray.cs, .RxArray.cs)
+    // hold, as GraphNodeCollection.VoidPointerArray.cs holds them.
     public sealed partial class GraphNodeCollection
     {
         unsafe public GraphNode this[int index]

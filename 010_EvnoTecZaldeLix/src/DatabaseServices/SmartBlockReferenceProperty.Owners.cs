@@ -1,7 +1,7 @@
 namespace EvnoTec.ZaldeLix.DatabaseServices
 {
   // The collection a smart block property and its enumerator read (SmartBlockReferenceProperty.cs),
-  // and the block reference the collection keeps alive (SmartBlockReferencePropertyCollection.4.cs).
+  // and the block reference the collection keeps alive (SmartBlockReferencePropertyCollection.Items.cs).
   public sealed partial class SmartBlockReferenceProperty
   {
     private SmartBlockReferencePropertyCollection mpArray;
