@@ -3,14 +3,14 @@ using System.Collections;
 
 namespace EvnoTec.ZaldeLix.Runtime
 {
-  // The entries of Dictionary (Dictionary.5.cs) by key, over the native dictionary: the objects
-  // are wrapped without taking ownership.
+  // The entries of Dictionary (Dictionary.Interfaces.cs) by key, over the native dictionary: the
+  // objects are wrapped without taking ownership.
   public partial class Dictionary
   {
     public unsafe int Count => (int)Module1.RxDictionaryNumEntries(GetUnmanagedObject());
 
-    // The members only the other copies (Dictionary.cs, Dictionary.2.cs, Dictionary.3.cs) hold, as
-    // they hold them.
+    // The members only the other copies (Dictionary.cs, Dictionary.Repeat.cs,
+    // Dictionary.GetMethods.cs) hold, as they hold them.
 
     /// <summary>
     /// This base class reports false; derived classes may override it.
