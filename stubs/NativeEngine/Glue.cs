@@ -94,7 +94,7 @@ internal unsafe partial struct ZcDbObjectId
     public static System.IntPtr database(ZcDbObjectId* a0) => default;
 }
 
-// The units of a block property (the native descriptors themselves are declared in 010).
+// The units of a block property (the native descriptors themselves are declared in EvnoTec.ZaldeLix).
 internal partial struct ZcDbBlkParamPropertyDescriptor
 {
     internal enum UnitsType { }

@@ -1,4 +1,4 @@
-// Stand-in for the native application-authorization object that 016_ZwAppAuthManagedWrapper holds a
+// Stand-in for the native application-authorization object that ZwAppAuthManagedWrapper holds a
 // pointer to: a plain native struct, with no function (the wrapper calls none).
 using System.Runtime.InteropServices;
 

@@ -1,4 +1,4 @@
-// Stand-in for the native half of the WPF UI wrapper (012_WpfUIMgdWrapper): the CAD product's native
+// Stand-in for the native half of the WPF UI wrapper (WpfUIMgdWrapper): the CAD product's native
 // UI object is not here. Create gives no object (a null pointer); Destroy does nothing.
 using System.Runtime.InteropServices;
 

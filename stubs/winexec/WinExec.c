@@ -1,4 +1,4 @@
-/* Stand-in for kernel32's WinExec (Windows only) used by 031_ZwInstallAction under mono.
+/* Stand-in for kernel32's WinExec (Windows only) used by ZwInstallAction under mono.
    Mapped in through the dllmap of ZwInstallAction.exe.config; built by ZwInstallAction.csproj with gcc.
    Splits the command line as Windows splits a program's arguments (CommandLineToArgvW), starts the
    program with them directly (no shell; PATH searched as execvp does) without waiting, and answers

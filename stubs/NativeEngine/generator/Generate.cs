@@ -1,7 +1,7 @@
 // Generator of the native engine's stand-in (stubs/NativeEngine/*.g.cs), driven by the compiler's
-// errors over 010 and 032; a development tool, not part of any assembly (run.sh builds and runs it).
+// errors over EvnoTec.ZaldeLix and EvnoTec.ZaldeLix.Publishing; a development tool, not part of any assembly (run.sh builds and runs it).
 // usage: Generate <worktree> <workdir> <iterations> [closure]
-// With "closure" it also finds the 010 files that still fail (workdir/closure.txt, for leftout.py).
+// With "closure" it also finds the EvnoTec.ZaldeLix files that still fail (workdir/closure.txt, for leftout.py).
 using System.Text;
 using System.Text.Json;
 using System.Text.RegularExpressions;
@@ -51,7 +51,7 @@ static class G
         GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapContext", "partialclass");
         GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", "ObjectSnapInfo", "partialclass");
         foreach (var c in new[] { "MLeader", "MLeaderStyle", "Mline", "MlineStyle" }) GetOrAdd("EvnoTec.ZaldeLix.DatabaseServices", c, "partialclass");
-        // Always from scratch: the stand-in is rebuilt from the errors over 010 and 032 alone.
+        // Always from scratch: the stand-in is rebuilt from the errors over EvnoTec.ZaldeLix and EvnoTec.ZaldeLix.Publishing alone.
         if (iters > 0) foreach (var f in Directory.GetFiles(Path.Combine(Root, "stubs/NativeEngine"), "*.g.cs")) File.Delete(f);
         for (int it = 0; it < iters; it++)
         {
@@ -113,7 +113,7 @@ static class G
             foreach (var g in errs.GroupBy(e => e.Location.SourceTree.FilePath))
             {
                 if (g.Key.Contains("stubs/")) continue;
-                var rel = Path.GetRelativePath(Path.Combine(Root, "010_EvnoTecZaldeLix"), g.Key);
+                var rel = Path.GetRelativePath(Path.Combine(Root, "EvnoTec.ZaldeLix"), g.Key);
                 if (Auto.Add(rel)) reasons[rel] = $"[{round}] " + Fmt(g.First());
             }
             round++; // rounds that left files out; a round spent on stand-in errors does not count
@@ -134,12 +134,12 @@ static class G
     {
         var files = new List<string>();
         var excl = File.Exists(Path.Combine(Work, "exclude.txt")) ? File.ReadAllLines(Path.Combine(Work, "exclude.txt")).Where(l => l.Trim() != "" && !l.StartsWith("#")).Select(l => l.Split((char)9)[0].Trim()).ToHashSet() : new HashSet<string>();
-        foreach (var f in Directory.GetFiles(Path.Combine(Root, "010_EvnoTecZaldeLix/src"), "*.cs", SearchOption.AllDirectories))
+        foreach (var f in Directory.GetFiles(Path.Combine(Root, "EvnoTec.ZaldeLix/src"), "*.cs", SearchOption.AllDirectories))
         {
-            var rel = Path.GetRelativePath(Path.Combine(Root, "010_EvnoTecZaldeLix"), f);
+            var rel = Path.GetRelativePath(Path.Combine(Root, "EvnoTec.ZaldeLix"), f);
             if (!excl.Contains(rel) && !Auto.Contains(rel)) files.Add(f);
         }
-        files.AddRange(Directory.GetFiles(Path.Combine(Root, "032_EvnoTecZaldeLixPublishing/src"), "*.cs"));
+        files.AddRange(Directory.GetFiles(Path.Combine(Root, "EvnoTec.ZaldeLix.Publishing/src"), "*.cs"));
         var sd = Path.Combine(Root, "stubs/NativeEngine");
         if (Directory.Exists(sd)) files.AddRange(Directory.GetFiles(sd, "*.cs"));
         var opts = new CSharpParseOptions(LanguageVersion.Latest);

@@ -1,4 +1,4 @@
-# Writes the "Left out" items of 010_EvnoTecZaldeLix/EvnoTec.ZaldeLix.csproj and the README rows, by reason,
+# Writes the "Left out" items of EvnoTec.ZaldeLix/EvnoTec.ZaldeLix.csproj and the README rows, by reason,
 # from the files the generator found still failing (run.sh).
 import re,collections,sys
 root,work=sys.argv[1],sys.argv[2]
@@ -38,11 +38,11 @@ lines=[]
 for r,fs in order:
     lines.append('    <!-- %d: %s -->'%(len(fs),r))
     for f in sorted(fs): lines.append('    <Compile Remove="%s" />'%f.replace('/','\\'))
-proj=open(root+'/010_EvnoTecZaldeLix/EvnoTec.ZaldeLix.csproj').read()
+proj=open(root+'/EvnoTec.ZaldeLix/EvnoTec.ZaldeLix.csproj').read()
 proj=re.sub(r'\n  <ItemGroup Label="Left out">.*?</ItemGroup>','',proj,flags=re.S)
 block='\n  <ItemGroup Label="Left out">\n    <!-- First-commit files that do not compile yet, by reason (README lists them). -->\n'+'\n'.join(lines)+'\n  </ItemGroup>'
 proj=proj.replace('\n</Project>',block+'\n</Project>')
-open(root+'/010_EvnoTecZaldeLix/EvnoTec.ZaldeLix.csproj','w').write(proj)
+open(root+'/EvnoTec.ZaldeLix/EvnoTec.ZaldeLix.csproj','w').write(proj)
 md=[]
 def compact(fs):
     by=collections.OrderedDict()
@@ -53,8 +53,8 @@ def compact(fs):
     return '; '.join(('%s/: '%d if d else 'src/: ')+', '.join(ns) for d,ns in by.items())
 why=dict(manual)
 for r,fs in order:
-    if all(f in why for f in fs): md+=['| 010 %s | %s |'%(compact([f]), why[f]) for f in sorted(fs)]
-    else: md.append('| 010 %s | %s (%d files) |'%(compact(fs), r, len(fs)))
+    if all(f in why for f in fs): md+=['| EvnoTec.ZaldeLix %s | %s |'%(compact([f]), why[f]) for f in sorted(fs)]
+    else: md.append('| EvnoTec.ZaldeLix %s | %s (%d files) |'%(compact(fs), r, len(fs)))
 open(work+'/readme_rows.md','w').write('\n'.join(md)+'\n')
 print(sum(len(v) for v in final.values()), len(order))
 for r,fs in order: print(len(fs), r)

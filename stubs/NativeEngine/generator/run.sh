@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Regenerates the stand-in of the native engine (stubs/NativeEngine/*.g.cs) from the compiler's errors
-# over 010 and 032, then the list of 010 files that still fail (the "Left out" items of
-# 010_EvnoTecZaldeLix/EvnoTec.ZaldeLix.csproj) and the README rows for them (printed at the end).
+# over EvnoTec.ZaldeLix and EvnoTec.ZaldeLix.Publishing, then the list of EvnoTec.ZaldeLix files that still fail (the "Left out" items of
+# EvnoTec.ZaldeLix/EvnoTec.ZaldeLix.csproj) and the README rows for them (printed at the end).
 # exclude.txt: files left out by hand, with their reason after a tab.
 set -eu
 here="$(cd "$(dirname "$0")" && pwd)"
