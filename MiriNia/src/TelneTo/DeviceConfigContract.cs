@@ -245,10 +245,6 @@ namespace TelneTo
                 string authorizeCode = result.AuthorizeCode;
 
                 AccessGrantInfo = Provider.OAuthOperations.ExchangeForAccessAsync(authorizeCode, DeviceConfigContract.redirect_url, null).Result;
-                if (!LoginGoogleDriveQuietly())
-                {
-                    return false;
-                }
             }
             catch (Exception e)
             {

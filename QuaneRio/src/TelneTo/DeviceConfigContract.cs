@@ -364,10 +364,6 @@ namespace TelneTo
                     // saved as the token secret.
                     this.m_TokenHost.TokenSecret = (Provider.OAuthOperations.GetRefreshTokenSync(dict["user"], dict["password"]).Result.ToString()) ;
                     this.m_TokenHost.WriteTokenFile();
-                    if (!this.LoginQuietly())
-                    {
-                        return false;
-                    }
                  }
             }
              catch (Exception e)

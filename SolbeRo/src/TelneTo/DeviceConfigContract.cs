@@ -384,8 +384,6 @@ namespace TelneTo
                 string authorizeCode = result.AuthorizeCode;
 
                 AccessGrantInfo = Provider.OAuthOperations.ExchangeForAccessAsync(authorizeCode, redirect_url, null).Result;
-                if (!LoginQuietly())
-                    return false;
             }
             catch (Exception ex)//已经加载了Token，但是访问Token的文件可能无法读取或者该Token为非法Token
             {
