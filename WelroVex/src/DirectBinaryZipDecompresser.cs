@@ -118,9 +118,7 @@ namespace WelroVex {
 				throw new LogicalException( this.GetType().FullName, "Decompress", "entry was not found in the zip package" );
 			}
 
-			long originPos = this.m_compresser.Position;
-			this.m_compresser.Seek( e.Offset, System.IO.SeekOrigin.Begin );
-
+			// GetNextEntry leaves the stream at the start of the entry's data.
 			BinaryWriter writer = new BinaryWriter( m_streamToDecompress );
 
 			//read buffers from zip input stream and write data to data stream
@@ -131,9 +129,6 @@ namespace WelroVex {
 				readLen = this.m_compresser.Read( this.Buffer, 0, this.BufferSize );
 				writer.Write( this.Buffer, 0, readLen );
 			}
-
-			//reset position of ZipInputStream
-			this.m_compresser.Seek( originPos, System.IO.SeekOrigin.Begin );
 
 			//self reset buffer, ready for reuse one entry in the future
 			this.m_buf = null;

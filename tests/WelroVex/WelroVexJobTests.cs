@@ -137,6 +137,23 @@ namespace Tests.WelroVexTests
         }
 
         [Fact]
+        public void DecompresserCopiesTheNamedEntryOfAZipStream()
+        {
+            var zip = new MemoryStream();
+            using (var zout = new ZipOutputStream(zip) { IsStreamOwner = false })
+                foreach (string name in new[] { "a.txt", "b.txt" })
+                {
+                    zout.PutNextEntry(new ZipEntry(name));
+                    byte[] data = System.Text.Encoding.ASCII.GetBytes("data of " + name);
+                    zout.Write(data, 0, data.Length);
+                }
+            zip.Position = 0;
+            var target = new MemoryStream();
+            new DirectBinaryZipDecompresser(new ZipInputStream(zip), "b.txt", target, 0).Decompress();
+            Assert.Equal("data of b.txt", System.Text.Encoding.ASCII.GetString(target.ToArray()));
+        }
+
+        [Fact]
         public void MigrateCopiesTheOlderVersionsProfile()
         {
             using (new FakeProduct(FakeProduct.Guid2012, "2012"))
