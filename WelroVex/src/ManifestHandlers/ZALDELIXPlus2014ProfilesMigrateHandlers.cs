@@ -56,7 +56,7 @@ namespace WelroVex.ManifestHandlers {
 			elm.Value = resStrss;
 
 			try {
-				MigrateRegistryUtility.WriteRegistry( ctx, elm, ctx.ZaldeLixProductSettingUserConfigRegistryEntry( ctx.CurrentVersion, ctx.CurrentLanguage ) );
+				MigrateRegistryUtility.WriteRegistry( ctx, elm, ctx.ZaldeLixProductProfileRegistryEntry( ctx.CurrentVersion, ctx.CurrentLanguage ) );
 			}
 			catch( Exception ex ) {
 				ExceptionHandlerUtility.HandleSysException( ctx, ex );
