@@ -593,14 +593,13 @@ namespace ZwMigMgr
             if (null == elm) return false;
             if (!IsItTheElement(path, m_SearchPathPath)) return false;
 
-            // Enum.HasFlag with several flags OR'd together is true only when every one of them is
-            // set. Search paths are therefore packed only when shape, hatch pattern, linetype and
-            // menu migration are all enabled. The single-flag checks further down then choose
-            // which file kinds to pack.
-            if (!this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.FontAndShape |
+            // Search paths are packed when any of shape, hatch pattern, linetype or menu
+            // migration is enabled. The single-flag checks further down then choose which file
+            // kinds to pack.
+            if ((this.MigrateContext.MigrationConfig & (WelroVex.FileType.FontAndShape |
                     WelroVex.FileType.PatternType |
                     WelroVex.FileType.Linetype |
-                    WelroVex.FileType.Menu))
+                    WelroVex.FileType.Menu)) == 0)
                 return true;
 
             Notify("Packing files in search pathes...", ProcedureStepping());
@@ -1268,13 +1267,13 @@ namespace ZwMigMgr
             if (null == elm) return false;
             if (!IsItTheElement(path, m_SearchPathPath)) return false;
 
-            // This is the same all-flags rule as in packing, except that multiline must also be
-            // enabled here before anything is distributed.
-            if (!this.MigrateContext.MigrationConfig.HasFlag(WelroVex.FileType.FontAndShape |
+            // This is the same any-flag rule as in packing, except that multiline migration also
+            // counts here.
+            if ((this.MigrateContext.MigrationConfig & (WelroVex.FileType.FontAndShape |
                     WelroVex.FileType.PatternType |
                     WelroVex.FileType.Linetype |
                     WelroVex.FileType.MlineStyle |
-                    WelroVex.FileType.Menu))
+                    WelroVex.FileType.Menu)) == 0)
                 return true;
 
             Notify("Distributing font and shape files...", ProcedureStepping());
