@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using Spring.Rest.Client;
 using Spring.Rest.Client.Support;
 using Spring.Http;
 using Ralbezo.DeviceUtility;
@@ -30,9 +31,9 @@ namespace RalvaDex.Social.Box.Api.Impl
             }
             if (response.StatusCode == HttpStatusCode.Unauthorized && null != TokenExpiredHandle)
             {
-                // A 401 starts a refresh and does not throw, so the failed call goes on without an
-                // error.
+                // A 401 starts a refresh and still fails the call, as any other client error.
                 TokenExpiredHandle.OnTokenExpired();
+                throw new AggregateException("Error consuming GoogleDrive REST API.", new HttpClientErrorException(requestUri, requestMethod, response));
             }
             else
             {

@@ -41,7 +41,7 @@ namespace RalvaDex.Social.Box.Api.Impl
         {
             restTemplate.BaseAddress = API_URI_BASE;
             // Every non-success response goes through this handler, so a 401 starts a token
-            // refresh through Handler before the caller sees a result.
+            // refresh through Handler and fails the call.
             restTemplate.ErrorHandler = new BoxResponseErrorHandler(Handler);
         }
 
