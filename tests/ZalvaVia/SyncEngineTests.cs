@@ -152,5 +152,17 @@ namespace Tests.ZalvaViaEngine
             Assert.NotNull(tree.DeleteFile(@"docs\sub\a.txt"));
             Assert.Equal(NodeType.NotFound, tree.GetNodeType(@"docs\sub\a.txt"));
         }
+
+        [Fact]
+        public void FileTreeMovedNodeTakesItsNewParent()
+        {
+            var tree = new FileTree(new DirectoryNode(null, "root"));
+            FileNode file = tree.CreateFile(new FolderFile(m_a, "a.txt", "one"));
+            tree.MoveNode(file, tree.CreateDirectory("two"));
+            Assert.Equal(@"two\a.txt", file.GetNodePath('\\'));
+            Assert.True(file.Rename("b.txt"));
+            Assert.Equal(NodeType.File, tree.GetNodeType(@"two\b.txt"));
+            Assert.Equal(NodeType.NotFound, tree.GetNodeType(@"one\a.txt"));
+        }
     }
 }

@@ -55,6 +55,10 @@ namespace ZalvaVia.File
       {
         return m_parent;
       }
+      internal set
+      {
+        m_parent = value;
+      }
     }
 
     /// <summary>

@@ -443,6 +443,7 @@ namespace ZalvaVia.File
       // The node is added to the new parent before being removed from its old parent.
       parNode.AddSubNode(node);
       node.Parent.RemoveSubNode(node);
+      node.Parent = parNode;
       return node;
     }
 
