@@ -20,6 +20,7 @@ namespace Tests.SolbeRoDriver
         static readonly LocalServer Server = new LocalServer(Serve);
         static readonly Dictionary<string, string> Files = new Dictionary<string, string>();
         static string Uploaded;
+        static string CompareList;
         readonly string m_dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
         static GokuaiDeviceTests()
@@ -31,6 +32,7 @@ namespace Tests.SolbeRoDriver
         {
             Files.Clear();
             Files["a.txt"] = "hello";
+            CompareList = "";
         }
 
         public void Dispose()
@@ -75,7 +77,7 @@ namespace Tests.SolbeRoDriver
                     Files[q["fullpath"]] = "new";
                     LocalServer.Reply(ctx, "{\"fullpath\":\"" + q["fullpath"] + "\"}");
                     return;
-                case "/1/file/compare": LocalServer.Reply(ctx, "{\"version\":1,\"dateline\":\"0\",\"list\":[]}"); return;
+                case "/1/file/compare": LocalServer.Reply(ctx, "{\"version\":1,\"dateline\":\"0\",\"list\":[" + CompareList + "]}"); return;
             }
             ctx.Response.StatusCode = 404;
         }
@@ -120,6 +122,18 @@ namespace Tests.SolbeRoDriver
             Assert.False(dev.Connect());
             Assert.False(dev.IsConnected);
             Assert.True(Server.Saw("POST /oauth2/token"));
+        }
+
+        [Fact]
+        public void ChangeThatFailsIsAskedForAgainOnTheNextPulse()
+        {
+            var dev = (SolbeRo.GokuaiDevice)Device("good");
+            Assert.True(dev.Connect());
+            CompareList = "{\"cmd\":1,\"fullpath\":\"gone.txt\",\"dir\":0,\"last_dateline\":1}";
+            dev.ScanGokuai();
+            dev.ScanGokuai();
+            // both ask from version 0: the failed list is not skipped
+            lock (Server.Requests) Assert.Equal(2, Server.Requests.Count(r => r.StartsWith("GET /1/file/compare?") && r.EndsWith("&version=0")));
         }
     }
 }

@@ -212,7 +212,6 @@ namespace SolbeRo
             {
                 // Blocks on the result. 100 is passed as the size argument.
                 var Json1 = m_proxy.Api.GetCompare(version, dateline, 100, init).Result;
-                version = Json1.GetValue<int>("version");
                 // init is cleared only after a successful response. If GetCompare throws, the next
                 // pulse sends init again.
                 init = false;
@@ -257,8 +256,9 @@ namespace SolbeRo
                         }
                     }
                 }
-                // The stored dateline advances only after the whole list is processed. An
-                // exception midway leaves it unchanged, though version has already moved on.
+                // The stored version and dateline advance only after the whole list is processed.
+                // An exception midway leaves them unchanged, so the next pulse asks again.
+                version = Json1.GetValue<int>("version");
                 dateline = long.Parse(Json1.GetValue<string>("dateline"));
             }
             catch (Exception ex)
