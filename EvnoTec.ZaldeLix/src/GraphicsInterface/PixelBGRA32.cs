@@ -43,10 +43,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
             }
             set
             {
-                // The setters store nothing: writing the value a channel already holds is
-                // accepted, and any other value throws.
-                if (m_alpha != value)
-                    throw new EvnoTec.ZaldeLix.Runtime.Exception();
+                m_alpha = value;
             }
         }
 
@@ -58,8 +55,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
             }
             set
             {
-                if (m_blue != value)
-                    throw new EvnoTec.ZaldeLix.Runtime.Exception();
+                m_blue = value;
             }
         }
 
@@ -71,8 +67,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
             }
             set
             {
-                if (m_green != value)
-                    throw new EvnoTec.ZaldeLix.Runtime.Exception();
+                m_green = value;
             }
         }
 
@@ -84,8 +79,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
             }
             set
             {
-                if (m_red != value)
-                    throw new EvnoTec.ZaldeLix.Runtime.Exception();
+                m_red = value;
             }
         }
 
