@@ -278,8 +278,8 @@ namespace EvnoTec.ZaldeLix.Colors
     /// <exception cref="ArgumentOutOfRangeException">The index was out of range</exception>
     public virtual void Insert(int index, EntityColor value)
     {
-      // An index equal to Count is rejected, so Insert cannot append; use Add for that.
-      if (index < 0 || index >= m_count)
+      // An index equal to Count appends.
+      if (index < 0 || index > m_count)
         throw new ArgumentOutOfRangeException("index");
 
       // Growing before the shift keeps room for the element moved into index Count.

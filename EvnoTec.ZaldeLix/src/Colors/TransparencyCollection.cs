@@ -265,9 +265,8 @@ namespace EvnoTec.ZaldeLix.Colors
 		/// <param name="value">The Transparency value to insert.</param>
 		public virtual void Insert(int index, Transparency value)
 		{
-			// Throws when index equals Count, so this cannot append; use Add for that and on an
-			// empty collection.
-			if (index < 0 || index >= this.m_count)
+			// An index equal to Count appends, also on an empty collection.
+			if (index < 0 || index > this.m_count)
 			{
 				throw new ArgumentOutOfRangeException("index");
 			}

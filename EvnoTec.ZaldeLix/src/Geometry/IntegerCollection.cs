@@ -116,11 +116,11 @@ namespace EvnoTec.ZaldeLix.Geometry
     }
 
     /// <summary>
-    /// An index equal to Count is rejected, so Insert cannot append; use Add for that.
+    /// An index equal to Count appends.
     /// </summary>
     public virtual void Insert(int index, int value)
     {
-      if (index < 0 || index >= m_count)
+      if (index < 0 || index > m_count)
         throw new ArgumentOutOfRangeException("index");
 
       if (m_count == this.Capacity)

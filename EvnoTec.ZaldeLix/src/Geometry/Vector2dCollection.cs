@@ -226,8 +226,8 @@ namespace EvnoTec.ZaldeLix.Geometry
         }
         public void Insert(int index, Vector2d value)
         {
-            // An index equal to Count is rejected, so Insert cannot append; use Add for that.
-            if (index >= 0 && index < m_count)
+            // An index equal to Count appends.
+            if (index >= 0 && index <= m_count)
             {
                 if (m_count == Capacity)
                 {

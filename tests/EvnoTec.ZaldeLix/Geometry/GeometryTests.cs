@@ -84,5 +84,26 @@ namespace Tests.EvnoTecZaldeLix.Geometry
             colors.TrimToSize();
             Assert.Equal(3, colors[0].m_whole);
         }
+
+        [Fact]
+        public void InsertAtCountAppends()
+        {
+            EntityColorCollection colors = new EntityColorCollection(0);
+            ((IList)colors).Insert(0, new EntityColor { m_whole = 3 });
+            colors.Insert(1, new EntityColor { m_whole = 5 });
+            Assert.Equal(new[] { 3, 5 }, Array.ConvertAll(colors.ToArray(), c => c.m_whole));
+
+            TransparencyCollection transparencies = new TransparencyCollection();
+            transparencies.Insert(0, new Transparency { mWhole = 7 });
+            Assert.Equal(7, transparencies[0].mWhole);
+
+            IntegerCollection ints = new IntegerCollection(new[] { 1 });
+            ints.Insert(1, 2);
+            Assert.Equal(new[] { 1, 2 }, ints.ToArray());
+
+            Vector2dCollection vectors = new Vector2dCollection();
+            vectors.Insert(0, new Vector2d(1, 2));
+            Assert.Equal(1, vectors.Count);
+        }
     }
 }
