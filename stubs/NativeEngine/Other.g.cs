@@ -63,6 +63,7 @@ internal static unsafe partial class ZcadTextEditor
     public static bool zcdbTextEditorCanChangeCase(global::ZcDbTextEditorSelection* a0) => default;
     public static bool zcdbTextEditorCanStack(global::ZcDbTextEditorSelection* a0) => default;
     public static bool zcdbTextEditorCanSupportLanguage(global::ZcDbTextEditorSelection* a0, global::Charset a1) => default;
+    public static bool zcdbTextEditorCanUnStack(global::ZcDbTextEditorSelection* a0) => default;
     public static bool zcdbTextEditorChangeToLowercase(global::ZcDbTextEditorSelection* a0) => default;
     public static bool zcdbTextEditorChangeToUppercase(global::ZcDbTextEditorSelection* a0) => default;
     public static int zcdbTextEditorClearSelection(global::ZcDbTextEditor* a0) => default;

@@ -950,7 +950,7 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             get
             {
                 CheckConditions();
-                return Zcad.zcdbTextEditorUnStack(GetUnmanagedObject()) != Zcad.ErrorStatus.OK;
+                return Zcad.zcdbTextEditorCanUnStack(GetUnmanagedObject());
             }
         }
 
