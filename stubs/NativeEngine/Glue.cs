@@ -144,6 +144,7 @@ internal unsafe partial struct ZcGiViewportDraw
     public global::System.IntPtr viewport() => default;
     public int sequenceNumber() => default;
     public global::System.IntPtr viewportObjectId() => default;
+    public bool isValidId(global::System.IntPtr a0) => default;
 }
 
 // The native geometry objects' drawing members, as the managed geometry wrappers call them.

@@ -120,7 +120,7 @@ namespace EvnoTec.ZaldeLix.GraphicsInterface
         }
         public virtual unsafe bool IsValidId(IntPtr id)
         {
-            return IsValidId(id);
+            return GetUnmanagedObject()->isValidId(id);
         }
     }
 }
