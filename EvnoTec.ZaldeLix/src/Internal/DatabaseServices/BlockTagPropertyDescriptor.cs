@@ -32,8 +32,8 @@ namespace EvnoTec.ZaldeLix.Internal.DatabaseServices
     {
       get
       {
-        // This string field sits 0x35 bytes into the entry.
-        return new string(Module1.ZcString_kwszPtr(((long) this.m_idx) * 0x70L + ((long) this.m_collection.GetUnmanagedObject()->mpItems) + 0x35L));
+        // This string field sits 0x30 bytes into the entry, right after the connection name.
+        return new string(Module1.ZcString_kwszPtr(((long) this.m_idx) * 0x70L + ((long) this.m_collection.GetUnmanagedObject()->mpItems) + 0x30L));
       }
     }
 
