@@ -24,6 +24,7 @@ internal unsafe partial class Module1
     internal static global::Zcad.ErrorStatus LayerTableRecordSetTransparencyOverride(global::ZcDbLayerTableRecord* a0, int a1, global::ZcDbObjectId a2) => default;
     internal static int LayerTableRecordTransparency(global::ZcDbLayerTableRecord* a0) => default;
     internal static int LayerTableRecordTransparencyOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1, bool a2) => default;
+    internal static int LayerTableRecordTransparencyOverride(global::ZcDbLayerTableRecord* a0, global::ZcDbObjectId a1, bool* a2) => default;
     internal static int LinkedTableDataCellState(global::ZcDbLinkedTableData* a0, int a1, int a2) => default;
     internal static int LinkedTableDataNumColumns(global::ZcDbLinkedTableData* a0) => default;
     internal static int LinkedTableDataNumRows(global::ZcDbLinkedTableData* a0) => default;

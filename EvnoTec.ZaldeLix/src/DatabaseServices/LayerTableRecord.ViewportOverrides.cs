@@ -86,6 +86,17 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
             return new Transparency { mWhole = Module1.LayerTableRecordTransparencyOverride(GetUnmanagedObject(), new ZcDbObjectId { m_val = viewportId.m_id }, useLayerValueIfNotOverridden) };
         }
 
+        /// <summary>
+        /// The same transparency, and whether the viewport overrides the layer's own.
+        /// </summary>
+        internal unsafe Transparency GetTransparencyOverride(ObjectId viewportId, out bool isOverridden)
+        {
+            bool overridden = false;
+            Transparency transparency = new Transparency { mWhole = Module1.LayerTableRecordTransparencyOverride(GetUnmanagedObject(), new ZcDbObjectId { m_val = viewportId.m_id }, &overridden) };
+            isOverridden = overridden;
+            return transparency;
+        }
+
         public unsafe void RemoveColorOverride(ObjectId viewportId)
         {
             Interop.Check((int)Module1.LayerTableRecordRemoveColorOverride(GetUnmanagedObject(), new ZcDbObjectId { m_val = viewportId.m_id }));

@@ -127,8 +127,9 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
         {
             get
             {
-				m_ltr.GetTransparencyOverride(m_vpId, true);
-                return false;
+                bool isOverridden;
+				m_ltr.GetTransparencyOverride(m_vpId, out isOverridden);
+                return isOverridden;
             }
             set
             {
