@@ -11,6 +11,7 @@ namespace EvnoTec.ZaldeLix.Geometry
     internal sealed class ReadOnlyIntegerCollectionOnUnmanagedStorage : IntegerCollection, IDisposable
     {
         private unsafe int* m_pImp;
+        private int m_count;
 
         private unsafe void ReleaseStorage()
         {
@@ -19,7 +20,7 @@ namespace EvnoTec.ZaldeLix.Geometry
         }
 
         /// <summary>
-        /// count is not stored here; Count comes from the base class.
+        /// count is the length of the native array, which Count reports.
         /// </summary>
         public unsafe ReadOnlyIntegerCollectionOnUnmanagedStorage(int* pArray, uint count)
         {
@@ -27,6 +28,7 @@ namespace EvnoTec.ZaldeLix.Geometry
             try
             {
                 this.m_pImp = pArray;
+                this.m_count = (int) count;
                 flag = true;
             }
             finally
@@ -67,6 +69,10 @@ namespace EvnoTec.ZaldeLix.Geometry
             if ((sourceIndex + length) > this.Count)
             {
                 throw new ArgumentOutOfRangeException("length");
+            }
+            for (int i = 0; i < length; i++)
+            {
+                destination[destinationIndex + i] = source[sourceIndex + i];
             }
         }
 
@@ -132,6 +138,14 @@ namespace EvnoTec.ZaldeLix.Geometry
             }
         }
 
+        public override int Count
+        {
+            get
+            {
+                return this.m_count;
+            }
+        }
+
         public override bool IsFixedSize
         {
             get
@@ -168,10 +182,18 @@ namespace EvnoTec.ZaldeLix.Geometry
         }
 
         /// <summary>
-        /// Only the setter is overridden, and it always throws.
+        /// Reads the native array; the setter always throws.
         /// </summary>
-        public override int this[int index]
+        public override unsafe int this[int index]
         {
+            get
+            {
+                if (index < 0 || index >= this.m_count)
+                {
+                    throw new ArgumentOutOfRangeException("index");
+                }
+                return this.m_pImp[index];
+            }
             set
             {
                 throw new NotSupportedException("read only collection");

@@ -105,5 +105,18 @@ namespace Tests.EvnoTecZaldeLix.Geometry
             vectors.Insert(0, new Vector2d(1, 2));
             Assert.Equal(1, vectors.Count);
         }
+
+        [Fact]
+        public unsafe void ReadOnlyViewShowsTheNativeArray()
+        {
+            int[] native = { 4, 5, 6 };
+            fixed (int* p = native)
+            {
+                ReadOnlyIntegerCollectionOnUnmanagedStorage view = new ReadOnlyIntegerCollectionOnUnmanagedStorage(p, 3);
+                Assert.Equal(3, view.Count);
+                Assert.Equal(native, view.ToArray());
+                Assert.Equal(5, view[1]);
+            }
+        }
     }
 }
