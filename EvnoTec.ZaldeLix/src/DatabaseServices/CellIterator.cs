@@ -69,7 +69,15 @@ namespace EvnoTec.ZaldeLix.DatabaseServices
 				ZcDbTableIterator.ZcDbTableIterator_next(ptr);
 			}
 
-			return !ZcDbTableIterator.ZcDbTableIterator_done(this.m_pCurrentIter);
+			if (ZcDbTableIterator.ZcDbTableIterator_done(this.m_pCurrentIter)) {
+				return false;
+			}
+			// The row and column fields that Current reads follow the native iterator's cell.
+			int row = 0, column = 0;
+			Module1.TableIteratorGetCell(ptr, &row, &column);
+			this.i_row = row;
+			this.i_col = column;
+			return true;
 		}
 
 		public virtual void Reset() {
