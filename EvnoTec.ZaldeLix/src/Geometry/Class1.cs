@@ -244,9 +244,8 @@ public void
 Insert
 (Int32 index, Vector3d value)
 {
-    // The index must name an existing item, so inserting at index m_count (the end) throws here.
-    // Use Add to append instead.
-    if (index < 0 || index >= this.m_count)
+    // An index equal to m_count (the end) appends.
+    if (index < 0 || index > this.m_count)
     {
       throw new ArgumentOutOfRangeException("index");
     }

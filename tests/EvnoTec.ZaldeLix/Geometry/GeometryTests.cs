@@ -104,6 +104,9 @@ namespace Tests.EvnoTecZaldeLix.Geometry
             Vector2dCollection vectors = new Vector2dCollection();
             vectors.Insert(0, new Vector2d(1, 2));
             Assert.Equal(1, vectors.Count);
+            Vector3dCollection vectors3d = new Vector3dCollection();
+            vectors3d.Insert(0, new Vector3d(1, 2, 3));
+            Assert.Equal(1, vectors3d.Count);
         }
 
         [Fact]
