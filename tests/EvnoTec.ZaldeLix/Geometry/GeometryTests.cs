@@ -84,5 +84,42 @@ namespace Tests.EvnoTecZaldeLix.Geometry
             colors.TrimToSize();
             Assert.Equal(3, colors[0].m_whole);
         }
+
+        [Fact]
+        public void InsertAtCountAppends()
+        {
+            EntityColorCollection colors = new EntityColorCollection(0);
+            ((IList)colors).Insert(0, new EntityColor { m_whole = 3 });
+            colors.Insert(1, new EntityColor { m_whole = 5 });
+            Assert.Equal(new[] { 3, 5 }, Array.ConvertAll(colors.ToArray(), c => c.m_whole));
+
+            TransparencyCollection transparencies = new TransparencyCollection();
+            transparencies.Insert(0, new Transparency { mWhole = 7 });
+            Assert.Equal(7, transparencies[0].mWhole);
+
+            IntegerCollection ints = new IntegerCollection(new[] { 1 });
+            ints.Insert(1, 2);
+            Assert.Equal(new[] { 1, 2 }, ints.ToArray());
+
+            Vector2dCollection vectors = new Vector2dCollection();
+            vectors.Insert(0, new Vector2d(1, 2));
+            Assert.Equal(1, vectors.Count);
+            Vector3dCollection vectors3d = new Vector3dCollection();
+            vectors3d.Insert(0, new Vector3d(1, 2, 3));
+            Assert.Equal(1, vectors3d.Count);
+        }
+
+        [Fact]
+        public unsafe void ReadOnlyViewShowsTheNativeArray()
+        {
+            int[] native = { 4, 5, 6 };
+            fixed (int* p = native)
+            {
+                ReadOnlyIntegerCollectionOnUnmanagedStorage view = new ReadOnlyIntegerCollectionOnUnmanagedStorage(p, 3);
+                Assert.Equal(3, view.Count);
+                Assert.Equal(native, view.ToArray());
+                Assert.Equal(5, view[1]);
+            }
+        }
     }
 }
