@@ -392,6 +392,12 @@ namespace ZalraTiaWin
         }
         public void EndWriteElement(bool bElmWasBypassed)
         {
+            // Reaching zero marks the end of the outermost element, which was never passed to a
+            // formatter.
+            if(0 == Interlocked.Decrement(ref m_atRoot))
+            {
+                return;
+            }
             if (null == m_currentFormatter)
             {
                 throw new LogicalException(
@@ -399,12 +405,6 @@ namespace ZalraTiaWin
                     "EndWriteElement",
                     "current output formatter should not be null, but it is"
                     );
-            }
-            // Reaching zero marks the end of the outermost element, which was never passed to a
-            // formatter.
-            if(0 == Interlocked.Decrement(ref m_atRoot))
-            {
-                return;
             }
             m_currentFormatter.EndWriteElement(bElmWasBypassed);
         }
@@ -435,6 +435,12 @@ namespace ZalraTiaWin
             string value
             )
         {
+            // An outermost element without children comes here instead of to BeginWriteElement,
+            // and goes to no formatter either.
+            if (0 == m_atRoot)
+            {
+                return;
+            }
             if (null == m_currentFormatter || m_currentFormatter.EndOfSegment)
             {
                 m_currentFormatter = MatchAFormatter(cls, id, name, nssymble, ns, atts, value);

@@ -203,6 +203,23 @@ namespace Tests.ZalraTiaWinLib
         }
 
         [Fact]
+        public void MnuWriterTakesARootWithoutChildren()
+        {
+            var doc = new Document(new MNUValidatorFactory());
+            doc.AddElement("ZwMNU", doc.GenerateReasonableId(), "menu.mnu", null, null);
+            string path = TempFile("empty.mnu");
+            Write(doc, new OutputTextFileFormatterContainer(null, typeof(DefaultOutputTextFileFormatter), path, Encoding.UTF8));
+            Assert.Equal(string.Empty, File.ReadAllText(path));
+            // the writer driven by its own calls: the root ends as it began
+            using (var ser = new OutputTextFileFormatterContainer(null, typeof(DefaultOutputTextFileFormatter), path, Encoding.UTF8))
+            {
+                Assert.True(ser.BeginWriteElement("ZwMNU", null, "menu.mnu", null, null, null));
+                ser.EndWriteElement(false);
+                ser.EndWriteDocument();
+            }
+        }
+
+        [Fact]
         public void TextFileIsReadAsOneSectionPerRecord()
         {
             string txt = TempFile("notes.txt", "first\nline one\nline two\n\nsecond\nline three\n");
